@@ -92,5 +92,9 @@ namespace MG17SystemLib
         [System.Runtime.InteropServices.DispIdAttribute(12)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int GetHWSerialNumEx(int lHWType, int lIndex, ref int plSerialNum);
+        
+        public virtual extern event _DMG17SystemEvents_HWUnitAddedEventHandler HWUnitAdded;
+        
+        public virtual extern event _DMG17SystemEvents_HWUnitRemovedEventHandler HWUnitRemoved;
     }
 }
