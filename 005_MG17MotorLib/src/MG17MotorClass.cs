@@ -1071,5 +1071,23 @@ namespace MG17MotorLib {
         public virtual extern int GetKCubePosTriggerParams(int lChanID, ref float pfStartPosFwd, ref float pfPosIntervalFwd, 
                     ref int plNumPulsesFwd, ref float pfStartPosRev, ref float pfPosIntervalRev, 
                     ref int plNumPulsesRev, ref float pfPulseWidth, ref int plNumCycles);
+        
+        public virtual extern event _DMG17MotorEvents_MoveCompleteEventHandler MoveComplete;
+        
+        public virtual extern event _DMG17MotorEvents_HomeCompleteEventHandler HomeComplete;
+        
+        public virtual extern event _DMG17MotorEvents_MoveStoppedEventHandler MoveStopped;
+        
+        public virtual extern event _DMG17MotorEvents_HWResponseEventHandler HWResponse;
+        
+        public virtual extern event _DMG17MotorEvents_SettingsChangedEventHandler SettingsChanged;
+        
+        public virtual extern event _DMG17MotorEvents_EncCalibCompleteEventHandler EncCalibComplete;
+        
+        public virtual extern event _DMG17MotorEvents_PositionClickEventHandler PositionClick;
+        
+        public virtual extern event _DMG17MotorEvents_PositionDblClickEventHandler PositionDblClick;
+        
+        public virtual extern event _DMG17MotorEvents_HWPoweredDownEventHandler HWPoweredDown;
     }
 }

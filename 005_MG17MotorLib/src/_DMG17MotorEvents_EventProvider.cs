@@ -12,7 +12,7 @@ namespace MG17MotorLib
     /// object, advised on its own and kept with its cookie; the connection point is found on the
     /// first add and released when the last sink is removed.
     /// </summary>
-    internal sealed class _DMG17MotorEvents_EventProvider : _DMG17MotorEvents_Event, IDisposable
+    internal sealed partial class _DMG17MotorEvents_EventProvider : _DMG17MotorEvents_Event, IDisposable
     {
         /// <summary>
         /// Set only by the constructor; Init uses it to look up the connection point.

@@ -172,6 +172,48 @@ namespace CW3DGraphLib
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(0x2a), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern stdole.StdPicture ControlImageEx(int dpiX, int dpiY);
+
+        public virtual extern CWPlots3D Plots { get; }
+
+        public virtual extern CWAxes3D Axes { get; }
+
+        public virtual extern event _DCWGraph3DEvents_ClickEventHandler Click;
+
+        public virtual extern event _DCWGraph3DEvents_DblClickEventHandler DblClick;
+
+        public virtual extern event _DCWGraph3DEvents_MouseMoveEventHandler MouseMove;
+
+        public virtual extern event _DCWGraph3DEvents_MouseUpEventHandler MouseUp;
+
+        public virtual extern event _DCWGraph3DEvents_MouseDownEventHandler MouseDown;
+
+        public virtual extern event _DCWGraph3DEvents_KeyDownEventHandler KeyDown;
+
+        public virtual extern event _DCWGraph3DEvents_KeyPressEventHandler KeyPress;
+
+        public virtual extern event _DCWGraph3DEvents_KeyUpEventHandler KeyUp;
+
+        public virtual extern event _DCWGraph3DEvents_PlotMouseDownEventHandler PlotMouseDown;
+
+        public virtual extern event _DCWGraph3DEvents_PlotMouseMoveEventHandler PlotMouseMove;
+
+        public virtual extern event _DCWGraph3DEvents_PlotMouseUpEventHandler PlotMouseUp;
+
+        public virtual extern event _DCWGraph3DEvents_PlotAreaMouseDownEventHandler PlotAreaMouseDown;
+
+        public virtual extern event _DCWGraph3DEvents_PlotAreaMouseMoveEventHandler PlotAreaMouseMove;
+
+        public virtual extern event _DCWGraph3DEvents_PlotAreaMouseUpEventHandler PlotAreaMouseUp;
+
+        public virtual extern event _DCWGraph3DEvents_ZoomEventHandler Zoom;
+
+        public virtual extern event _DCWGraph3DEvents_PanEventHandler Pan;
+
+        public virtual extern event _DCWGraph3DEvents_RotateEventHandler Rotate;
+
+        public virtual extern event _DCWGraph3DEvents_CursorChangeEventHandler CursorChange;
+
+        public virtual extern event _DCWGraph3DEvents_ReadyStateChangeEventHandler ReadyStateChange;
     }
 
     /// <summary>
@@ -212,6 +254,48 @@ namespace CW3DGraphLib
         [DispId(0x2a), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern stdole.StdPicture ControlImageEx(int dpiX, int dpiY);
+
+        public virtual extern CWPlots3D Plots { get; }
+
+        public virtual extern CWAxes3D Axes { get; }
+
+        public virtual extern event _DCWGraph3DEvents_ClickEventHandler Click;
+
+        public virtual extern event _DCWGraph3DEvents_DblClickEventHandler DblClick;
+
+        public virtual extern event _DCWGraph3DEvents_MouseMoveEventHandler MouseMove;
+
+        public virtual extern event _DCWGraph3DEvents_MouseUpEventHandler MouseUp;
+
+        public virtual extern event _DCWGraph3DEvents_MouseDownEventHandler MouseDown;
+
+        public virtual extern event _DCWGraph3DEvents_KeyDownEventHandler KeyDown;
+
+        public virtual extern event _DCWGraph3DEvents_KeyPressEventHandler KeyPress;
+
+        public virtual extern event _DCWGraph3DEvents_KeyUpEventHandler KeyUp;
+
+        public virtual extern event _DCWGraph3DEvents_PlotMouseDownEventHandler PlotMouseDown;
+
+        public virtual extern event _DCWGraph3DEvents_PlotMouseMoveEventHandler PlotMouseMove;
+
+        public virtual extern event _DCWGraph3DEvents_PlotMouseUpEventHandler PlotMouseUp;
+
+        public virtual extern event _DCWGraph3DEvents_PlotAreaMouseDownEventHandler PlotAreaMouseDown;
+
+        public virtual extern event _DCWGraph3DEvents_PlotAreaMouseMoveEventHandler PlotAreaMouseMove;
+
+        public virtual extern event _DCWGraph3DEvents_PlotAreaMouseUpEventHandler PlotAreaMouseUp;
+
+        public virtual extern event _DCWGraph3DEvents_ZoomEventHandler Zoom;
+
+        public virtual extern event _DCWGraph3DEvents_PanEventHandler Pan;
+
+        public virtual extern event _DCWGraph3DEvents_RotateEventHandler Rotate;
+
+        public virtual extern event _DCWGraph3DEvents_CursorChangeEventHandler CursorChange;
+
+        public virtual extern event _DCWGraph3DEvents_ReadyStateChangeEventHandler ReadyStateChange;
 }
 
     /// <summary>
