@@ -1,9 +1,6 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Controls;
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraBars.ViewInfo;
-using DevExpress.XtraBars.Utils;
-using DevExpress.XtraBars.Painter;
 using System.Windows.Forms;
 using System.Drawing;
 namespace ValteVio

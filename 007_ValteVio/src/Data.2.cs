@@ -7,7 +7,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Threading;
-using ValteVio.MyClass;
 using System.Linq;
 
 namespace ValteVio

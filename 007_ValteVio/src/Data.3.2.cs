@@ -11,17 +11,12 @@ using DevComponents.DotNetBar;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using Formula;
 using MySql.Data.MySqlClient;
 using NationalInstruments.UI;
-using System.Web.Script.Serialization;
-using TISCamera;
 using NationalInstruments.Analysis.Math;
 using Thorlabs.TSI.TLCamera;
-using Thorlabs.TSI.CameraInterfaces;
 using Thorlabs.TSI.ImageData;
 using Thorlabs.TSI.ImageDataInterfaces;
-using Thorlabs.TSI.CoreInterfaces;
 using NationalInstruments.UI.WindowsForms;
 
 namespace ValteVio

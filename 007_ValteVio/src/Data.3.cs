@@ -1,6 +1,5 @@
 namespace ValteVio
 {
-    using ControlPrint;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using DevExpress.XtraBars;
@@ -13,7 +12,7 @@ namespace ValteVio
     using System.Drawing;
     using System.Threading;
     using System.Windows.Forms;
-    using TIS.Imaging;
+    using static ValteVio.DataSROES;
 
     public partial class Data : XtraForm
     {

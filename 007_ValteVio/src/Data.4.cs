@@ -8,7 +8,6 @@ using System.Net.Sockets;
 using System.Threading;
 using DevExpress.XtraEditors;
 using NationalInstruments.UI;
-using NationalInstruments.Analysis.SpectralMeasurements;
 using MySql;
 using MySql.Data;
 using NationalInstruments.UI.WindowsForms;
@@ -16,7 +15,6 @@ using Microsoft.Win32;
 using MySql.Data.MySqlClient;
 using Thorlabs.TSI.TLCameraInterfaces;
 using Thorlabs.TSI.ImageData;
-using SMLib;
 using static ValteVio.DataProcessing;
 
 namespace ValteVio
@@ -262,6 +260,7 @@ namespace ValteVio
 				}
 				catch { }
 			}
+			else if (e.NewValue.Name == "TabRaman") isTabChanged = true;
 
 			// A refused switch leaves the graph mode unchanged. The tab for the current mode is
 			// selected again so the strip matches what is displayed.

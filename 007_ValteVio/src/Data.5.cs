@@ -6,12 +6,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using System.IO;
-using ValteVio.ModuleConfigure;
 using DevExpress.XtraPrinting;
 using ValteVio.Properties;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using myFindPeakDLL;
 
 namespace ValteVio
 {

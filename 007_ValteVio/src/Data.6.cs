@@ -10,7 +10,6 @@ using DevComponents.DotNetBar;
 using NationalInstruments;
 
 using ValteVio.popup;
-using NationalInstruments.Common;
 using System.Linq;
 using System.Xml.Linq;
 using DevExpress.XtraEditors;
@@ -19,10 +18,7 @@ using DevExpress.XtraGrid.Columns;
 using System.Data;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using NationalInstruments.UI.GraphicsInternal;
 using DevExpress.XtraEditors.Controls;
-using ValteVio.popup.FFT_lib;
-using SmlHelper;
 
 namespace ValteVio
 {

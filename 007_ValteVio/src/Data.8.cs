@@ -1,16 +1,12 @@
-using DotNetBar;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Windows.Forms;
 using NationalInstruments.UI.WindowsForms;
-using Spectrum3D;
 using NationalInstruments.UI;
 using System.Runtime.InteropServices;
 using System.Timers;
 using System.Drawing;
-using ControlPrint;
-using TradeFilters;
 using System.IO;
 using Newtonsoft.Json;
 using DevExpress.XtraEditors.Repository;

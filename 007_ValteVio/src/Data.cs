@@ -1,19 +1,13 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using IniParserEX;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.Tree;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using System.Data;
-using DevComponents.DotNetBar.SuperGrid.Style;
 using System.Threading;
 using ValteVio.popup;
 using DevComponents.AdvTree;
-using ProjectManager;
-using ValteVio.rsc;
-using MetroLib;
+using static ValteVio.DataSROES;
 
 namespace ValteVio
 {

@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using System.Text;
 using System.Xml.Schema;
-using ValteVio.SMProLib.Imaging;
 using System.Windows.Forms;
 using System.Linq;
 using System.Threading;
@@ -162,7 +161,7 @@ namespace ValteVio
                             else if (MDIMainFrm.m_properties[CurrentCh].strIntTiming.Contains("Free Run_Next")) err = USBDev.SetIntMode((int)MDIMainFrm.DIntTrg.Free_Run, USBDevCh);
                             else if ((MDIMainFrm.m_properties[CurrentCh].strIntTiming.Contains("Free Run_Prev") == true) || (MDIMainFrm.m_properties[CurrentCh].strIntTiming.Contains("Free Run") == true)) err = USBDev.SetIntMode((int)MDIMainFrm.DIntTrg.Free_Run_Prev, USBDevCh);
                         }
-                        else err = USBDev.SetTrg((ushort)MDIMainFrm.EnumTrigger.Adt_Int_Freerun, USBDevCh); //self trigger. free run.
+                        else err = USBDev.SetTrg((short)MDIMainFrm.EnumTrigger.Adt_Int_Freerun, USBDevCh); //self trigger. free run.
                         // Switching to internal triggering drops any partly collected external
                         // average.
                         ExtAvgCount = 0;
@@ -195,7 +194,7 @@ namespace ValteVio
                         }
                         else
                         {
-                            err = USBDev.SetTrg((ushort)MDIMainFrm.EnumTrigger.Ext_1, USBDevCh);
+                            err = USBDev.SetTrg((short)MDIMainFrm.EnumTrigger.Ext_1, USBDevCh);
                         }
                     }
                     else if (m_InterfaceType == MDIMainFrm.EInterfaceType.Interface_TCPTOOLBOX)
@@ -395,7 +394,7 @@ namespace ValteVio
                     // Read size is IntegrationTime × TimeAverage, as passed to GetTCPData. For
                     // example, 10 and 5 give 50.
                     int sizeToGet = (int)(MDIMainFrm.m_properties[CurrentCh].IntegrationTime) * (MDIMainFrm.m_properties[CurrentCh].TimeAverage);
-                    if (TCPToolBoxDev.sSetupOESPayload.RunMode != (int)TCPToolBoxDev.RunningMode.SW_Trg_ZENTETOR)
+                    if (TCPToolBoxDev.sSetupOESPayload.RunMode != (int)RunningMode.SW_Trg_ZENTETOR)
                         AvgGetData = TCPToolBoxDev.GetTCPData(dDataArray, pixelNum, sizeToGet);
                     else
                         AvgGetData = TCPToolBoxDev.GetTCPSWTrgZENTETORData(dDataArray, pixelNum, sizeToGet);

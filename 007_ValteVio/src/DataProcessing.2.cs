@@ -12,30 +12,22 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Drawing.Imaging;
 using System.Xml;
-using Thorlabs.TSI.Core.ImageProcessing;
 using NationalInstruments.UI;
 using ValteVio.WaitForm;
 using NationalInstruments.UI.WindowsForms;
 using System.Data;
 using Newtonsoft.Json;
 using MySql.Data.MySqlClient;
-using TIBCO.Rendezvous;
 using System.Threading.Tasks;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraGrid;
-using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraEditors;
-using Thorlabs.TSI.Core.MathNet.Statistics;
-using IPAddressControlLib;
-using SM32Converter;
 using Secs4Net;
-using SmlHelper;
 using System.Xml.Linq;
 
 namespace ValteVio
@@ -48,7 +40,7 @@ namespace ValteVio
         /// the record mode's limit is reached. Excel appends CSV rows, and Database appends nodes
         /// to the in-memory XmlDoc.
         /// </summary>
-        public void SaveRecordData(bool SequenceRec, eRecordData RecordData)
+        public void SaveRecordData(bool SequenceRec, eRecordData RecordData = eRecordData.Default)
         {
             StreamWriter sw;
             StreamWriter sw2;

@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using SMRAdFuncs;
-using static ValteVio.GlobalConstants;
 using NationalInstruments.UI;
-using static ValteVio.Define;
 using DevExpress.XtraEditors;
-using DevExpress.Data.Filtering.Helpers;
 
 namespace ValteVio
 {

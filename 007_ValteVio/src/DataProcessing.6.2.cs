@@ -11,11 +11,6 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
 using ValteVio.Properties;
-using ValteVio.SA_COMMON;
-using ValteVio.Device;
-using ValteVio.Device.DEV;
-using ValteVio.Device.XRail;
-using ValteVio.Device.APP;
 using static ValteVio.MDIMainFrm;
 
 
@@ -478,10 +473,10 @@ namespace ValteVio
                                 // Trend plots are found by parameter name through IndexBuffer, so
                                 // the parameter named in the item must have a plot, or the lookup
                                 // throws.
-                                Task.Factory.StartNew(() => pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_Threshold.Param].strName]].ClearPlotData());
+                                Task.Factory.StartNew(() => pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_Threshold.Param]].ClearPlotData());
                                 pFormData.Invoke((MethodInvoker)delegate
                                 {
-                                    SetRefYLineData(pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_Threshold.Param].strName]], pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_Threshold.Param].strName]].GraphData.Count, (pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_Threshold.Param].strName]].GraphData.Count - SqList.seq_Threshold.isatisfactionS), pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_Threshold.Param].strName]].GraphData.Count, _Parameters[SqList.seq_Threshold.Param][1], _Parameters[SqList.seq_Threshold.Param][1]);
+                                    SetRefYLineData(pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_Threshold.Param]], pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_Threshold.Param]].GraphData.Count, (pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_Threshold.Param]].GraphData.Count - SqList.seq_Threshold.isatisfactionS), pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_Threshold.Param]].GraphData.Count, _Parameters[SqList.seq_Threshold.Param][1], _Parameters[SqList.seq_Threshold.Param][1]);
                                 });
                                 bSkipData = true;   // 스킵처리 플랏 플래그 
 
@@ -550,7 +545,7 @@ namespace ValteVio
                                         {
                                             pFormData.Invoke((MethodInvoker)delegate
                                             {
-                                                SetRefYLineData(pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_DeltaYDet.Param].strName]], pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_DeltaYDet.Param].strName]].GraphData.Count, (pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_DeltaYDet.Param].strName]].GraphData.Count - (SqList.seq_DeltaYDet.TestCnt + 1)), pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_DeltaYDet.Param].strName]].GraphData.Count, _Parameters[SqList.seq_DeltaYDet.Param][1], RefInitData);
+                                                SetRefYLineData(pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_DeltaYDet.Param]], pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_DeltaYDet.Param]].GraphData.Count, (pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_DeltaYDet.Param]].GraphData.Count - (SqList.seq_DeltaYDet.TestCnt + 1)), pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_DeltaYDet.Param]].GraphData.Count, _Parameters[SqList.seq_DeltaYDet.Param][1], RefInitData);
                                             });
                                         }
                                         satisfiedCnt = 1;
@@ -613,7 +608,7 @@ namespace ValteVio
                                     {
                                         pFormData.Invoke((MethodInvoker)delegate
                                         {
-                                            SetRefYLineData(pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_DeltaYDet.Param].strName]], pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_DeltaYDet.Param].strName]].GraphData.Count, (pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_DeltaYDet.Param].strName]].GraphData.Count - (SqList.seq_DeltaYDet.TestCnt + 1)), pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_DeltaYDet.Param].strName]].GraphData.Count, _Parameters[SqList.seq_DeltaYDet.Param][1], RefInitData);
+                                            SetRefYLineData(pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_DeltaYDet.Param]], pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_DeltaYDet.Param]].GraphData.Count, (pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_DeltaYDet.Param]].GraphData.Count - (SqList.seq_DeltaYDet.TestCnt + 1)), pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_DeltaYDet.Param]].GraphData.Count, _Parameters[SqList.seq_DeltaYDet.Param][1], RefInitData);
                                         });
                                     }
 
@@ -638,7 +633,7 @@ namespace ValteVio
                                         {
                                             pFormData.Invoke((MethodInvoker)delegate
                                             {
-                                                SetRefYLineDataFixValue(pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_DeltaYDet.Param].strName]], pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_DeltaYDet.Param].strName]].GraphData.Count, RefInitData);
+                                                SetRefYLineDataFixValue(pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_DeltaYDet.Param]], pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_DeltaYDet.Param]].GraphData.Count, RefInitData);
                                             });
                                         }
                                     }
@@ -663,11 +658,11 @@ namespace ValteVio
                                     stateMeetCondition = true;
                                     satisfiedCnt = 0;
 
-                                    Task.Factory.StartNew(() => pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_DeltaYDet.Param].strName]].ClearPlotData());
+                                    Task.Factory.StartNew(() => pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_DeltaYDet.Param]].ClearPlotData());
                                     pFormData.Invoke((MethodInvoker)delegate
                                     {
 
-                                        SetRefYLineData(pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_DeltaYDet.Param].strName]], pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_DeltaYDet.Param].strName]].GraphData.Count, (pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_DeltaYDet.Param].strName]].GraphData.Count - (SqList.seq_DeltaYDet.SatisfactionCnt - 1)), pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_DeltaYDet.Param].strName]].GraphData.Count, _Parameters[SqList.seq_DeltaYDet.Param][1], RefInitData);
+                                        SetRefYLineData(pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_DeltaYDet.Param]], pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_DeltaYDet.Param]].GraphData.Count, (pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_DeltaYDet.Param]].GraphData.Count - (SqList.seq_DeltaYDet.SatisfactionCnt - 1)), pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_DeltaYDet.Param]].GraphData.Count, _Parameters[SqList.seq_DeltaYDet.Param][1], RefInitData);
 
                                     });
 
@@ -789,7 +784,7 @@ namespace ValteVio
                                     bSeqRecord = true;            //   Sequence의 저장
                                     RecordStart(strtmpName + ".csv", 1);
 
-                                    Task.Factory.StartNew(() => pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_Record.Param].strName]].ClearPlotData());
+                                    Task.Factory.StartNew(() => pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_Record.Param]].ClearPlotData());
 
                                     pFormData.Invoke((MethodInvoker)delegate
                                     {
@@ -805,7 +800,7 @@ namespace ValteVio
                             }
                             else
                             {
-                                Task.Factory.StartNew(() => pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_Record.Param].strName]].ClearPlotData());
+                                Task.Factory.StartNew(() => pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_Record.Param]].ClearPlotData());
                                 if (cursorCreate)
 								{
 									pTrendGraph.Cursors.Add(SequenceCursor);
@@ -888,7 +883,7 @@ namespace ValteVio
 
                             pFormData.Invoke((MethodInvoker)delegate
                             {
-                                pAnalParam.TimeTrendPlot[IndexBuffer[_Parameters[SqList.seq_Repeat.Param].strName]].ClearPlotData();
+                                pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_Repeat.Param]].ClearPlotData();
 
                             });
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using NationalInstruments.UI;
-using ControlPrint;
 using NationalInstruments.UI.WindowsForms;
 using ValteVio.DeviceSetDAQPCI;
 using ValteVio.DeviceSetUSB;
@@ -9,16 +8,10 @@ using ValteVio.SocketCom;
 using System.Runtime.InteropServices.ComTypes;
 using System.Drawing;
 using DevExpress.XtraEditors;
-using NationalInstruments.ComponentModel.Design;
-using NationalInstruments.Analysis.Conversion;
 using NationalInstruments.Analysis.Math;
-using TIS;
-using IWshRuntimeLibrary;
 using File = System.IO.File;
 using Thorlabs.TSI.TLCameraInterfaces;
 using Thorlabs.TSI.TLCamera;
-using System.Windows.Forms.DataVisualization.Charting;
-using ValteVio.DeviceSetINNOSPEC;
 using System.IO;
 namespace ValteVio
 {

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using SmlHelper;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using DevExpress.XtraEditors;

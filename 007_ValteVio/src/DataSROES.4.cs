@@ -52,7 +52,7 @@ namespace ValteVio
 
         private delegate void Gen3DGraphDelegate(double[] plotXArray, double currtime, double[] plotYArray);
 
-        private delegate void GenDarkPlotDelegate(double[] DarkXAxis, double[] DarkArray);
+        public delegate void GenDarkPlotDelegate(double[] DarkXAxis, double[] DarkArray);
 
         public delegate void GenerateDataDelegate(double[] PlotDataArray);
 

@@ -1,8 +1,5 @@
 using System.Windows.Forms;
-using ValteVio.CSSMB.Message;
-using ValteVio.CSSMB.SMBSetting;
 using System.Net.Sockets;
-using ValteVio.CSSMB.SVID;
 using Secs4Net;
 
 namespace ValteVio.CSSMB

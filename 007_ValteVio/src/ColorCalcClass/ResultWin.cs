@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ValteVio.ColorCalcClass;
-using ValteVio.SpectralCalcClass;
-using ValteVio.MeasurementClass;
 
 namespace ValteVio.ColorCalcClass
 {

@@ -9,7 +9,6 @@ using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
 
-using SmlHelper.SmlClass;
 
 namespace ValteVio.LensController
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using DevExpress.XtraPrinting;
 using System.Drawing.Text;
-using ValteVio.MeasurementClass;
 
 namespace ValteVio.Printing
 {

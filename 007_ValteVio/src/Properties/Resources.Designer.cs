@@ -237,6 +237,16 @@ namespace ValteVio.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap Anal_SPEA {
+            get {
+                object obj = ResourceManager.GetObject("Anal_SPEA", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap AnalCfg {
             get {
                 object obj = ResourceManager.GetObject("AnalCfg", resourceCulture);
@@ -2120,6 +2130,36 @@ namespace ValteVio.Properties {
         internal static System.Drawing.Bitmap LORNEFEN400M {
             get {
                 object obj = ResourceManager.GetObject("LORNEFEN400M", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap SPEA400A {
+            get {
+                object obj = ResourceManager.GetObject("SPEA400A", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap SPEA400A_TCPDIS {
+            get {
+                object obj = ResourceManager.GetObject("SPEA400A_TCPDIS", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap SPEA400M {
+            get {
+                object obj = ResourceManager.GetObject("SPEA400M", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

@@ -3,23 +3,13 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
-using NationalInstruments.UI.Internal; 
 using NationalInstruments.UI; 
-using NationalInstruments.Analysis.SignalProcessing; 
 using NationalInstruments.Analysis.Math;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraVerticalGrid.Rows;
-using DevExpress.XtraVerticalGrid.Events;
-using DevExpress.XtraVerticalGrid.Rendering;
-using DevExpress.XtraVerticalGrid.Internal;
-using DevExpress.XtraVerticalGrid.ViewInfo;
-using DevExpress.XtraVerticalGrid.State;
-using DevExpress.XtraVerticalGrid.Painters;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraVerticalGrid.Properties;
 
 
 namespace ValteVio.PropertiesClass

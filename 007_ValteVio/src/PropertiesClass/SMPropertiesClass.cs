@@ -10,7 +10,6 @@ using ValteVio.Properties;
 using DevExpress;
 using DevComponents.DotNetBar;
 using DevExpress.XtraBars;
-using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraEditors;
 using NationalInstruments.UI;

@@ -4,26 +4,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using ValteVio.PseudoA;
 using ListViewEmbeddedControls;
-using TIBCO.Rendezvous;
 using DevComponents.DotNetBar.Controls;
 using DevExpress.XtraReports.UI;
-using NationalInstruments.Restricted;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils.Menu;
-using DevExpress.XtraGrid.Localization;
-using DevExpress.Utils.Drawing;
-using DevExpress.XtraGrid.Drawing;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.Utils.Extensions;
 using System.Linq;
-using ValteVio.Recipe; 
-using WEC.Contract.Message;
-using ValteVio.Log;
-using ValteVio.WEC.Base;
 using DevExpress.XtraBars.Docking;
-using ValteVio.WEC.ModuleService;
-using DevExpress.XtraGrid.Localization.Forms;
-using ValteVio.WEC.Base.Module;
 
 namespace ValteVio.PseudoA
 {

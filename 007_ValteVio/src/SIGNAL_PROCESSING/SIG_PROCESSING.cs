@@ -443,5 +443,305 @@ namespace ValteVio.SIGNAL_PROCESSING
             }
         }
 
+        /// <summary>
+        /// Finds the peaks of DataArray (one value per pixel, wavelengths in WLTable) and fills
+        /// PeakList; NumOfPeaks is set to their count, which is also returned. A peak is a local
+        /// maximum of at least Threshold percent of FullScale that rises above both neighbouring
+        /// valleys by NoiseMultiplier times the noise of the spectrum (the robust spread of the
+        /// pixel-to-pixel differences). Its width is taken at half of that rise. x is the 1-based
+        /// pixel of the peak and peakWL its wavelength, found by PeakMethod: the weighted top three
+        /// samples (Maximum), the intensity centroid between start and end (Centroid) or the middle
+        /// of the half-height band (Center).
+        /// </summary>
+        public int FindPeakData(System.Collections.Generic.List<FindPeakList.PEAKDATA> PeakList, double[] WLTable, double[] DataArray, MDIMainFrm.PeakMethod PeakMethod, double FullScale, double Threshold, double NoiseMultiplier, ref int NumOfPeaks)
+        {
+            NumOfPeaks = 0;
+            PeakList.Clear();
+            int n = Math.Min(WLTable.Length, DataArray.Length);
+            if (n < 3) return 0;
+
+            double level = FullScale * Threshold / 100.0;
+
+            // Noise: median absolute pixel-to-pixel difference, scaled to a standard deviation.
+            double[] diff = new double[n - 1];
+            for (int i = 0; i < n - 1; i++) diff[i] = Math.Abs(DataArray[i + 1] - DataArray[i]);
+            Array.Sort(diff);
+            double noise = diff[(n - 1) / 2] / (0.6745 * Math.Sqrt(2.0));
+            double minRise = NoiseMultiplier * noise;
+
+            int p = 1;
+            while (p < n - 1)
+            {
+                // A plateau counts once, at its first pixel.
+                int top = p;
+                while (top + 1 < n && DataArray[top + 1] == DataArray[p]) top++;
+                bool isMax = DataArray[p] > DataArray[p - 1] && top < n - 1 && DataArray[p] > DataArray[top + 1];
+                if (!isMax || DataArray[p] < level)
+                {
+                    p = top + 1;
+                    continue;
+                }
+
+                int lValley = p;
+                while (lValley > 0 && DataArray[lValley - 1] <= DataArray[lValley]) lValley--;
+                int rValley = top;
+                while (rValley < n - 1 && DataArray[rValley + 1] <= DataArray[rValley]) rValley++;
+
+                double peakY = DataArray[p];
+                double rise = peakY - Math.Max(DataArray[lValley], DataArray[rValley]);
+                if (rise <= 0 || rise < minRise)
+                {
+                    p = top + 1;
+                    continue;
+                }
+
+                // Half-height crossings, interpolated between pixels.
+                double half = peakY - rise / 2.0;
+                int l = p;
+                while (l > lValley && DataArray[l] > half) l--;
+                int r = top;
+                while (r < rValley && DataArray[r] > half) r++;
+                double wlLeft = CrossingWL(WLTable, DataArray, l, l + 1, half);
+                double wlRight = CrossingWL(WLTable, DataArray, r - 1, r, half);
+
+                FindPeakList.PEAKDATA peak = new FindPeakList.PEAKDATA();
+                peak.pPeakMethod = PeakMethod;
+                peak.no = NumOfPeaks + 1;
+                // One pixel is kept on each side of start and end for the detail view.
+                peak.start = Math.Max(1, Math.Min(l, n - 3));
+                peak.end = Math.Min(n - 2, Math.Max(r, peak.start + 1));
+                peak.y = peakY;
+                peak.fFWHML = wlLeft;
+                peak.fFWHMR = wlRight;
+                peak.FWHM = wlRight - wlLeft;
+
+                double pos;
+                if (PeakMethod == MDIMainFrm.PeakMethod.Centroid)
+                {
+                    double sumXY = 0, sumY = 0;
+                    for (int i = peak.start; i <= peak.end; i++)
+                    {
+                        sumXY += i * DataArray[i];
+                        sumY += DataArray[i];
+                    }
+                    pos = (sumY != 0) ? sumXY / sumY : p;
+                    peak.peakWL = WLAt(WLTable, pos);
+                }
+                else if (PeakMethod == MDIMainFrm.PeakMethod.Center)
+                {
+                    peak.peakWL = wlLeft + peak.FWHM / 2.0;
+                    pos = PixelAt(WLTable, n, peak.peakWL, p);
+                }
+                else
+                {
+                    // The three highest samples around the top, weighted by their values.
+                    int a = Math.Max(0, p - 1), b = Math.Min(n - 1, top + 1);
+                    double sumXY = 0, sumY = 0;
+                    for (int i = a; i <= b; i++)
+                    {
+                        sumXY += i * DataArray[i];
+                        sumY += DataArray[i];
+                    }
+                    pos = (sumY != 0) ? sumXY / sumY : p;
+                    peak.peakWL = WLAt(WLTable, pos);
+                }
+                peak.x = pos + 1;
+
+                double area = 0;
+                for (int i = peak.start; i < peak.end; i++)
+                    area += (DataArray[i] + DataArray[i + 1]) / 2.0 * (WLTable[i + 1] - WLTable[i]);
+                peak.area = area;
+
+                PeakList.Add(peak);
+                NumOfPeaks++;
+                p = rValley > top ? rValley : top + 1;
+            }
+            return NumOfPeaks;
+        }
+
+        private static double CrossingWL(double[] WLTable, double[] DataArray, int i0, int i1, double level)
+        {
+            if (i0 < 0 || i1 >= DataArray.Length || i0 == i1 || DataArray[i1] == DataArray[i0])
+                return WLTable[Math.Max(0, Math.Min(i0, WLTable.Length - 1))];
+            double t = (level - DataArray[i0]) / (DataArray[i1] - DataArray[i0]);
+            return WLTable[i0] + (WLTable[i1] - WLTable[i0]) * t;
+        }
+
+        private static double WLAt(double[] WLTable, double pos)
+        {
+            int i = (int)Math.Floor(pos);
+            if (i < 0) return WLTable[0];
+            if (i >= WLTable.Length - 1) return WLTable[WLTable.Length - 1];
+            return WLTable[i] + (WLTable[i + 1] - WLTable[i]) * (pos - i);
+        }
+
+        private static double PixelAt(double[] WLTable, int n, double wl, double fallback)
+        {
+            for (int i = 0; i < n - 1; i++)
+            {
+                if ((WLTable[i] <= wl && wl <= WLTable[i + 1]) || (WLTable[i] >= wl && wl >= WLTable[i + 1]))
+                    return (WLTable[i + 1] == WLTable[i]) ? i : i + (wl - WLTable[i]) / (WLTable[i + 1] - WLTable[i]);
+            }
+            return fallback;
+        }
+
+        /// <summary>
+        /// Baseline of DataArray by adaptive iteratively reweighted penalized least squares
+        /// (airPLS): a Whittaker smoother with smoothness Lambda and a difference penalty of the
+        /// given Order, whose weights keep only the points below the current fit, more strongly
+        /// each round. Stops when the part of the signal below the fit falls under 0.1 % of the
+        /// signal, or after Iterations rounds; Convergence is the number of rounds run. Baseline
+        /// gets Length values.
+        /// </summary>
+        public int BaselineCorrection_AIRPLS(double[] Baseline, double[] DataArray, int Length, int Lambda, uint Order, uint Iterations, ref uint Convergence)
+        {
+            Convergence = 0;
+            if (Length <= (int)Order || Iterations == 0) return 0;
+
+            double[] w = new double[Length];
+            for (int i = 0; i < Length; i++) w[i] = 1.0;
+            double sumAbs = 0;
+            for (int i = 0; i < Length; i++) sumAbs += Math.Abs(DataArray[i]);
+
+            double[] z = new double[Length];
+            for (uint iter = 1; iter <= Iterations; iter++)
+            {
+                WhittakerSmooth(DataArray, w, Lambda, (int)Order, Length, z);
+                Convergence = iter;
+
+                double dssn = 0, maxNeg = double.MinValue;
+                for (int i = 0; i < Length; i++)
+                {
+                    double d = DataArray[i] - z[i];
+                    if (d < 0)
+                    {
+                        dssn -= d;
+                        maxNeg = Math.Max(maxNeg, -d);
+                    }
+                }
+                if (dssn < 0.001 * sumAbs || iter == Iterations) break;
+
+                for (int i = 0; i < Length; i++)
+                {
+                    double d = DataArray[i] - z[i];
+                    w[i] = (d >= 0) ? 0 : Math.Exp(iter * (-d) / dssn);
+                }
+                w[0] = w[Length - 1] = Math.Exp(iter * maxNeg / dssn);
+            }
+            Array.Copy(z, Baseline, Length);
+            return 1;
+        }
+
+        /// <summary>
+        /// Baseline of DataArray by asymmetrically reweighted penalized least squares (arPLS): a
+        /// Whittaker smoother with smoothness Lambda and a second-difference penalty, whose
+        /// weights fall off logistically for points above the noise of the residuals below the
+        /// fit. Stops when the weights change by less than Ratio (relative), or after Iterations
+        /// rounds; Convergence is the number of rounds run. Baseline gets Length values.
+        /// </summary>
+        public int BaselineCorrection_ARPLS(double[] Baseline, double[] DataArray, int Length, int Lambda, double Ratio, uint Iterations, ref uint Convergence)
+        {
+            Convergence = 0;
+            if (Length <= 2 || Iterations == 0) return 0;
+
+            double[] w = new double[Length];
+            double[] wt = new double[Length];
+            for (int i = 0; i < Length; i++) w[i] = 1.0;
+
+            double[] z = new double[Length];
+            for (uint iter = 1; iter <= Iterations; iter++)
+            {
+                WhittakerSmooth(DataArray, w, Lambda, 2, Length, z);
+                Convergence = iter;
+
+                int count = 0;
+                double mean = 0, sq = 0;
+                for (int i = 0; i < Length; i++)
+                {
+                    double d = DataArray[i] - z[i];
+                    if (d < 0)
+                    {
+                        count++;
+                        mean += d;
+                        sq += d * d;
+                    }
+                }
+                if (count < 2) break;
+                mean /= count;
+                double s = Math.Sqrt(Math.Max(0, (sq - count * mean * mean) / (count - 1)));
+                if (s == 0) break;
+
+                double change = 0, norm = 0;
+                for (int i = 0; i < Length; i++)
+                {
+                    double d = DataArray[i] - z[i];
+                    double arg = 2.0 * (d - (2.0 * s - mean)) / s;
+                    wt[i] = (arg > 700) ? 0 : 1.0 / (1.0 + Math.Exp(arg));
+                    change += (w[i] - wt[i]) * (w[i] - wt[i]);
+                    norm += w[i] * w[i];
+                }
+                Array.Copy(wt, w, Length);
+                if (Math.Sqrt(change / norm) < Ratio) break;
+            }
+            Array.Copy(z, Baseline, Length);
+            return 1;
+        }
+
+        /// <summary>
+        /// Solves (W + Lambda·D'D) z = W y, D being the difference operator of the given order,
+        /// by a banded Cholesky factorisation.
+        /// </summary>
+        private static void WhittakerSmooth(double[] y, double[] w, double Lambda, int Order, int n, double[] z)
+        {
+            // Coefficients of one row of D: (-1)^(Order-k) * C(Order, k).
+            double[] c = new double[Order + 1];
+            for (int k = 0; k <= Order; k++)
+            {
+                double binom = 1;
+                for (int j = 1; j <= k; j++) binom = binom * (Order - j + 1) / j;
+                c[k] = (((Order - k) % 2) == 0 ? 1 : -1) * binom;
+            }
+
+            // Upper band of the matrix: band[i][k] = A[i][i + k].
+            double[][] band = new double[n][];
+            for (int i = 0; i < n; i++)
+            {
+                band[i] = new double[Order + 1];
+                band[i][0] = w[i];
+            }
+            for (int r = 0; r + Order < n; r++)
+                for (int a = 0; a <= Order; a++)
+                    for (int b = a; b <= Order; b++)
+                        band[r + a][b - a] += Lambda * c[a] * c[b];
+
+            // A = L L', with L[i][i - t] kept as lower[i][t].
+            double[][] lower = new double[n][];
+            for (int i = 0; i < n; i++)
+            {
+                lower[i] = new double[Order + 1];
+                for (int j = Math.Max(0, i - Order); j <= i; j++)
+                {
+                    double sum = band[j][i - j];
+                    for (int k = Math.Max(0, i - Order); k < j; k++)
+                        sum -= lower[i][i - k] * lower[j][j - k];
+                    if (i == j) lower[i][0] = Math.Sqrt(Math.Max(sum, 1e-300));
+                    else lower[i][i - j] = sum / lower[j][0];
+                }
+            }
+
+            for (int i = 0; i < n; i++)
+            {
+                double sum = w[i] * y[i];
+                for (int k = Math.Max(0, i - Order); k < i; k++) sum -= lower[i][i - k] * z[k];
+                z[i] = sum / lower[i][0];
+            }
+            for (int i = n - 1; i >= 0; i--)
+            {
+                double sum = z[i];
+                for (int k = i + 1; k <= Math.Min(n - 1, i + Order); k++) sum -= lower[k][k - i] * z[k];
+                z[i] = sum / lower[i][0];
+            }
+        }
+
     }
 }

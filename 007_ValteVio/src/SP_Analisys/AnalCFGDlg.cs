@@ -6,13 +6,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using DevExpress.XtraEditors;
-using DevExpress.XtraGauges.Core.Base;
-using DevExpress.XtraGauges.Core.Drawing;
-using DevExpress.XtraGauges.Core.Customization;
-using DevExpress.XtraGauges.Core.Model;
-using DevExpress.XtraGauges.Core.Drawing.Gdi;
-using DevExpress.XtraGauges.Core.Drawing.Interfaces;
-using DevExpress.XtraGauges.Core.Base.ModelItems;
 
 namespace ValteVio.SP_Analisys
 {

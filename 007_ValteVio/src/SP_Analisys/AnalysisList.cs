@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
-using ValteVio.SP_Graph;
 using static ValteVio.MDIMainFrm;
 
 namespace ValteVio.SP_Analisys

@@ -8,7 +8,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Protocols;
 using ValteVio.SocketCom;
 
 namespace ValteVio.SocketCom

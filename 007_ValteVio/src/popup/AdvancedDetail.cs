@@ -9,7 +9,6 @@ using NationalInstruments.UI.WindowsForms;
 
 using ListViewEmbeddedControls;
 using DevExpress.XtraEditors;
-using IPAddressControlLib;
 using DevComponents.AdvTree;
 
 namespace ValteVio.popup

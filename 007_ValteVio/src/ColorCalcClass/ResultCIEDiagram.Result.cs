@@ -1,0 +1,34 @@
+namespace ValteVio.ColorCalcClass
+{
+    /// <summary>
+    /// The colour value view of a data window (DataProcessing.spColorResultCtl).
+    /// </summary>
+    public partial class ResultCIEDiagram
+    {
+        /// <summary>
+        /// Result and L*a*b* of the previous spectrum, kept as the reference when the reference
+        /// Lab setting is PreviousValue.
+        /// </summary>
+        public MDIMainFrm.ColorResult m_REFColorResult;
+        public CIELAB m_REFCIELabresult;
+
+        public delegate void DelegateGetColor(double[] IntpWL, double[] IntpData, int Length, MDIMainFrm.ColorResult ColorResult);
+
+        public DelegateGetColor DelegateGetColorInstance
+        {
+            get { return new DelegateGetColor(ResultDisplay); }
+        }
+
+        /// <summary>
+        /// Takes the interpolated spectrum of the latest colour result and moves the chromaticity
+        /// cursors to it.
+        /// </summary>
+        public void ResultDisplay(double[] IntpWL, double[] IntpData, int Length, MDIMainFrm.ColorResult ColorResult)
+        {
+            len = Length;
+            g_IntpWL = IntpWL;
+            g_IntpData = IntpData;
+            DisplayCIExy();
+        }
+    }
+}
