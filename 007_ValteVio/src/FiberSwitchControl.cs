@@ -41,6 +41,8 @@ namespace ValteVio
             int i = 0;
             while(true)
             {
+                // Mono's SerialPort raises no DataReceived, so waiting bytes are read here.
+                if (!bReceived && sPort.BytesToRead > 0) sPort_DataReceived(sPort, EventArgs.Empty);
                 if (bReceived)
                 {
                     break;
@@ -181,6 +183,8 @@ namespace ValteVio
 
             while(true)
             {
+                // Mono's SerialPort raises no DataReceived, so waiting bytes are read here.
+                if (!bReceived && sPort.BytesToRead > 0) sPort_DataReceived(sPort, EventArgs.Empty);
                 if (bReceived)
                 {
                     break;
@@ -207,6 +211,8 @@ namespace ValteVio
 
             while (true)
             {
+                // Mono's SerialPort raises no DataReceived, so waiting bytes are read here.
+                if (!bReceived && sPort.BytesToRead > 0) sPort_DataReceived(sPort, EventArgs.Empty);
                 if (bReceived)
                 {
                     break;

@@ -300,8 +300,8 @@ namespace ValteVio
 
             private static ListView CopyList(ListView source)
             {
-                if (source == null) return null;
                 ListView list = new ListView();
+                if (source == null) return list;
                 foreach (ColumnHeader column in source.Columns) list.Columns.Add((ColumnHeader)column.Clone());
                 foreach (ListViewItem item in source.Items) list.Items.Add((ListViewItem)item.Clone());
                 return list;
@@ -558,7 +558,7 @@ namespace ValteVio
         public const int DevSlotCnt = 42;
 
         public static Properties[] m_properties = Enumerable.Range(0, DevSlotCnt).Select(i => new Properties()).ToArray();
-        public static strucAnalList[] m_deviceAnalList = new strucAnalList[DevSlotCnt];
+        public static strucAnalList[] m_deviceAnalList = Enumerable.Range(0, DevSlotCnt).Select(i => new strucAnalList().DeepCopy()).ToArray();
         public static int SelDevIndex = -1;
         public static string startupPath = Application.StartupPath;
         public static string DataSourcePath;
@@ -623,6 +623,7 @@ namespace ValteVio
 
             m_startform.ShowMessage("Find devices..............", 2);
             DeviceInit.InitDevice();
+            m_MRStage = new MRStage();
 
             InitializeComponent();
             this.Icon = global::ValteVio.Properties.Resources.ValteVio_SP;

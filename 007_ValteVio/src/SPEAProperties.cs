@@ -38,7 +38,7 @@ namespace ValteVio
         {                                      
 			MDIMainFrm.m_DistanceItemList = new System.Collections.Generic.List<MDIMainFrm.DistanceItemList>();
             MDIMainFrm.m_PseudoActItemList = new System.Collections.Generic.List<MDIMainFrm.DistanceItemList>();
-			string file = Application.StartupPath.ToString() + "\\AnalCFG\\DSequence.config";
+			string file = MDIMainFrm.startupPath + "\\AnalCFG\\DSequence.config";
             FileInfo fi = new FileInfo(file);
             if (fi.Exists)
             {
@@ -219,7 +219,7 @@ namespace ValteVio
         {
             // The file is created or overwritten at once, so an exception partway through leaves a
             // partial file.
-            XmlTextWriter sw = new XmlTextWriter(Application.StartupPath.ToString() + "\\AnalCFG\\DSequence.config", System.Text.Encoding.UTF8);
+            XmlTextWriter sw = new XmlTextWriter(MDIMainFrm.startupPath + "\\AnalCFG\\DSequence.config", System.Text.Encoding.UTF8);
             sw.Formatting = Formatting.Indented;
 
             sw.WriteStartElement("DistanceConfig");
@@ -337,7 +337,7 @@ namespace ValteVio
         /// </summary>
         public void DistanceDelete(string DSName)
         {
-            XmlTextWriter sw = new XmlTextWriter(Application.StartupPath.ToString() + "\\AnalCFG\\DSequence.config", System.Text.Encoding.UTF8);
+            XmlTextWriter sw = new XmlTextWriter(MDIMainFrm.startupPath + "\\AnalCFG\\DSequence.config", System.Text.Encoding.UTF8);
             sw.Formatting = Formatting.Indented;
             sw.WriteStartElement("DistanceConfig");
             sw.WriteAttributeString("Name", "Distance");
@@ -367,7 +367,7 @@ namespace ValteVio
         /// </summary>
         public void SPEAHWInfoSave(MDIMainFrm.SPEAHWINFO pSPEAHWInfo, int bCalMode)
         {
-            XmlTextWriter sw = new XmlTextWriter(Application.StartupPath.ToString() + "\\config" + "\\SPEAInfo-" + pSPEAHWInfo.LinearSerial.ToString() + ".Config", System.Text.Encoding.UTF8);
+            XmlTextWriter sw = new XmlTextWriter(MDIMainFrm.startupPath + "\\config" + "\\SPEAInfo-" + pSPEAHWInfo.LinearSerial.ToString() + ".Config", System.Text.Encoding.UTF8);
             sw.Formatting = Formatting.Indented;
             sw.WriteStartElement("SPEA");
             sw.WriteAttributeString("Info", "Demension");
@@ -410,7 +410,7 @@ namespace ValteVio
             string configkey = "";           
             // This path ends in ".config", while the save uses ".Config"; the two match only
             // because Windows file names are not case sensitive.
-            configkey = Application.StartupPath.ToString() + "\\config" + "\\SPEAInfo-" + MDIMainFrm.m_SPEAHWInfo.LinearSerial.ToString() + ".config";
+            configkey = MDIMainFrm.startupPath + "\\config" + "\\SPEAInfo-" + MDIMainFrm.m_SPEAHWInfo.LinearSerial.ToString() + ".config";
 
             FileInfo fi = new FileInfo(configkey);
             if (fi.Exists)

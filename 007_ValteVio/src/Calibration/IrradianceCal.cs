@@ -172,7 +172,7 @@ namespace ValteVio.Calibration
 
                 // The path is the config folder under the startup path, plus the serial, plus
                 // "_IrradCal.config". LoadCurrentDevIrradCal reads this same path.
-                XmlTextWriter IrradConfigFile = new System.Xml.XmlTextWriter(Application.StartupPath.ToString() + "\\config\\" + MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].strSerial?.ToString() +  "_IrradCal.config", System.Text.Encoding.UTF8);
+                XmlTextWriter IrradConfigFile = new System.Xml.XmlTextWriter(MDIMainFrm.startupPath + "\\config\\" + MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].strSerial?.ToString() +  "_IrradCal.config", System.Text.Encoding.UTF8);
                 IrradConfigFile.Formatting = Formatting.Indented;
 
                 IrradConfigFile.WriteStartElement("Irradiance");
@@ -223,7 +223,7 @@ namespace ValteVio.Calibration
         public void LoadCurrentDevIrradCal()
         {
             XmlDocument oDoc = new XmlDocument();
-            FileInfo fInfo = new FileInfo(Application.StartupPath.ToString() + "\\config\\" + MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].strSerial?.ToString() + "_IrradCal.config");
+            FileInfo fInfo = new FileInfo(MDIMainFrm.startupPath + "\\config\\" + MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].strSerial?.ToString() + "_IrradCal.config");
           
             if (fInfo.Exists)
             {

@@ -57,7 +57,7 @@ namespace ValteVio.ColorCalcClass
         {
             string[] result;
 
-            string strPath = Application.StartupPath.ToString() + "\\CIE_DATA\\Spectrum Locus.txt";
+            string strPath = MDIMainFrm.startupPath + "\\CIE_DATA\\Spectrum Locus.txt";
 
             int i = 0;
 

@@ -189,7 +189,7 @@ namespace ValteVio.SP_Analisys
             {
                 if (DialogResult.OK == MessageBox.Show(AnalCfgTree.SelectedNode.Text.ToString() + ": " + "\nDo you want to delete it?", "Delete", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
                 {
-                    FileInfo fi1 = new FileInfo(Application.StartupPath.ToString() + "\\AnalCFG\\" + AnalCfgTree.SelectedNode.Text.ToString());
+                    FileInfo fi1 = new FileInfo(MDIMainFrm.startupPath + "\\AnalCFG\\" + AnalCfgTree.SelectedNode.Text.ToString());
                     fi1.Delete();
                     refreshTree();
                 }
@@ -209,7 +209,7 @@ namespace ValteVio.SP_Analisys
         {
             AnalCFG.Nodes.Clear();
             tree = new TreeNode();
-            MDIMainFrm.spvfiles = Directory.GetFiles((Application.StartupPath.ToString() + "\\AnalCFG\\"), "*.spv", SearchOption.TopDirectoryOnly);
+            MDIMainFrm.spvfiles = Directory.GetFiles((MDIMainFrm.startupPath + "\\AnalCFG\\"), "*.spv", SearchOption.TopDirectoryOnly);
             if (MDIMainFrm.spvfiles.Length == 0 || MDIMainFrm.spvfiles == null)
             {}
             else
@@ -962,7 +962,7 @@ namespace ValteVio.SP_Analisys
             {
                 // The source path is built from StartupPath plus the grandparent, parent and node
                 // text. Nodes that are not two levels deep throw on Parent.Parent.
-                mulDataSelect[nodeCnt] = Application.StartupPath.ToString() + "\\" + node.Parent.Parent.Text.ToString() + "\\" + node.Parent.Text.ToString() + "\\" + node.Text.ToString() + ".spd";
+                mulDataSelect[nodeCnt] = MDIMainFrm.startupPath + "\\" + node.Parent.Parent.Text.ToString() + "\\" + node.Parent.Text.ToString() + "\\" + node.Text.ToString() + ".spd";
                 dataSelected[nodeCnt] = node.Text.ToString();
                 nodeCnt++;
             }
@@ -1980,7 +1980,7 @@ namespace ValteVio.SP_Analisys
 
         private void tsmAnalFolder_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            String path = Application.StartupPath + "\\AnalCFG\\";
+            String path = MDIMainFrm.startupPath + "\\AnalCFG\\";
             Process.Start(path);
         }
 

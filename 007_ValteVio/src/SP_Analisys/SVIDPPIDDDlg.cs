@@ -145,10 +145,10 @@ namespace ValteVio.SP_Analisys
             // 
             // chkDefaultSVID
             // 
-            this.chkDefaultSVID.Location = new System.Drawing.Point(78, 50);
+            this.chkDefaultSVID.Location = new System.Drawing.Point(22, 50);
             this.chkDefaultSVID.Name = "chkDefaultSVID";
             this.chkDefaultSVID.Properties.Caption = "Copy the Default SVID settings";
-            this.chkDefaultSVID.Size = new System.Drawing.Size(200, 19);
+            this.chkDefaultSVID.Size = new System.Drawing.Size(241, 19);
             this.chkDefaultSVID.TabIndex = 2;
             // 
             // bOK

@@ -688,7 +688,7 @@ namespace ValteVio.popup
             {
                 var saveFileDialog = new SaveFileDialog();
                 saveFileDialog.Title = "2D Scanning Image Save";
-                saveFileDialog.InitialDirectory = Application.StartupPath;
+                saveFileDialog.InitialDirectory = MDIMainFrm.startupPath;
                 saveFileDialog.Filter = "JPEG Files(*.jpg)|*.jpg|PNG files(*.png)|*.png|Bitmap files(*.bmp)|*.bmp";
 
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)

@@ -41,8 +41,12 @@ namespace NationalInstruments.UI
         public PointAlignment LabelAlignment { get; set; } = PointAlignment.TopLeft;
     }
 
-    public class XYCursor : Cursor
+    public class XYCursor : Cursor, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         private XYPlot plot;
         private double xPosition;
         private double yPosition;
