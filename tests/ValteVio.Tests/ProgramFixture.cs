@@ -52,7 +52,7 @@ namespace ValteVio.Tests
         {
             Exception error = null;
             Frame.Invoke((MethodInvoker)delegate { try { action(); } catch (Exception e) { error = e; } });
-            if (error != null) throw new Exception(error.Message, error);
+            if (error != null) throw new Exception(error.ToString(), error);
         }
 
         public T Ui<T>(Func<T> func)

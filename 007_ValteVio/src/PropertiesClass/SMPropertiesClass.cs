@@ -281,7 +281,7 @@ namespace ValteVio.PropertiesClass
                         // null.
                         PropertyDescriptor propertyDescriptor = TypeDescriptor.GetProperties(this.GetType())["Outputtriggersetting"];
                         ReadOnlyAttribute descripAtt = (ReadOnlyAttribute)propertyDescriptor.Attributes[typeof(ReadOnlyAttribute)];
-                        FieldInfo descriptionValue = descripAtt.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo descriptionValue = descripAtt.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? descripAtt.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         // The output trigger rows become read-only only in Internal mode with a
                         // timing other than "S/W Trigger". External mode, or "S/W Trigger", leaves
                         // them editable. The mode comes from the new value and the timing from the
@@ -357,7 +357,7 @@ namespace ValteVio.PropertiesClass
                     {
                         PropertyDescriptor propertyDescriptor = TypeDescriptor.GetProperties(this.GetType())["Outputtriggersetting"];
                         ReadOnlyAttribute descripAtt = (ReadOnlyAttribute)propertyDescriptor.Attributes[typeof(ReadOnlyAttribute)];
-                        FieldInfo descriptionValue = descripAtt.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo descriptionValue = descripAtt.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? descripAtt.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         // This applies the same rule as TriggerMode with the roles swapped: the
                         // timing is the new value and the mode is the stored field. Each setter
                         // combines its own new value with the other setting's current one.

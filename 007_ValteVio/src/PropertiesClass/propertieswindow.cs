@@ -61,8 +61,8 @@ namespace ValteVio.PropertiesClass
                                 // returns null and the SetValue calls below throw. The property
                                 // must carry both DisplayName and Description attributes, or the
                                 // GetType calls above throw.
-                                FieldInfo fiDName = idnattribute.GetType().GetField("_displayName", BindingFlags.NonPublic | BindingFlags.Instance);
-                                FieldInfo fiDesc = iDescriptionAttribute.GetType().GetField("description", BindingFlags.NonPublic | BindingFlags.Instance);
+                                FieldInfo fiDName = idnattribute.GetType().GetField("_displayName", BindingFlags.NonPublic | BindingFlags.Instance) ?? idnattribute.GetType().GetField("<DisplayNameValue>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
+                                FieldInfo fiDesc = iDescriptionAttribute.GetType().GetField("description", BindingFlags.NonPublic | BindingFlags.Instance) ?? iDescriptionAttribute.GetType().GetField("<DescriptionValue>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
 
                                 // Only when the selected device is TCP/IP: the output trigger
                                 // setting is shown for Sony CCDs and hidden for other CCD types.
@@ -71,14 +71,14 @@ namespace ValteVio.PropertiesClass
                                     PropertyDescriptor descriptor_work = TypeDescriptor.GetProperties(m_SMPropertiesItem)["Outputtriggersetting"];
                                     BrowsableAttribute browsableAttribute = (BrowsableAttribute)descriptor_work.Attributes[typeof(BrowsableAttribute)];
 
-                                    FieldInfo fi = browsableAttribute.GetType().GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance);
+                                    FieldInfo fi = browsableAttribute.GetType().GetField("browsable", BindingFlags.NonPublic | BindingFlags.Instance) ?? browsableAttribute.GetType().GetField("<Browsable>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
 
                                     if (MDIMainFrm.m_properties[DevIndex].eCCDType == MDIMainFrm.CCDType.SP_CCD_SONY)
                                     {
                                         fi.SetValue(browsableAttribute, true);
                                         ReadOnlyAttribute isReadOnlyAttribute = (ReadOnlyAttribute)descriptor_work.Attributes[typeof(ReadOnlyAttribute)];
 
-                                        FieldInfo fi2 = isReadOnlyAttribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                                        FieldInfo fi2 = isReadOnlyAttribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? isReadOnlyAttribute.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                                         // The output trigger setting is read-only only in internal
                                         // trigger mode with a timing other than "S/W Trigger";
                                         // otherwise it can be edited.
