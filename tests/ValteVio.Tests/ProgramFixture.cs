@@ -62,6 +62,34 @@ namespace ValteVio.Tests
             return result;
         }
 
+        /// <summary>
+        /// Starts a step on the UI thread without waiting for it, for steps that open a modal
+        /// dialog; the modal loop keeps running later Ui() calls, so the test can then fill the
+        /// dialog found with WaitForm and press its buttons.
+        /// </summary>
+        public void Post(Action action)
+        {
+            Frame.BeginInvoke((MethodInvoker)delegate { action(); });
+        }
+
+        /// <summary>Waits until a form of type T is shown and returns it.</summary>
+        public T WaitForm<T>(int ms = 10000) where T : Form
+        {
+            T form = null;
+            Wait(ms, () => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null);
+            Assert.NotNull(form);
+            return form;
+        }
+
+        /// <summary>Answers the message box on screen (Mono shows it as a form) with its default button.</summary>
+        public string AnswerMessageBox(int ms = 10000)
+        {
+            Form box = null;
+            Wait(ms, () => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible)) != null);
+            Assert.NotNull(box);
+            return Ui(() => { string text = box.Text + ": " + box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(box); (box.AcceptButton as IButtonControl)?.PerformClick(); if (box.Visible) box.Close(); return text; });
+        }
+
         /// <summary>Lets the program's threads and timers run while the UI thread keeps pumping.</summary>
         public void Wait(int ms, Func<bool> until = null)
         {
