@@ -65,6 +65,16 @@ namespace AxCW3DGraphLib
                 base("2afa9f10-0b6a-11d2-a250-00a024d8324d")
         {
             this.SetAboutBoxDelegate(new System.Windows.Forms.AxHost.AboutBoxDelegate(this.AboutBox));
+            // Mono has no COM, so its AxHost never creates the control: a stand-in serves instead.
+            if (NoCom) this.ocx = new CW3DGraph.Graph3D(this);
+        }
+
+        private static readonly bool NoCom = Type.GetType("Mono.Runtime") != null;
+
+        // Mono's AxHost.CreateHandle throws (no COM); over the stand-in the control has no window.
+        protected override void CreateHandle()
+        {
+            if (!NoCom) base.CreateHandle();
         }
         
         [Browsable(false)]
@@ -630,7 +640,7 @@ namespace AxCW3DGraphLib
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ControlImageEx", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             stdole.StdPicture pRetVal = this.ocx.ControlImageEx(dpiX, dpiY);
-            return GetPictureFromIPicture(pRetVal);
+            return pRetVal is CW3DGraph.Picture picture ? picture.Image : GetPictureFromIPicture(pRetVal);
         }
         
         protected override void CreateSink()

@@ -45,6 +45,17 @@ namespace AxMG17MotorLib
                 base("3ce35bf3-1e13-4d2c-8c0b-def6314420b3")
         {
             this.SetAboutBoxDelegate(new System.Windows.Forms.AxHost.AboutBoxDelegate(this.AboutBox));
+            // Mono has no COM, so its AxHost never creates the control: a stand-in serves instead
+            // and raises its events into the multicaster.
+            if (NoCom) this.ocx = APT.Motor.Create(this, this.eventMulticaster = new AxMG17MotorEventMulticaster(this));
+        }
+
+        private static readonly bool NoCom = Type.GetType("Mono.Runtime") != null;
+
+        // Mono's AxHost.CreateHandle throws (no COM); over the stand-in the control has no window.
+        protected override void CreateHandle()
+        {
+            if (!NoCom) base.CreateHandle();
         }
         
         // --------------------------------------

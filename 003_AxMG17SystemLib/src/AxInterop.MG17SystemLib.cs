@@ -37,6 +37,16 @@ namespace AxMG17SystemLib
                 base("b74db4ba-8c1e-4570-906e-ff65698d632e")
         {
             this.SetAboutBoxDelegate(new System.Windows.Forms.AxHost.AboutBoxDelegate(this.AboutBox));
+            // Mono has no COM, so its AxHost never creates the control: a stand-in serves instead.
+            if (NoCom) this.ocx = APT.MotorSystem.Create();
+        }
+
+        private static readonly bool NoCom = Type.GetType("Mono.Runtime") != null;
+
+        // Mono's AxHost.CreateHandle throws (no COM); over the stand-in the control has no window.
+        protected override void CreateHandle()
+        {
+            if (!NoCom) base.CreateHandle();
         }
         
         // --------------------------------------

@@ -95,6 +95,11 @@ namespace ValteVio
             SplitContainerMainScope.PanelVisibility = MDIMainFrm.m_properties[CurrentCh].bviewTrend ? SplitPanelVisibility.Both : SplitPanelVisibility.Panel1;
 
             InitTRTable();
+            // The designer leaves the Colour tab selected, the split graph open and its sample
+            // warning shown; the window opens in scope mode with the spectrum graph alone.
+            SelectModeTab.SelectedTab = TabScope;
+            GraphSplitPanel.Collapsed = true;
+            warningBox.Visible = false;
             pDataProcessing.SetTrendProperty();
             SetTrendGraphMode();
             // Overlay plots follow the base and region plots, as nmOverlayCount_ValueChanged expects.
@@ -345,8 +350,11 @@ namespace ValteVio
 
         private void WellCap_ListItemClick(object sender, ListItemClickEventArgs e)
         {
-            // The list order (1 pF to 20 pF) is the SM301 well-depth index.
-            DeviceInit.m_KSPLIB301USB.SetWellDepth(0, e.Index);
+            // The list order (1 pF to 20 pF) is the SM301 well-depth index. The worker sets it
+            // again with each balance (iCap), so a running measurement takes it there.
+            pDataProcessing.iCap = e.Index;
+            if (pDataProcessing.ThreadData != null && pDataProcessing.ThreadData.IsBusy) pDataProcessing.balanceOK = true;
+            else DeviceInit.m_KSPLIB301USB.SetWellDepth(0, e.Index);
         }
 
         private void b3DView_Click(object sender, ItemClickEventArgs e)
@@ -766,6 +774,7 @@ namespace ValteVio
             this.TabScope.GlobalItem = false;
             this.TabScope.Name = "TabScope";
             this.TabScope.Text = "Scope Mode";
+            this.SelectModeTab.SelectedTabChanged += new System.EventHandler<DevComponents.DotNetBar.SuperTabStripSelectedTabChangedEventArgs>(this.SelectModeTab_SelectedTabChanged);
             // 
             // TabRamanPanel
             // 

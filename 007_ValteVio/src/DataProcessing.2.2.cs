@@ -148,8 +148,9 @@ namespace ValteVio
 
                 if (CurrentTrgMode == MDIMainFrm.CTrgMode.Internal)
                 {
-                    if (!StRecord) pFormData.InvokeProgressState(MDIMainFrm.EnumProgressState.Run);
-                    else pFormData.InvokeProgressState(MDIMainFrm.EnumProgressState.Record);
+                    // A SPEA window has no pFormData and sets its own run state.
+                    if (!StRecord) pFormData?.InvokeProgressState(MDIMainFrm.EnumProgressState.Run);
+                    else pFormData?.InvokeProgressState(MDIMainFrm.EnumProgressState.Record);
                     if (m_InterfaceType == MDIMainFrm.EInterfaceType.Interface_USB)
                     {
                         if (MDIMainFrm.m_properties[CurrentCh].isNewDev == true)
@@ -184,7 +185,7 @@ namespace ValteVio
 
                 if (CurrentTrgMode == MDIMainFrm.CTrgMode.External)
                 {
-                    pFormData.InvokeProgressState(MDIMainFrm.EnumProgressState.WaitTrg);
+                    pFormData?.InvokeProgressState(MDIMainFrm.EnumProgressState.WaitTrg);
                     if (m_InterfaceType == MDIMainFrm.EInterfaceType.Interface_USB)
                     { 
                       if (MDIMainFrm.m_properties[CurrentCh].isNewDev == true)

@@ -753,6 +753,9 @@ namespace ValteVio
                 {
                     e.Cancel = true;
                     ThreadData = null;
+                    // The cycle that ran on after ThreadStop may have set RUN again; the explorer
+                    // probes (and so reconnects) only a device that is not running.
+                    WorkState = RunState.STOP;
                     break;
                 }
             }
@@ -783,7 +786,7 @@ namespace ValteVio
             ThreadClose = new Thread(ThreadCloseStep);
             ThreadClose.Start();
 
-            pFormData.InvokeProgressState(MDIMainFrm.EnumProgressState.Stop);
+            pFormData?.InvokeProgressState(MDIMainFrm.EnumProgressState.Stop);
 
             stGetData = false;
         }

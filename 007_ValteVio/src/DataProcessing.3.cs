@@ -277,9 +277,11 @@ namespace ValteVio
                                 MDIMainFrm.m_properties[CurrentCh].savitzky_order, MDIMainFrm.m_properties[CurrentCh].savitzky_point);
                         }
 
-                        if (m_GraphMode == MDIMainFrm.GraphMode.TRMode || (m_GraphMode == MDIMainFrm.GraphMode.OneSpectraView && m_SplitViewMode == SplitViewMode.SplitTRMode))
+                        // The split graph under the scope graph shows the split quantity (nothing
+                        // sets OneSpectraView, so the scope mode stands for it).
+                        if (m_GraphMode == MDIMainFrm.GraphMode.TRMode || (m_GraphMode == MDIMainFrm.GraphMode.ScopeMode && m_SplitViewMode == SplitViewMode.SplitTRMode))
                             FormUIupdate(EnumUIname.GenerateTRData);
-                        else if (m_GraphMode == MDIMainFrm.GraphMode.AbsMode || (m_GraphMode == MDIMainFrm.GraphMode.OneSpectraView && m_SplitViewMode == SplitViewMode.SplitAbsMode))
+                        else if (m_GraphMode == MDIMainFrm.GraphMode.AbsMode || (m_GraphMode == MDIMainFrm.GraphMode.ScopeMode && m_SplitViewMode == SplitViewMode.SplitAbsMode))
                             FormUIupdate(EnumUIname.GenerateAbsData);
                     }
 
@@ -422,9 +424,9 @@ namespace ValteVio
                 }
 
                 // Peak search runs for views outside a group, or for group devices in SyncMode,
-                // and only while the peak list is visible.
+                // and only while the peak list is visible. A SPEA window has no pFormData.
                 if ((MDIMainFrm.m_properties[CurrentCh].eViewParent != MDIMainFrm.ViewParent.Group || (m_InterfaceType == MDIMainFrm.EInterfaceType.Interface_GroupDev && pFormData.pParentGroup.m_GroupDevList.SyncMode == true)) )
-                    if (pFormData.m_FindPeakList != null && pFormData.m_FindPeakList.Visible == true)
+                    if (pFormData?.m_FindPeakList != null && pFormData.m_FindPeakList.Visible == true)
                         pFormData.Invoke((MethodInvoker)pFormData.FindPeak);
             }
 
@@ -498,9 +500,9 @@ namespace ValteVio
                             MDIMainFrm.m_properties[CurrentCh].savitzky_order, MDIMainFrm.m_properties[CurrentCh].savitzky_point);
                     }
 
-                    if (m_GraphMode == MDIMainFrm.GraphMode.TRMode || (m_GraphMode == MDIMainFrm.GraphMode.OneSpectraView && m_SplitViewMode == SplitViewMode.SplitTRMode))
+                    if (m_GraphMode == MDIMainFrm.GraphMode.TRMode || (m_GraphMode == MDIMainFrm.GraphMode.ScopeMode && m_SplitViewMode == SplitViewMode.SplitTRMode))
                         FormUIupdate(EnumUIname.GenerateTRData);
-                    else if (m_GraphMode == MDIMainFrm.GraphMode.AbsMode || (m_GraphMode == MDIMainFrm.GraphMode.OneSpectraView && m_SplitViewMode == SplitViewMode.SplitAbsMode))
+                    else if (m_GraphMode == MDIMainFrm.GraphMode.AbsMode || (m_GraphMode == MDIMainFrm.GraphMode.ScopeMode && m_SplitViewMode == SplitViewMode.SplitAbsMode))
                         FormUIupdate(EnumUIname.GenerateAbsData);
                 }
         }

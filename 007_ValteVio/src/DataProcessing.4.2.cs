@@ -43,8 +43,8 @@ namespace ValteVio
             // object; the other slots stay null.
             pAnalParam.m_RegionArrayData = new RegionArrayData[pAnalParam.EquationCnt];
 
-            // DistanceTrendPlot and ParamTagForDistance are sized here but not filled in this
-            // method.
+            // DistanceTrendPlot is sized here but not filled in this method; ParamTagForDistance
+            // gets the trend and equation names, the columns of the distance-scan parameters.
             pAnalParam.DistanceTrendPlot = new NationalInstruments.UI.ScatterPlot[pAnalParam.TrendCnt + pAnalParam.EquationCnt];
             pAnalParam.ParamTagForDistance = new string[pAnalParam.TrendCnt + pAnalParam.EquationCnt];
 
@@ -88,6 +88,7 @@ namespace ValteVio
                 pAnalParam.TimeTrendPlot[n].ToolTipsEnabled = true;
                 pAnalParam.TimeTrendPlot[n].LineColor = System.Drawing.Color.FromArgb(200, System.Drawing.Color.FromArgb(System.Int32.Parse(MDIMainFrm.m_deviceAnalList[CurrentCh].WLData.Items[n].SubItems[1].Text.ToString())));
                 pAnalParam.TimeTrendPlot[n].Visible = MDIMainFrm.m_deviceAnalList[CurrentCh].WLData.Items[n].Checked;
+                pAnalParam.ParamTagForDistance[n] = MDIMainFrm.m_deviceAnalList[CurrentCh].WLData.Items[n].SubItems[0].Text;
             }
             pAnalParam.RegionsPlot = new NationalInstruments.UI.ScatterPlot[pAnalParam.RegionsCnt];
             if (MDIMainFrm.m_properties[CurrentCh].eAPPType != MDIMainFrm.APPType.SP_SPEA)
@@ -139,6 +140,7 @@ namespace ValteVio
                 pAnalParam.TimeTrendPlot[pAnalParam.TrendCnt + n] = new NationalInstruments.UI.ScatterPlot();
                 pAnalParam.TimeTrendPlot[pAnalParam.TrendCnt + n].HistoryCapacity = MDIMainFrm.m_properties[CurrentCh].PlotHistoryCapacity;
                 pAnalParam.TimeTrendPlot[pAnalParam.TrendCnt + n].Tag = MDIMainFrm.m_deviceAnalList[CurrentCh].EquationData.Items[n].SubItems[0].Text;
+                pAnalParam.ParamTagForDistance[pAnalParam.TrendCnt + n] = MDIMainFrm.m_deviceAnalList[CurrentCh].EquationData.Items[n].SubItems[0].Text;
                 pAnalParam.TimeTrendPlot[pAnalParam.TrendCnt + n].ToolTipsEnabled = true;
                 pAnalParam.TimeTrendPlot[pAnalParam.TrendCnt + n].LineColor = System.Drawing.Color.FromArgb(200, System.Drawing.Color.FromArgb(System.Int32.Parse(MDIMainFrm.m_deviceAnalList[CurrentCh].EquationData.Items[n].SubItems[1].Text.ToString())));
 

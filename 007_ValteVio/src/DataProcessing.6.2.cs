@@ -31,7 +31,8 @@ namespace ValteVio
             // Initiaize graph and data size
             double trendvalue = 0;
 
-            if (pFormData == null)
+            // A SPEA window has no pFormData; FormUIupdate runs this on that window's thread.
+            if (pFormData == null && pFormDataSROES == null)
                 return;
 
             bSeqRecord = false; //  Sequence데이터 미저장으로 초기화 
@@ -69,7 +70,7 @@ namespace ValteVio
                     // The graph belongs to the UI thread, so when called from the acquisition
                     // thread the append is marshalled. A failure during saving only loses this one
                     // point.
-                    if (pFormData.InvokeRequired)
+                    if (pFormData?.InvokeRequired == true)
                         pFormData.Invoke((MethodInvoker)delegate { pAnalParam.TimeTrendPlot[i].PlotXYAppend(ElapsedTime, trendvalue); });
                     else
                         pAnalParam.TimeTrendPlot[i].PlotXYAppend(ElapsedTime, trendvalue);
@@ -127,11 +128,11 @@ namespace ValteVio
                     // delta cursor y data
                     pAnalParam.m_RegionArrayData[i].RegionYArray[0] = PlotData[pAnalParam.m_RegionArrayData[i].startIntp.IntpXindex] + (PlotData[pAnalParam.m_RegionArrayData[i].startIntp.IntpXindex + 1] - PlotData[pAnalParam.m_RegionArrayData[i].startIntp.IntpXindex]) * pAnalParam.m_RegionArrayData[i].startIntp.CoeffY;
                     // RegionYArray layout: slot 0 is the interpolated start, the middle slots are
-                    // raw samples counting up from the start index, and the last slot is the
-                    // interpolated end. The loop also writes the last slot, which the next line
-                    // then overwrites.
+                    // the raw samples of the pixels after the start index, whose wavelengths
+                    // RegionXArray holds in the same slots, and the last slot is the interpolated
+                    // end. The loop also writes the last slot, which the next line then overwrites.
                     for (int j = 0; j < pAnalParam.m_RegionArrayData[i].ArrayCnt - 1; j++)
-                        pAnalParam.m_RegionArrayData[i].RegionYArray[j + 1] = PlotData[pAnalParam.m_RegionArrayData[i].startIntp.IntpXindex + j];
+                        pAnalParam.m_RegionArrayData[i].RegionYArray[j + 1] = PlotData[pAnalParam.m_RegionArrayData[i].startIntp.IntpXindex + j + 1];
                     pAnalParam.m_RegionArrayData[i].RegionYArray[pAnalParam.m_RegionArrayData[i].ArrayCnt - 1] = PlotData[pAnalParam.m_RegionArrayData[i].endIntp.IntpXindex] + (PlotData[pAnalParam.m_RegionArrayData[i].endIntp.IntpXindex + 1] - PlotData[pAnalParam.m_RegionArrayData[i].endIntp.IntpXindex]) * pAnalParam.m_RegionArrayData[i].endIntp.CoeffY;
 
                     // Operation data calculation
@@ -182,7 +183,7 @@ namespace ValteVio
 
                     try
                     {
-                        if (pFormData.InvokeRequired)
+                        if (pFormData?.InvokeRequired == true)
                             pFormData.Invoke((MethodInvoker)delegate { pAnalParam.TimeTrendPlot[pAnalParam.TrendCnt + i].PlotXYAppend(ElapsedTime, trendvalue); });
                         else
                             pAnalParam.TimeTrendPlot[pAnalParam.TrendCnt + i].PlotXYAppend(ElapsedTime, trendvalue);
@@ -237,7 +238,7 @@ namespace ValteVio
                     if (m_MathParser.Calculate(GenEqlist.SubItems[4].Text, _Parameters, Genvalue))
                     {
 
-                        if (pFormData.InvokeRequired)
+                        if (pFormData?.InvokeRequired == true)
                             pFormData.Invoke((MethodInvoker)delegate { pAnalParam.TimeTrendPlot[pAnalParam.TrendCnt + CalArrayPos[k]].PlotXYAppend(ElapsedTime, Genvalue[0]); });
                         else
                             pAnalParam.TimeTrendPlot[pAnalParam.TrendCnt + CalArrayPos[k]].PlotXYAppend(ElapsedTime, Genvalue[0]);
@@ -883,7 +884,10 @@ namespace ValteVio
 
                             pFormData.Invoke((MethodInvoker)delegate
                             {
-                                pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_Repeat.Param]].ClearPlotData();
+                                // A Stop step names no parameter (SetTrendProperty sets only its ID),
+                                // and a null name would end the acquisition thread here.
+                                if (SqList.seq_Repeat.Param != null)
+                                    pAnalParam.TimeTrendPlot[IndexBuffer[SqList.seq_Repeat.Param]].ClearPlotData();
 
                             });
 
@@ -2022,7 +2026,7 @@ namespace ValteVio
                     // in lpTGCalParam.
                     lpTGCalParam[tgCount] = lpTGParam;
 
-                    if (pFormData.InvokeRequired)
+                    if (pFormData?.InvokeRequired == true)
                         pFormData.Invoke((MethodInvoker)delegate { pAnalParam.TimeTrendPlot[pAnalParam.TrendCnt + pAnalParam.EquationCnt + i].PlotXYAppend(ElapsedTime, trendvalue); });
                     else
                         pAnalParam.TimeTrendPlot[pAnalParam.TrendCnt + pAnalParam.EquationCnt + i].PlotXYAppend(ElapsedTime, trendvalue);
@@ -2041,7 +2045,7 @@ namespace ValteVio
 
 
             // HW Gas-simulation dialog update
-            if (pFormData.m_AdvancedDetailDlg.Visible)
+            if (pFormData != null && pFormData.m_AdvancedDetailDlg.Visible)
             {
                 // The dialog receives the same list instance, so it sees the latest fit history on
                 // each update.
@@ -2053,6 +2057,12 @@ namespace ValteVio
                     pFormData.m_AdvancedDetailDlg.UpdatePlotData(this.lpTGCalParam, ElapsedTime);
             }
 
+            // The parameters of a distance-scan point (bDistancePlot) are kept for the spatial map.
+            if (bDistancePlot)
+            {
+                pAnalParam.DistanceParamDataArray.Add(ParamData);
+                bDistancePlot = false;
+            }
         }
 
 

@@ -540,7 +540,7 @@ namespace ValteVio
             newDSLoad.Dispose();
         }
 
-        private void btnDSTestRun_Click(object sender, EventArgs e)
+        internal void btnDSTestRun_Click(object sender, EventArgs e)
         {
             // stLensCtl true means a test is running. This branch stops it, clears the move flags
             // and re-enables the controls.

@@ -204,8 +204,9 @@ namespace ValteVio
                         }));
                     else this.btnDSTestRun.Text = "Test Run";
                     // The plot is drawn and the save menu items enabled only when every position
-                    // was measured. A stopped or failed scan leaves them as they were.
-                    if (pDataProcessing.PosCnt == PosCntTotal)
+                    // was measured. A stopped or failed scan leaves them as they were, and so does
+                    // a scan without analysis parameters, which has nothing to plot.
+                    if (pDataProcessing.PosCnt == PosCntTotal && pDataProcessing.pAnalParam.ParamTagForDistance.Length > 0)
                     {
                         this.Invoke(new DelegatePlotDistance3DGraph(PlotDistance3DGraph), new object[] { DistanceScanTest });
                         // DisRawDataFor3D refers to the same array as pDataProcessing.DisRawData.
@@ -222,6 +223,8 @@ namespace ValteVio
                     }
 
                     pDataProcessing.PosCnt = 0;
+                    // Later reads are no scan points (GenerateData stores those by PosCnt).
+                    pDataProcessing.bDisMeasurement = false;
 
                     if (PseudoATestScan) PseudoATestScan = false;
 

@@ -79,9 +79,10 @@ namespace ValteVio
         public enum EnumExTrg { Falling, Rising }
         public enum EnumProgressState { Stop, Run, Oneshot, Dark, Ref, Record, WaitTrg, Simulation, setConfig }
         /// <summary>
-        /// Negative so that a data read can return either a pixel count or one of these codes.
+        /// Codes a data read returns besides 1. The simulation ones are those DataProcess handles
+        /// (DataProcessing.ErrorCode SIMULATION_ABORT, SIMULATION_SKIP and SIMULATION_END).
         /// </summary>
-        public enum EnumError { TCPToolBox_Socket_Not_Connected = -1001, Load_Data_Not_Found = -1002, File_Changed = -1003, Load_Data_End_Done = -1004 }
+        public enum EnumError { TCPToolBox_Socket_Not_Connected = -1001, Load_Data_Not_Found = -10003, File_Changed = 10002, Load_Data_End_Done = 10001 }
         public enum Operration { Sum, Average, Integral, Maximum, Minimum, STD }
         /// <summary>
         /// Delay units in the order of the sequence delay dialog's unit list.

@@ -408,9 +408,8 @@ namespace ValteVio
         public void SPEAHWInfoLoad()
         {
             string configkey = "";           
-            // This path ends in ".config", while the save uses ".Config"; the two match only
-            // because Windows file names are not case sensitive.
-            configkey = MDIMainFrm.startupPath + "\\config" + "\\SPEAInfo-" + MDIMainFrm.m_SPEAHWInfo.LinearSerial.ToString() + ".config";
+            // The name is the one SPEAHWInfoSave writes; file names are case sensitive under Mono.
+            configkey = MDIMainFrm.startupPath + "\\config" + "\\SPEAInfo-" + MDIMainFrm.m_SPEAHWInfo.LinearSerial.ToString() + ".Config";
 
             FileInfo fi = new FileInfo(configkey);
             if (fi.Exists)

@@ -845,6 +845,20 @@ namespace ValteVio
                     MDIMainFrm.m_properties[i+20].iNodeIndex = i;
                 }
             }
+            // Detectors of DETDev.config (slot i + 25), drawn and given their data form as
+            // DetectorCreate does for a new one; Activation then finds the form.
+            for (int i = 0; i < DeviceInit.DETECTORDevNum; i++)
+            {
+                MDIMainFrm.Properties p = MDIMainFrm.m_properties[i + 25];
+                if (bInit) MDIMainFrm.AddDataForm((short)(i + 25), MDIMainFrm.EInterfaceType.Interface_Detector);
+                Node NDET = popup.TCPCreate.DeviceNode(p, i + 25);
+                Node NCOM = new Node("Monochromator : COM" + p.DETMonoCOM.ToString());
+                NCOM.ImageIndex = 10;
+                NDET.Nodes.Add(NCOM);
+                NDET.Name = i.ToString();
+                node_Detector.Nodes.Add(NDET);
+                p.iNodeIndex = i;
+            }
             // Started only after the tree is built, since each tick indexes node_TCP by position.
             // The first tick comes one interval (5000 ms) later.
             TCPConnectionTimer.Enabled = true;
@@ -1026,9 +1040,9 @@ namespace ValteVio
                     NGroup.Nodes.Add(NGroupModelData);
 
                     Node SensorInfo;
-                    // Index 1 after Split needs a ':' in DevName; without one, this line throws
-                    // IndexOutOfRangeException.
-                    SensorInfo = new Node("SensorInfo :" + MDIMainFrm.m_GroupDevList[i].DevInfo[j].DevName.Split(':')[1]);
+                    // The part after ':' names the sensor; a device added without a channel ID
+                    // has no ':' and shows its whole name.
+                    SensorInfo = new Node("SensorInfo :" + MDIMainFrm.m_GroupDevList[i].DevInfo[j].DevName.Split(':').Last());
                     SensorInfo.ImageIndex = 6;
                     NGroupModelData.Nodes.Add(SensorInfo);
                     NGroupModelData.CollapseAll();
@@ -1083,7 +1097,7 @@ namespace ValteVio
                         if (spTree.Parent.Name == "node_TCP") tsmDeviceInfo.Visible = true;
                     }
 
-                    if (spTree.Parent.Name == "node_USB" && spTree.Enabled)
+                    if ((spTree.Parent.Name == "node_USB" || spTree.Parent.Name == "node_SPEA") && spTree.Enabled)
                     {
                         // The NIR USB device is recognized by its header text rather than by Name,
                         // and always maps to slot 30.
@@ -1525,7 +1539,8 @@ namespace ValteVio
                 int index = GroupTree.Index;
                 
                 MDIMainFrm.SelDevIndex = index + 32;
-                MDIMainFrm.m_PropertiesWindow.DevProperties_bb.SelectedObject = MDIMainFrm.m_PropertiesWindow.m_GROUPPropertiesItem;
+                // The group item is made on first use, as ChangeDevPropertiesNAnalList makes it.
+                MDIMainFrm.m_PropertiesWindow.DevProperties_bb.SelectedObject = MDIMainFrm.m_PropertiesWindow.m_GROUPPropertiesItem ?? (MDIMainFrm.m_PropertiesWindow.m_GROUPPropertiesItem = new PropertiesClass.GROUPPropertiesClass());
             }
             else if (GroupTree.Parent.Name == "GroupName")
             {
@@ -1568,9 +1583,12 @@ namespace ValteVio
 
             if (spTree.Parent.Name == "node_PCI")
             {
+                // Name holds the offset from slot 15; it is read before the node goes. The
+                // remaining list is written out, as for network devices below.
+                DevIndex = int.Parse(node_PCI.Nodes[index].Name);
                 node_PCI.Nodes[index].Remove();
                 DeviceInit.PCIloadNum--;
-                DevIndex = (int)node_PCI.Nodes[index].Tag;
+                DeviceInit.m_xmlProperty.PCIDevSave();
             }
             
             else if (spTree.Parent.Name == "node_TCP")
@@ -1782,7 +1800,7 @@ namespace ValteVio
                             if (connectstate)
                             {
                                 node_TCP.Nodes[k].Enabled = true;
-                                node_TCP.Nodes[k].Nodes[5].Text = "<b><font color=\"#22B14C\">Co-nnection : Online</font></b>";
+                                node_TCP.Nodes[k].Nodes[5].Text = "<b><font color=\"#22B14C\">Connection : Online</font></b>";
                                 node_TCP.Nodes[k].Nodes[5].ImageIndex = 16;
                                 TCPWLRangeModify(realDevIndex);
                             }

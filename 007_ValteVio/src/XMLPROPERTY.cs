@@ -678,6 +678,13 @@ namespace ValteVio
                 {
                     MDIMainFrm.m_properties[dev].ColorSet.inISRadius = 1.0;
                 }
+                // The colour library reads the codes of ColorSet, which the property setters map
+                // from these settings (A 0, C 1, D65 2, D50 3; 1 nm 0, 5 nm 1, JS 5 nm 3, row 2).
+                MDIMainFrm.m_properties[dev].ColorSet.ColorTarget = (MDIMainFrm.m_properties[dev].pColorMethod == MDIMainFrm.ColorMeasurementTarget.Illumination) ? 0 : 1;
+                MDIMainFrm.m_properties[dev].ColorSet.ILLUMINANT = (new[] { 0, 1, 3, 2 })[(int)MDIMainFrm.m_properties[dev].pIlluminant];
+                MDIMainFrm.m_properties[dev].ColorSet.Observer = (MDIMainFrm.m_properties[dev].pObserver == MDIMainFrm.OBSERVER.CIE1964) ? 1 : 0;
+                MDIMainFrm.m_properties[dev].ColorSet.ReferenceLab = (MDIMainFrm.m_properties[dev].pREFERENCELab == MDIMainFrm.REFERENCELab.PreviousValue) ? 1 : 0;
+                MDIMainFrm.m_properties[dev].ColorSet.samplingInterval = (new[] { 2, 0, 1, 3 })[(int)MDIMainFrm.m_properties[dev].pSamType];
                 try
                 {
                     elementsInfo = doc.GetElementsByTagName("ViewColorParam");
@@ -1063,6 +1070,7 @@ namespace ValteVio
                 MDIMainFrm.m_properties[dev].ColorSet.WhiteReflectance = 98.5;
                 MDIMainFrm.m_properties[dev].ViewColorValue = "COLOR,CIEx,CIEy,L*,a*,b*,ΔE*ab";
                 MDIMainFrm.m_properties[dev].pSamType = MDIMainFrm.CSamType.Sampling_5nm;
+                MDIMainFrm.m_properties[dev].ColorSet.samplingInterval = 1; //5nm
                 MDIMainFrm.m_properties[dev].saveColor = true;
                 MDIMainFrm.m_properties[dev].pChromaticityDiagram = MDIMainFrm.CChromaticityDiagram.CIE1931;
                 MDIMainFrm.m_properties[dev].ColorSet.inMeasureDistance = 1.0;
@@ -1568,20 +1576,22 @@ namespace ValteVio
         /// </summary>
         public void PCIDevSave()
         {
-            // Overwrites PCIDev.config with PCIloadNum entries taken from slots 15 onward, in slot
-            // order, in the layout PCIDevLoad reads.
+            // Overwrites PCIDev.config with the devices of the explorer's PCI nodes, in node order,
+            // in the layout PCIDevLoad reads. Each node's Name is the slot offset from 15, so a
+            // deleted device leaves no gap; loading puts the entries back into slots 15 upward.
             XmlTextWriter xwriter = new XmlTextWriter(MDIMainFrm.startupPath + "\\PCIDev.config", System.Text.Encoding.UTF8);
             xwriter.Formatting = Formatting.Indented;
             xwriter.WriteStartElement("PCIDev");
             xwriter.WriteElementString("PCIDevNum", DeviceInit.PCIloadNum.ToString());
-            for (int i = 0; i < DeviceInit.PCIloadNum; i++)
+            for (int i = 0; i < SpectrometerExplorer.node_PCI.Nodes.Count; i++)
             {
+                int devIndex = Int32.Parse(SpectrometerExplorer.node_PCI.Nodes[i].Name) + 15;
                 xwriter.WriteStartElement("Dev" + (i + 1).ToString());
-                xwriter.WriteElementString("PCIModel", MDIMainFrm.m_properties[i + 15].strModel.ToString());
-                xwriter.WriteElementString("DetectorType", MDIMainFrm.m_properties[i + 15].strDetectorType.ToString());
-                xwriter.WriteElementString("PCICardType", MDIMainFrm.m_properties[i + 15].strPCICardType.ToString());
-                xwriter.WriteElementString("PCICardName", MDIMainFrm.m_properties[i + 15].strPCICardName.ToString());
-                xwriter.WriteElementString("PCISerial", MDIMainFrm.m_properties[i + 15].strSerial.ToString());
+                xwriter.WriteElementString("PCIModel", MDIMainFrm.m_properties[devIndex].strModel.ToString());
+                xwriter.WriteElementString("DetectorType", MDIMainFrm.m_properties[devIndex].strDetectorType.ToString());
+                xwriter.WriteElementString("PCICardType", MDIMainFrm.m_properties[devIndex].strPCICardType.ToString());
+                xwriter.WriteElementString("PCICardName", MDIMainFrm.m_properties[devIndex].strPCICardName.ToString());
+                xwriter.WriteElementString("PCISerial", MDIMainFrm.m_properties[devIndex].strSerial.ToString());
             }
             xwriter.WriteEndElement();
             xwriter.Flush();

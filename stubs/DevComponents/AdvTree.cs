@@ -623,7 +623,8 @@ namespace DevComponents.AdvTree
             if (Nodes == null) return;
             List<Control> now = new List<Control>();
             foreach (Node n in Nodes) CollectHosted(n, now);
-            foreach (Control c in shownHosted)
+            // A copy: removing a control can place the controls again before this loop ends.
+            foreach (Control c in shownHosted.ToArray())
             {
                 if (!now.Contains(c) && c.Parent == this) Controls.Remove(c);
             }

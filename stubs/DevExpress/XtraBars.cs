@@ -794,12 +794,18 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu)
         {
-            if (DropDownControl == null || inMenu)
+            if (DropDownControl == null)
             {
                 return base.CreateToolStripItem(link, inMenu);
             }
             ToolStripDropDownItem t;
-            if (ActAsDropDown)
+            if (inMenu)
+            {
+                // In a menu the control opens as the item's sub-menu.
+                t = new ToolStripMenuItem();
+                if (!ActAsDropDown) t.Click += (s, e) => OnClick(link);
+            }
+            else if (ActAsDropDown)
             {
                 t = new ToolStripDropDownButton();
             }
@@ -1041,6 +1047,22 @@ namespace DevExpress.XtraBars
 
     internal static class BarItemMenu
     {
+        /// <summary>Disposes a menu item and forgets its link and those of its sub-menus.</summary>
+        private static void Drop(ToolStripItem old)
+        {
+            ToolStripDropDownItem dropDownItem = old as ToolStripDropDownItem;
+            if (dropDownItem != null && dropDownItem.HasDropDownItems)
+            {
+                foreach (ToolStripItem child in dropDownItem.DropDownItems.Cast<ToolStripItem>().ToList())
+                {
+                    Drop(child);
+                }
+            }
+            BarItemLink oldLink = old.Tag as BarItemLink;
+            oldLink?.Item.RemoveLink(oldLink);
+            old.Dispose();
+        }
+
         /// <summary>Fills a drop-down with menu items for the given links.</summary>
         internal static void Fill(ToolStripDropDown menu, IEnumerable<LinkPersistInfo> links)
         {
@@ -1048,9 +1070,7 @@ namespace DevExpress.XtraBars
             menu.Items.Clear();
             foreach (ToolStripItem old in oldItems)
             {
-                BarItemLink oldLink = old.Tag as BarItemLink;
-                oldLink?.Item.RemoveLink(oldLink);
-                old.Dispose();
+                Drop(old);
             }
             foreach (LinkPersistInfo info in links)
             {

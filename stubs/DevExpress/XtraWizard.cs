@@ -31,6 +31,7 @@ namespace DevExpress.XtraWizard
     {
         private bool allowNext = true;
         private bool allowFinish = true;
+        private bool inFlow = true;
 
         public bool AllowNext
         {
@@ -45,6 +46,13 @@ namespace DevExpress.XtraWizard
         }
 
         public string DescriptionText { get; set; }
+
+        /// <summary>False takes the page out of the wizard: Next and Back pass over it.</summary>
+        public new bool Visible
+        {
+            get { return inFlow; }
+            set { inFlow = value; (Parent as WizardControl)?.UpdateButtons(); }
+        }
 
         private void OnButtonsChanged()
         {
@@ -160,7 +168,7 @@ namespace DevExpress.XtraWizard
             {
                 Controls.Add(page);
             }
-            page.Visible = selectedPage == null;
+            ((Control)page).Visible = selectedPage == null;
             if (selectedPage == null)
             {
                 SelectPage(page, false);
@@ -174,7 +182,7 @@ namespace DevExpress.XtraWizard
             BaseWizardPage page = e.Control as BaseWizardPage;
             if (page != null)
             {
-                page.Visible = page == selectedPage;
+                ((Control)page).Visible = page == selectedPage;
             }
         }
 
@@ -187,7 +195,7 @@ namespace DevExpress.XtraWizard
             selectedPage = page;
             foreach (BaseWizardPage p in Controls.OfType<BaseWizardPage>())
             {
-                p.Visible = p == page;
+                ((Control)p).Visible = p == page;
             }
             titleLabel.Text = page != null ? page.Text : string.Empty;
             UpdateButtons();
@@ -200,12 +208,25 @@ namespace DevExpress.XtraWizard
 
         private void MoveBy(int step)
         {
-            int index = SelectedPageIndex + step;
-            if (index < 0 || index >= pages.Count)
+            int index = NextInFlow(step);
+            if (index < 0)
             {
                 return;
             }
             SelectPage(pages[index], true);
+        }
+
+        /// <summary>The index of the next page in the flow in direction step, or -1.</summary>
+        private int NextInFlow(int step)
+        {
+            for (int index = SelectedPageIndex + step; index >= 0 && index < pages.Count; index += step)
+            {
+                if (pages[index].Visible)
+                {
+                    return index;
+                }
+            }
+            return -1;
         }
 
         private void OnNext()
@@ -233,9 +254,8 @@ namespace DevExpress.XtraWizard
 
         internal void UpdateButtons()
         {
-            int index = SelectedPageIndex;
-            bool last = index == pages.Count - 1;
-            backButton.Enabled = index > 0;
+            bool last = NextInFlow(1) < 0;
+            backButton.Enabled = NextInFlow(-1) >= 0;
             nextButton.Enabled = !last && selectedPage != null && selectedPage.AllowNext;
             finishButton.Enabled = last && selectedPage.AllowFinish;
         }

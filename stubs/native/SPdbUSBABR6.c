@@ -17,6 +17,7 @@
 #define SP_ERROR_INPUT_PARAM (-109)
 #define SP_ERROR_SHUTTER_VALUE (-110)
 #define SP_ERROR_INVALID_INPUTCHANNEL (-121)
+#define READOUT_MS 10.0      /* readout and USB transfer of a frame, beside the exposure */
 
 static struct {
     int init;
@@ -69,7 +70,7 @@ static int read_frame(int ch, int *out)
     /* Dark current of the NIR array doubles every 7 degrees. */
     cooled.darkcurrent = d->darkcurrent * pow(2.0, (temperature(d) - 25.0) / 7.0);
     double buf[SIM_MAX_PIXELS];
-    sim_expose(exposure_ms(g.inttime));
+    sim_expose(exposure_ms(g.inttime) + READOUT_MS);
     sim_frame(&cooled, d->pixels, exposure_ms(g.inttime), 1, g.shutter == 1, 1.0, buf);
     for (int i = 0; i < d->pixels; i++) out[i] = (int)lround(buf[i]);
     return 1;

@@ -84,5 +84,51 @@ namespace ValteVio.Tests
             Point p = PointOf(tree, node);
             Call(owner, handler, tree, new MouseEventArgs(button, 1, p.X, p.Y, 0));
         }
+
+        /// <summary>The row of a property grid that shows this label (in this category, if given).</summary>
+        public static GridItem GridRow(PropertyGrid grid, string label, string category = null)
+        {
+            GridItem root = grid.SelectedGridItem;
+            while (root.Parent != null) root = root.Parent;
+            return GridRows(root).First(r => r.Label == label && (category == null || r.Parent.Label == category));
+        }
+
+        private static System.Collections.Generic.IEnumerable<GridItem> GridRows(GridItem item)
+        {
+            yield return item;
+            foreach (GridItem child in item.GridItems)
+                foreach (GridItem r in GridRows(child)) yield return r;
+        }
+
+        /// <summary>The text a property grid shows in a row.</summary>
+        public static string GridText(PropertyGrid grid, string label, string category = null)
+        {
+            GridItem row = GridRow(grid, label, category);
+            return row.PropertyDescriptor.Converter.ConvertToString(row.Value);
+        }
+
+        /// <summary>Enters a value in a property grid row, as its editor does.</summary>
+        public static void SetGridValue(PropertyGrid grid, string label, object value, string category = null)
+        {
+            GridRow(grid, label, category).PropertyDescriptor.SetValue(grid.SelectedObject, value);
+            grid.Refresh();
+        }
+
+        /// <summary>
+        /// Answers the open or save file dialog on screen (Mono shows it as a form) with a file
+        /// name, as typing it and pressing Open/Save does.
+        /// </summary>
+        public static void AnswerFileDialog(ProgramFixture app, string fileName)
+        {
+            FileDialog dialog = null;
+            app.Wait(10000, () => (dialog = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "DialogForm")
+                .Select(f => Get<object>(f, "owner") as FileDialog).FirstOrDefault(d => d != null)) != null);
+            if (dialog == null) throw new InvalidOperationException("no file dialog shown");
+            app.Ui(() =>
+            {
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = fileName;
+                Get<Button>(dialog, "openSaveButton").PerformClick();
+            });
+        }
     }
 }

@@ -1,6 +1,9 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using DevComponents.AdvTree;
+using ValteVio.PropertiesClass;
 using Xunit;
 
 namespace ValteVio.Tests
@@ -34,6 +37,71 @@ namespace ValteVio.Tests
                 Assert.Contains(texts, t => t.Contains("U24017031"));
                 Assert.Equal("127.0.0.1", MDIMainFrm.m_properties[20].IPADDR.ToString());
             });
+        }
+
+        private static IEnumerable<GridItem> All(GridItem item)
+        {
+            yield return item;
+            foreach (GridItem c in item.GridItems)
+                foreach (GridItem d in All(c)) yield return d;
+        }
+
+        /// <summary>
+        /// A left click on a device in the explorer shows its settings in the properties window; a
+        /// setting changed there is written to config\&lt;serial&gt;.config as the frame does for every
+        /// device when it closes, and the next start reads it back.
+        /// </summary>
+        [Fact]
+        public void SelectedDeviceShowsItsSettingsWhichAreSavedAndReadBack()
+        {
+            foreach (var (name, slot, grid) in new[] { ("U24017031", 0, typeof(SMPropertiesClass)), ("node_SIM", 31, typeof(SIMPropertiesClass)) })
+            {
+                string serial = app.Ui(() => MDIMainFrm.m_properties[slot].strSerial.ToString());
+                string file = Path.Combine(app.Folder, "config", serial + ".config");
+                string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+                int points = app.Ui(() => MDIMainFrm.m_properties[slot].Boxcar_Point);
+                var fields = typeof(MDIMainFrm.Properties).GetFields();
+                object[] before = app.Ui(() => fields.Select(f => f.GetValue(MDIMainFrm.m_properties[slot])).ToArray());
+                int selected = app.Ui(() => MDIMainFrm.SelDevIndex);
+                try
+                {
+                    app.Ui(() =>
+                    {
+                        var explorer = MDIMainFrm.m_SpectrometerExplorer;
+                        var node = All(explorer.SPDeviceTree.Nodes).First(n => n.Name == name || n.Text.Contains(name));
+                        Gui.MouseDown(explorer, "SPDeviceTree_MouseDown", explorer.SPDeviceTree, node, MouseButtons.Left);
+                        var view = MDIMainFrm.m_PropertiesWindow.DevProperties_bb;
+                        Assert.Equal(slot, MDIMainFrm.SelDevIndex);
+                        Assert.IsType(grid, view.SelectedObject);
+                        GridItem root = view.SelectedGridItem;
+                        while (root.Parent != null) root = root.Parent;
+                        Assert.Equal(serial, All(root).Single(i => i.Label == "Serial Name").Value.ToString());
+                        GridItem boxcar = All(root).Single(i => i.Label == "BoxcarAVG Point");
+                        Assert.Equal(points, boxcar.Value);
+                        // The grid sets the value through the property's descriptor.
+                        boxcar.PropertyDescriptor.SetValue(view.SelectedObject, points + 4);
+                        Assert.Equal(points + 4, MDIMainFrm.m_properties[slot].Boxcar_Point);
+                        DeviceInit.m_xmlProperty.SaveProperty(slot);
+                    });
+                    Assert.Contains("<BoxcarPnt>" + (points + 4) + "</BoxcarPnt>", File.ReadAllText(file));
+                    app.Ui(() =>
+                    {
+                        MDIMainFrm.m_properties[slot].Boxcar_Point = points;
+                        DeviceInit.m_xmlProperty.LoadProperty(slot);
+                        Assert.Equal(points + 4, MDIMainFrm.m_properties[slot].Boxcar_Point);
+                    });
+                }
+                finally
+                {
+                    app.Ui(() =>
+                    {
+                        for (int i = 0; i < fields.Length; i++) fields[i].SetValue(MDIMainFrm.m_properties[slot], before[i]);
+                        MDIMainFrm.SelDevIndex = selected;
+                        MDIMainFrm.m_PropertiesWindow.ChangeDevPropertiesNAnalList(selected);
+                    });
+                    if (saved != null) File.WriteAllText(file, saved); else File.Delete(file);
+                }
+            }
         }
     }
 }

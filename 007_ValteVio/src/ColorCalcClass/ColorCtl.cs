@@ -34,6 +34,13 @@ namespace ValteVio.color
 
         private int CurrentCh;
 
+        /// <summary>
+        /// The colour library holds the settings of one grid for the whole process: the control
+        /// that set it last and the wavelength table it set.
+        /// </summary>
+        private static ColorCtl LastSetColor;
+        private double[] SetWLTable;
+
         public ColorCtl(double[] WLTable, int RpixelNum, int ChannelNum)
         {
             InitializeComponent();
@@ -67,6 +74,8 @@ namespace ValteVio.color
                 {
                     m_lib_color.SetColor(WLTable, MDIMainFrm.m_properties[CurrentCh].ColorSet, outWL, outCMFX, outCMFY, outCMFZ, outLen);
                     len = Math.Max(0, Math.Min(outLen[0], size));
+                    LastSetColor = this;
+                    SetWLTable = WLTable;
                 }
             }
             catch (TypeLoadException ex)
@@ -94,6 +103,11 @@ namespace ValteVio.color
         /// </summary>
         public void GetColor(double[] DataArray, double[] RawArray, int ColorTarget)
         {
+            // Another window set the library since, or this window's table changed (a simulation
+            // file with other wavelengths): set it again for this spectrum.
+            double[] WLTable = DeviceInit.m_CurrentData[CurrentCh].WLTable;
+            if (LastSetColor != this || SetWLTable != WLTable)
+                reSetColor(WLTable, DataArray.Length);
             if (len == 0) return;
 
             SPCOLORDATA ColorData;

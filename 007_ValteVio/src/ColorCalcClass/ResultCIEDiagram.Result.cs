@@ -25,6 +25,9 @@ namespace ValteVio.ColorCalcClass
         /// </summary>
         public void ResultDisplay(double[] IntpWL, double[] IntpData, int Length, MDIMainFrm.ColorResult ColorResult)
         {
+            // The diagram gets its locus and cursor on the first result; a change of the
+            // diagram setting draws it again.
+            if (LucusPlot.HistoryCount == 0) PlotLucus();
             len = Length;
             g_IntpWL = IntpWL;
             g_IntpData = IntpData;

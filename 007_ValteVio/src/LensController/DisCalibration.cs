@@ -32,6 +32,8 @@ namespace ValteVio.LensController
 
             CurrentCh = Channel;
 
+            // LensPos_update sets the labels through Invoke, which needs the window handle.
+            CreateHandle();
             //Lens Position Update
             if (MDIMainFrm.m_properties[CurrentCh].strModel.ToString() == "SPEA400A")
                 LensPos_update();

@@ -37,10 +37,15 @@ namespace ValteVio.LensController
         private SPEAProperties.ScanMapSet m_EditMapSet;
         // The map of the SPEA window, put back when the editor closes.
         private SPEAProperties.StageAbsVal[,] m_CallerStageAbsVal;
+        // The stage is driven on the thread that made this form. Calls from other threads are
+        // invoked through this control, which keeps its handle: the form has none after the
+        // editor dialog has closed under Mono.
+        private readonly Control m_UIInvoker = new Control();
 
         public MRStage()
         {
             InitializeComponent();
+            m_UIInvoker.CreateControl();
             cbScanType.SelectedIndex = 0;
         }
 
@@ -124,9 +129,9 @@ namespace ValteVio.LensController
         /// </summary>
         public void goHome(bool bHomeX, bool bHomeY)
         {
-            if (InvokeRequired)
+            if (m_UIInvoker.InvokeRequired)
             {
-                Invoke(new Action<bool, bool>(goHome), bHomeX, bHomeY);
+                m_UIInvoker.Invoke(new Action<bool, bool>(goHome), bHomeX, bHomeY);
                 return;
             }
             if (bHomeX && MDIMainFrm.m_SPEAHWInfo.bXLensConnected) Home(axMotorX, ref MovingX, ref bmoveCompleteX);
@@ -155,7 +160,7 @@ namespace ValteVio.LensController
         /// </summary>
         public bool XMoveAbsoluteEnc(double Angle, bool bWait)
         {
-            if (InvokeRequired) return (bool)Invoke(new Func<double, bool, bool>(XMoveAbsoluteEnc), Angle, bWait);
+            if (m_UIInvoker.InvokeRequired) return (bool)m_UIInvoker.Invoke(new Func<double, bool, bool>(XMoveAbsoluteEnc), Angle, bWait);
             if (!MDIMainFrm.m_SPEAHWInfo.bXLensConnected || double.IsNaN(Angle) || Angle < -360 || Angle > 360) return false;
 
             MovingX = true;
@@ -177,7 +182,7 @@ namespace ValteVio.LensController
         /// </summary>
         public bool YMoveAbsoluteEnc(double WorkingDistance, bool bWait)
         {
-            if (InvokeRequired) return (bool)Invoke(new Func<double, bool, bool>(YMoveAbsoluteEnc), WorkingDistance, bWait);
+            if (m_UIInvoker.InvokeRequired) return (bool)m_UIInvoker.Invoke(new Func<double, bool, bool>(YMoveAbsoluteEnc), WorkingDistance, bWait);
             if (!MDIMainFrm.m_SPEAHWInfo.bYLensConnected) return false;
 
             double Position;

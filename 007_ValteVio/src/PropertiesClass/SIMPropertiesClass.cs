@@ -645,6 +645,8 @@ namespace ValteVio.PropertiesClass
             set
             {
                 MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pColorMethod = value;
+                // The result window picks the light or object view by this code.
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].ColorSet.ColorTarget = (value == MDIMainFrm.ColorMeasurementTarget.Illumination) ? 0 : 1;
             }
         }
 
@@ -659,6 +661,8 @@ namespace ValteVio.PropertiesClass
                 // Stores the sampling type, then makes the open view rebuild its colour data from
                 // the device's wavelength table and pixel count.
                 MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pSamType = value;
+                // The colour library reads the code: 1 nm 0, 5 nm 1, JS 5 nm 3, row 2.
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].ColorSet.samplingInterval = (new[] { 2, 0, 1, 3 })[(int)value];
                 if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].eAPPType == MDIMainFrm.APPType.SP_SPECTROMETER)
                 {
                     if (MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex] != null)

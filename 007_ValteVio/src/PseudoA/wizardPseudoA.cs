@@ -119,7 +119,11 @@ namespace ValteVio.PseudoA
             m_modify = modify;
 
             if (!modify)
+            {
                 CurrCh = Channel;
+                // A new set starts empty; modify mode takes the stored one below.
+                PseudoItem = new MDIMainFrm.DistanceItemList();
+            }
             else
                 PseudoIndex = Channel;
 
@@ -216,7 +220,9 @@ namespace ValteVio.PseudoA
             // The flag is raised before the scan starts so the scan side treats this run as a test
             // scan. ScanComplete waits for the flag to be cleared.
             MDIMainFrm.m_SROESData[0].PseudoATestScan = true;
-            MDIMainFrm.m_SROESData[0].btnDSTestRun.PerformClick();
+            // Mono disables the other forms while this dialog is modal, and PerformClick ignores a
+            // button of a disabled form, so the Test Run handler is called.
+            MDIMainFrm.m_SROESData[0].btnDSTestRun_Click(MDIMainFrm.m_SROESData[0].btnDSTestRun, EventArgs.Empty);
             // The form stays disabled until the scan reports completion, which prevents a second
             // capture or a row change in between.
             this.Enabled = false;

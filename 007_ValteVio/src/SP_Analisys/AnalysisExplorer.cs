@@ -48,7 +48,8 @@ namespace ValteVio.SP_Analisys
             superToolTipDataSource.Items.Add(MDIMainFrm.DataSourcePath);
             tsmDataSourcePath.SuperTip = superToolTipDataSource;
             DeviceListInit();
-            fileSystemWatcher1.Path = MDIMainFrm.DataSourcePath;
+            // Mono: the watcher hands the path to the system as written, so it needs '/'.
+            fileSystemWatcher1.Path = MDIMainFrm.DataSourcePath.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         #region Ffunction
@@ -409,7 +410,7 @@ namespace ValteVio.SP_Analisys
                                 }
                                 else if (element.Attributes[0].Value.ToString() == "Threshold") //Threshold
                                 {
-                                    arr = new string[7];
+                                    arr = new string[18];
                                     arr[0] = "Threshold";
                                     arr[1] = element.GetElementsByTagName("Description")[0].InnerXml.ToString();
                                     arr[2] = element.GetElementsByTagName("SelParam")[0].InnerXml.ToString();
@@ -417,6 +418,9 @@ namespace ValteVio.SP_Analisys
                                     arr[4] = element.GetElementsByTagName("SatisfactionG")[0].InnerXml.ToString();
                                     arr[5] = element.GetElementsByTagName("SatisfactionUnit")[0].InnerXml.ToString();
                                     arr[6] = element.GetElementsByTagName("SatisfactionSecond")[0].InnerXml.ToString();
+                                    // CfgSave writes column c as child c (child 0 is Checked), ExceptionCount
+                                    // to OverEtch2 included, and reads every column back when saving.
+                                    for (int c = 7; c < arr.Length; c++) arr[c] = element.ChildNodes[c].InnerXml.ToString();
 
                                     ListViewItem item1 = new ListViewItem(arr, 1);
                                     item1.Checked = bool.Parse(element.GetElementsByTagName("Checked")[0].InnerXml.ToString());
@@ -688,7 +692,8 @@ namespace ValteVio.SP_Analisys
                     // The name is relative to DataSourcePath, without the extension. This relies
                     // on DataSourcePath ending in "\" (btnSetPath appends one), so that
                     // "Run1\a.spd" gives "Run1\a".
-                    MDIMainFrm.dataSName[k] = fi1.FullName.Replace(MDIMainFrm.DataSourcePath, "").Replace(".spd", "");
+                    // Mono gives FullName with '/', so both sides are compared with '\'.
+                    MDIMainFrm.dataSName[k] = fi1.FullName.Replace('/', '\\').Replace(MDIMainFrm.DataSourcePath.Replace('/', '\\'), "").Replace(".spd", "");
 
                     int filetype = 3;
 
@@ -1575,7 +1580,8 @@ namespace ValteVio.SP_Analisys
         /// </summary>
         private void fileSystemWatcher1_Created(object sender, FileSystemEventArgs e)
         {
-            string[] createData = e.FullPath.Replace(MDIMainFrm.DataSourcePath, "").Replace(".spd", "").Split('\\');
+            // Mono gives the path with '/', so both sides are compared with '\'.
+            string[] createData = e.FullPath.Replace('/', '\\').Replace(MDIMainFrm.DataSourcePath.Replace('/', '\\'), "").Replace(".spd", "").Split('\\');
             int filetype = 3;
             if (createData.Length == 2)
             {
@@ -1614,7 +1620,8 @@ namespace ValteVio.SP_Analisys
         /// </summary>
         private void fileSystemWatcher1_Deleted(object sender, FileSystemEventArgs e)
         {
-            string[] createData = e.FullPath.Replace(MDIMainFrm.DataSourcePath, "").Replace(".spd", "").Split('\\');            
+            // Mono gives the path with '/', so both sides are compared with '\'.
+            string[] createData = e.FullPath.Replace('/', '\\').Replace(MDIMainFrm.DataSourcePath.Replace('/', '\\'), "").Replace(".spd", "").Split('\\');            
             int fileindex1 = -1;
             int fileindex2 = -1;
             for (int i = 0; i < AnalData.Nodes.Count; i++)
@@ -1973,7 +1980,7 @@ namespace ValteVio.SP_Analisys
                 superToolTipDataSource.Items.Add(MDIMainFrm.DataSourcePath);
                 tsmDataSourcePath.SuperTip = superToolTipDataSource;
                 refreshDataTree();
-                fileSystemWatcher1.Path = MDIMainFrm.DataSourcePath;
+                fileSystemWatcher1.Path = MDIMainFrm.DataSourcePath.Replace('\\', Path.DirectorySeparatorChar);
                 DeviceInit.m_xmlProperty.SaveSMProMX_Configuration();
             }
         }

@@ -472,6 +472,14 @@ namespace ValteVio.SocketCom
 							nReadSize = 0;
 					}
 				}
+				else
+				{
+					// No bytes: the device closed the connection, and receiving again would return
+					// at once forever. Connect anew as for an aborted connection.
+					SocketConnected = false;
+					DoInit();
+					return;
+				}
 
 				Receive();
 			}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
@@ -8,8 +9,8 @@ namespace ValteVio.popup
 {
     /// <summary>
     /// Registers a spectrometer on a detected PCI frame grabber (DAQ or NI card). The device takes
-    /// slot 15 + PCIloadNum, is written to PCIDev.config at once and is added to
-    /// SpectrometerExplorer.node_PCI with Name = slot - 15. The explorer opens this window
+    /// the first free slot from 15, is added to SpectrometerExplorer.node_PCI with Name = slot - 15
+    /// and is written to PCIDev.config at once. The explorer opens this window
     /// modeless and reads nothing back.
     /// </summary>
     public partial class PCICreat : DevExpress.XtraEditors.XtraForm
@@ -49,7 +50,9 @@ namespace ValteVio.popup
                 MessageBox.Show("Enter the serial number.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            int slot = 15 + DeviceInit.PCIloadNum;
+            // The first slot from 15 to 19 that no PCI node names; a deleted device frees its slot.
+            int slot = 15;
+            while (slot < 20 && SpectrometerExplorer.node_PCI.Nodes.Cast<Node>().Any(n => n.Name == (slot - 15).ToString())) slot++;
             if (slot > 19)
             {
                 MessageBox.Show("No more PCI devices can be registered.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -67,13 +70,14 @@ namespace ValteVio.popup
             p.strDeviceType = "PCI";
             DeviceInit.LoadDevice(slot);
             DeviceInit.PCIloadNum++;
-            DeviceInit.m_xmlProperty.PCIDevSave();
 
             Node node = TCPCreate.DeviceNode(p, slot);
             node.Name = (slot - 15).ToString();
             SpectrometerExplorer.node_PCI.Nodes.Add(node);
             p.iNodeIndex = SpectrometerExplorer.node_PCI.Nodes.Count - 1;
             SpectrometerExplorer.node_PCI.Visible = true;
+            // PCIDevSave writes the devices of the PCI nodes.
+            DeviceInit.m_xmlProperty.PCIDevSave();
             Close();
         }
 

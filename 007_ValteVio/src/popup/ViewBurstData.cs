@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using ValteVio.SocketCom;
 
@@ -28,6 +31,15 @@ namespace ValteVio.popup
             get { return MDIMainFrm.m_SpectraData[CurrentCh]?.pDataProcessing?.TCPToolBoxDev; }
         }
 
+        /// <summary>
+        /// Each burst spectrum starts with the device's header and optical black words, as the
+        /// live spectra do; the pixels follow them.
+        /// </summary>
+        private int DummyPixel
+        {
+            get { return MDIMainFrm.m_SpectraData[CurrentCh]?.pDataProcessing?.dummyPixel ?? 0; }
+        }
+
         private void btnStart_Click(object sender, EventArgs e)
         {
             if (Device == null)
@@ -35,8 +47,13 @@ namespace ValteVio.popup
                 MessageBox.Show("The onboard memory is only on Ethernet devices.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            // numMode is sent as the mode byte of the start request.
+            // numMode is sent as the mode byte of the start request. The request is only sent;
+            // the device's answer (count and length of the spectra) makes a new list.
+            List<double[]> before = Device.TCPBurstDataList;
             int ret = Device.startTCPBurstData((int)numMode.Value, (int)numCount.Value, TimeOut);
+            DateTime end = DateTime.Now.AddMilliseconds(TimeOut);
+            while (ret >= 0 && Device.TCPBurstDataList == before && DateTime.Now < end) Thread.Sleep(10);
+            if (ret >= 0 && Device.TCPBurstDataList == before) ret = (int)SocketComm.ErrorCode.OES_DATA_TIMEOUT;
             if (ret < 0) MessageBox.Show("Burst start failed (" + ((SocketComm.ErrorCode)ret).ToString() + ")", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else btnRead.Enabled = true;
         }
@@ -78,9 +95,9 @@ namespace ValteVio.popup
             if (index >= m_BurstData.Length || m_BurstData[index] == null) return;
             double[] y = m_BurstData[index];
             double[] wl = DeviceInit.m_CurrentData[CurrentCh].WLTable;
-            int len = Math.Min(y.Length, wl.Length);
+            int len = Math.Min(y.Length - DummyPixel, wl.Length);
             BurstPlot.ClearData();
-            BurstPlot.PlotXY(wl, y, 0, len);
+            BurstPlot.PlotXY(wl, y.Skip(DummyPixel).ToArray(), 0, len);
         }
 
         /// <summary>
@@ -95,14 +112,14 @@ namespace ValteVio.popup
 
             double[] wl = DeviceInit.m_CurrentData[CurrentCh].WLTable;
             int len = wl.Length;
-            foreach (double[] spectrum in m_BurstData) len = Math.Min(len, spectrum.Length);
+            foreach (double[] spectrum in m_BurstData) len = Math.Min(len, spectrum.Length - DummyPixel);
             StringBuilder sb = new StringBuilder("Wavelength");
             for (int j = 0; j < m_BurstData.Length; j++) sb.Append("," + (j + 1).ToString());
             sb.AppendLine();
             for (int i = 0; i < len; i++)
             {
                 sb.Append(wl[i].ToString());
-                for (int j = 0; j < m_BurstData.Length; j++) sb.Append("," + m_BurstData[j][i].ToString());
+                for (int j = 0; j < m_BurstData.Length; j++) sb.Append("," + m_BurstData[j][i + DummyPixel].ToString());
                 sb.AppendLine();
             }
             try

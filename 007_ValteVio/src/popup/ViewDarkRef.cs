@@ -281,12 +281,12 @@ namespace ValteVio.popup
         {
             bool DarkScan = this.Text.Contains("Dark");
             string fileext = (DarkScan == true) ? ".dark" : ".ref";
-            // Each device serial has its own file under Config, with .dark or .ref chosen by the
-            // title.
-            System.IO.FileInfo Recipe_fi = new System.IO.FileInfo(MDIMainFrm.startupPath + @"\Config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext);
+            // Each device serial has its own file under config, with .dark or .ref chosen by the
+            // title. (Mono: file names are case-sensitive; the settings folder is "config".)
+            System.IO.FileInfo Recipe_fi = new System.IO.FileInfo(MDIMainFrm.startupPath + @"\config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext);
             if (!Recipe_fi.Exists)
             {
-                XmlTextWriter tw = new XmlTextWriter(MDIMainFrm.startupPath + @"\Config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext, Encoding.UTF8);
+                XmlTextWriter tw = new XmlTextWriter(MDIMainFrm.startupPath + @"\config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext, Encoding.UTF8);
                 tw.Formatting = Formatting.Indented;
                 tw.WriteStartElement("DataList");
                 tw.WriteStartElement("Data");
@@ -304,7 +304,7 @@ namespace ValteVio.popup
             else
             {
                 XmlDocument doc = new XmlDocument();
-                doc.Load(MDIMainFrm.startupPath + @"\Config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext);
+                doc.Load(MDIMainFrm.startupPath + @"\config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext);
                 XmlNode root = doc.DocumentElement;
                 // The child order must match the first-save branch above, for the same positional
                 // reading.
@@ -320,7 +320,7 @@ namespace ValteVio.popup
                 data.AppendChild(name);
                 data.AppendChild(value);
                 root.AppendChild(data);
-                doc.Save(MDIMainFrm.startupPath + @"\Config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext);
+                doc.Save(MDIMainFrm.startupPath + @"\config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext);
             }
             MessageBox.Show("Save Data");
         }
@@ -331,11 +331,11 @@ namespace ValteVio.popup
             ListSimul.Items.Clear();
             bool DarkScan = this.Text.Contains("Dark");
             string fileext = (DarkScan == true) ? ".dark" : ".ref";
-            System.IO.FileInfo Recipe_fi = new System.IO.FileInfo(MDIMainFrm.startupPath + @"\Config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext);
+            System.IO.FileInfo Recipe_fi = new System.IO.FileInfo(MDIMainFrm.startupPath + @"\config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext);
             if (Recipe_fi.Exists)
             {
                 XmlDocument doc = new XmlDocument();
-                doc.Load(MDIMainFrm.startupPath + @"\Config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext);
+                doc.Load(MDIMainFrm.startupPath + @"\config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext);
                 XmlNodeList datacheckNodeList = doc.GetElementsByTagName("Data");
                 for (int i = 0; i < datacheckNodeList.Count; i++)
                 {
@@ -389,16 +389,16 @@ namespace ValteVio.popup
             ListSimul.Items.Clear();
             bool DarkScan = this.Text.Contains("Dark");
             string fileext = (DarkScan == true) ? ".dark" : ".ref";
-            System.IO.FileInfo Recipe_fi = new System.IO.FileInfo(MDIMainFrm.startupPath + @"\Config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext);
+            System.IO.FileInfo Recipe_fi = new System.IO.FileInfo(MDIMainFrm.startupPath + @"\config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext);
             if (Recipe_fi.Exists)
             {
                 XmlDocument doc = new XmlDocument();
-                doc.Load(MDIMainFrm.startupPath + @"\Config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext);
+                doc.Load(MDIMainFrm.startupPath + @"\config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext);
                 XmlNode root = doc.DocumentElement;
                 // DelIndex is a list row. It matches the root's child position because the rows
                 // were built from the Data elements in order.
                 root.RemoveChild(root.ChildNodes[DelIndex]);
-                doc.Save(MDIMainFrm.startupPath + @"\Config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext);
+                doc.Save(MDIMainFrm.startupPath + @"\config\" + MDIMainFrm.m_properties[CurrentCh].strSerial?.ToString() + fileext);
                 MessageBox.Show("Remove Data");
                 // Reloading rebuilds the rows and DataList so their indices line up with the file
                 // again.

@@ -28,6 +28,7 @@ namespace NationalInstruments.UI
             if (item == null) throw new ArgumentNullException(nameof(item));
             base.InsertItem(index, item);
             item.Owner = owner;
+            item.Collection = this;
             Changed();
         }
 
@@ -35,8 +36,10 @@ namespace NationalInstruments.UI
         {
             if (item == null) throw new ArgumentNullException(nameof(item));
             this[index].Owner = null;
+            this[index].Collection = null;
             base.SetItem(index, item);
             item.Owner = owner;
+            item.Collection = this;
             Changed();
         }
 
@@ -44,13 +47,21 @@ namespace NationalInstruments.UI
         {
             T item = this[index];
             base.RemoveItem(index);
-            if (!Contains(item)) item.Owner = null;
+            if (!Contains(item))
+            {
+                item.Owner = null;
+                item.Collection = null;
+            }
             Changed();
         }
 
         protected override void ClearItems()
         {
-            foreach (T item in this) item.Owner = null;
+            foreach (T item in this)
+            {
+                item.Owner = null;
+                item.Collection = null;
+            }
             base.ClearItems();
             Changed();
         }

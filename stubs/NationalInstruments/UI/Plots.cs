@@ -34,6 +34,16 @@ namespace NationalInstruments.UI
             set { owner = value; }
         }
 
+        /// <summary>The collection of the control that holds this part.</summary>
+        internal System.Collections.IList Collection { get; set; }
+
+        /// <summary>A disposed part leaves the control that holds it.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Collection != null && Collection.Contains(this)) Collection.Remove(this);
+            base.Dispose(disposing);
+        }
+
         internal virtual void OnVisibleChanged()
         {
             OnChanged();

@@ -81,12 +81,21 @@ namespace NationalInstruments.UI
             MinorDivisions = new ScaleDivisions(this);
         }
 
-        /// <summary>The visible range. Setting it keeps the axis mode; an autoscaling axis takes a
-        /// new range again when its plots' data changes.</summary>
+        /// <summary>The visible range. Setting it fixes an autoscaling axis at that range (the
+        /// program sets its scales this way and turns autoscale back on through Mode); strip and
+        /// scope charts keep their mode and take the range's width.</summary>
         public Range Range
         {
             get { return range; }
-            set { SetRange(value, GraphAction.None); }
+            set
+            {
+                SetRange(value, GraphAction.None);
+                OnRangeSet();
+            }
+        }
+
+        internal virtual void OnRangeSet()
+        {
         }
 
         public bool Inverted
@@ -178,6 +187,17 @@ namespace NationalInstruments.UI
                 WindowsForms.XYGraph graph = Owner as WindowsForms.XYGraph;
                 if (graph != null) graph.RescaleAxis(this);
             }
+        }
+
+        internal override void OnRangeSet()
+        {
+            if (mode != AxisMode.StripChart && mode != AxisMode.ScopeChart) mode = AxisMode.Fixed;
+        }
+
+        /// <summary>AutoScaleOnUpdate scales to the data once, when there is data, and then holds.</summary>
+        internal void ScaledOnce()
+        {
+            if (mode == AxisMode.AutoScaleOnUpdate) mode = AxisMode.Fixed;
         }
 
         public NumericFormatMode EditRangeNumericFormatMode { get; set; } = NumericFormatMode.CreateGenericMode("G5");

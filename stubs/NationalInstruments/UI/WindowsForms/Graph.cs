@@ -316,6 +316,7 @@ namespace NationalInstruments.UI.WindowsForms
                     break;
             }
             axis.SetRange(next, GraphAction.None);
+            axis.ScaledOnce();
         }
 
         private static Range Widen(double min, double max, bool log)

@@ -1,0 +1,131 @@
+// Stand-in for the 3-D graph ActiveX control (CW3DGraphLib.CWGraph3D) where there is no COM to
+// create it (Mono): written from how ValteVio uses it through the AxCWGraph3D wrapper (DataSROES,
+// wizardPseudoA, SPEA2DView, View3D). A renderer, so a plain stand-in: the plots keep the data and
+// settings they are given, the axes their ranges and captions, and ControlImageEx draws the
+// visible plots seen from above, each point coloured by its value through its plot's colour map.
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using CW3DGraphLib;
+
+namespace CW3DGraph
+{
+    public class Graph3D : _DCWGraph3D
+    {
+        private readonly Control host;
+        private readonly Axes3D axes = new Axes3D();
+        private readonly Plots3D plots;
+
+        /// <summary>
+        /// host is the control on the form; its size is the size of the picture at 96 dpi.
+        /// </summary>
+        public Graph3D(Control host)
+        {
+            this.host = host;
+            plots = new Plots3D(axes);
+        }
+
+        public CWPlots3D Plots { get { return plots; } }
+
+        public CWAxes3D Axes { get { return axes; } }
+
+        public void ClearData()
+        {
+            foreach (Plot3D plot in plots.All) plot.Plot3DMesh(new double[0], new double[0], new double[0], null);
+        }
+
+        public stdole.StdPicture ControlImage()
+        {
+            return ControlImageEx(96, 96);
+        }
+
+        /// <summary>
+        /// The graph's picture at dpiX × dpiY dots per inch.
+        /// </summary>
+        public stdole.StdPicture ControlImageEx(int dpiX, int dpiY)
+        {
+            Bitmap picture = new Bitmap(Math.Max(1, host.Width * dpiX / 96), Math.Max(1, host.Height * dpiY / 96));
+            using (Graphics g = Graphics.FromImage(picture)) Draw(g, picture.Width, picture.Height, dpiY / 96f);
+            return new Picture(picture, dpiX, dpiY);
+        }
+
+        private void Draw(Graphics g, int width, int height, float scale)
+        {
+            g.Clear(Color.White);
+            int margin = (int)(40 * scale);
+            Rectangle area = new Rectangle(margin, margin, Math.Max(1, width - 2 * margin), Math.Max(1, height - 2 * margin));
+            g.DrawRectangle(Pens.Gray, area);
+            using (Font font = new Font(FontFamily.GenericSansSerif, 9 * scale))
+            {
+                g.DrawString(axes.Axis(1).Caption, font, Brushes.Black, area.Left, area.Bottom + 4 * scale);
+                g.DrawString(axes.Axis(2).Caption, font, Brushes.Black, 4 * scale, 4 * scale);
+                g.DrawString(axes.Axis(3).Caption, font, Brushes.Black, area.Left + area.Width / 2, 4 * scale);
+            }
+
+            Plot3D[] shown = plots.All.Where(p => p.Visible && p.ZData.Length > 0).ToArray();
+            if (shown.Length == 0) return;
+            double x0 = shown.Min(p => p.XData.Min()), x1 = shown.Max(p => p.XData.Max());
+            double y0 = shown.Min(p => p.YData.Min()), y1 = shown.Max(p => p.YData.Max());
+            foreach (Plot3D plot in shown)
+            {
+                float dot = Math.Max(4, (float)plot.PointSize * 2) * scale;
+                for (int i = 0; i < plot.ZData.Length; i++)
+                {
+                    double fx = x1 > x0 ? (plot.XData[i] - x0) / (x1 - x0) : 0.5;
+                    double fy = y1 > y0 ? (plot.YData[i] - y0) / (y1 - y0) : 0.5;
+                    if (plot.XAxis.Inverted) fx = 1 - fx;
+                    if (plot.YAxis.Inverted) fy = 1 - fy;
+                    using (Brush brush = new SolidBrush(plot.ColorOf(plot.ZData[i])))
+                        g.FillEllipse(brush, (float)(area.Left + fx * area.Width) - dot / 2, (float)(area.Bottom - fy * area.Height) - dot / 2, dot, dot);
+                }
+            }
+        }
+
+        public void Plot3DSurface(object xVector, object yVector, object zMatrix, object wMatrix)
+        {
+            if (plots.Count == 0) plots.Add();
+            plots.Item(1).Plot3DSurface(xVector, yVector, zMatrix, wMatrix);
+        }
+
+        public void Plot3DMesh(object xVector, object yVector, object zVector, object wVector)
+        {
+            if (plots.Count == 0) plots.Add();
+            plots.Item(1).Plot3DMesh(xVector, yVector, zVector, wVector);
+        }
+
+        public void SetDefaultView()
+        {
+        }
+
+        public void ImportStyle(string FileName)
+        {
+            throw new NotSupportedException("The 3-D graph stand-in has no styles.");
+        }
+
+        public void ExportStyle(string FileName)
+        {
+            throw new NotSupportedException("The 3-D graph stand-in has no styles.");
+        }
+
+        public void Plot3DSimpleSurface(object zMatrix, object wMatrix)
+        {
+            throw new NotSupportedException("The 3-D graph stand-in has no Plot3DSimpleSurface.");
+        }
+
+        public void Plot3DParametricSurface(object xMatrix, object yMatrix, object zMatrix, object wMatrix)
+        {
+            throw new NotSupportedException("The 3-D graph stand-in has no Plot3DParametricSurface.");
+        }
+
+        public void Plot3DCurve(object xVector, object yVector, object zVector, object wVector)
+        {
+            throw new NotSupportedException("The 3-D graph stand-in has no Plot3DCurve.");
+        }
+
+        public void AboutBox()
+        {
+            throw new NotSupportedException("The 3-D graph stand-in has no about box.");
+        }
+    }
+}

@@ -1,0 +1,266 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AxMG17MotorLib;
+using DevComponents.Editors;
+using DevExpress.XtraEditors;
+using ValteVio.LensController;
+using ValteVio.PseudoA;
+using ValteVio.SP_Analisys;
+using ValteVio.popup;
+using Xunit;
+
+namespace ValteVio.Tests
+{
+    /// <summary>
+    /// The SPEA head (USB SPEA400A S40021103) with its motor stage: its window, the 2-D scan, the
+    /// lens calibration and pseudo actinometry.
+    /// </summary>
+    [Collection("Program")]
+    public class SpeaTests
+    {
+        private const string Map = "SpeaLine";
+        private readonly ProgramFixture app;
+        public SpeaTests(ProgramFixture app) { this.app = app; }
+
+        /// <summary>Opens the SPEA window through the explorer's Activation; with stage, starts and homes the stage as Stage Init does.</summary>
+        private DataSROES Open(bool stage)
+        {
+            app.Ui(() =>
+            {
+                var explorer = MDIMainFrm.m_SpectrometerExplorer;
+                var node = StartTests.All(explorer.SPDeviceTree.Nodes).First(n => n.Text.Contains("S40021103"));
+                Gui.MouseDown(explorer, "SPDeviceTree_MouseDown", explorer.SPDeviceTree, node, MouseButtons.Right);
+                Gui.Click(explorer, "activateToolStripMenuItem_Click");
+            });
+            DataSROES window = app.Ui(() => MDIMainFrm.m_SROESData[0]);
+            if (stage)
+            {
+                app.Ui(() => Gui.Press(window, "btnStageInit"));
+                app.Wait(20000, () => MDIMainFrm.m_MRStage.bmoveCompleteX && MDIMainFrm.m_MRStage.bmoveCompleteY);
+                Assert.True(app.Ui(() => MDIMainFrm.m_SPEAHWInfo.bXLensConnected && MDIMainFrm.m_SPEAHWInfo.bYLensConnected));
+            }
+            return window;
+        }
+
+        /// <summary>Makes (or with delete, removes) the 3 × 1 map in the window's sequence editor.</summary>
+        private void EditMap(DataSROES window, bool delete)
+        {
+            // a scan enables the sequence buttons again after its closing message
+            app.Wait(10000, () => Gui.Get<SimpleButton>(window, "btnDSEdit").Enabled);
+            app.Post(() => Gui.Press(window, "btnDSEdit"));
+            MRStage editor = app.WaitForm<MRStage>();
+            app.Ui(() =>
+            {
+                Gui.Get<NumericUpDown>(editor, "numMapX").Value = 3;
+                Gui.Get<NumericUpDown>(editor, "numMapY").Value = 1;
+                Gui.Get<NumericUpDown>(editor, "numSubX").Value = 300;
+                Gui.Get<NumericUpDown>(editor, "numSpaceX").Value = 100;
+                Gui.Get<NumericUpDown>(editor, "numDisSPEA").Value = 500;
+                Gui.Get<NumericUpDown>(editor, "numHold").Value = 10;
+                Gui.Press(editor, "btnCreateMap");
+                Gui.Get<ComboBox>(editor, "cbDSName").Text = Map;
+            });
+            if (delete)
+            {
+                app.Post(() => Gui.Press(editor, "btnDelete"));
+                app.AnswerMessageBox();
+            }
+            else app.Ui(() => Gui.Press(editor, "btnSave"));
+            app.Ui(() => Gui.Press(editor, "btnClose"));
+            app.Wait(5000, () => !editor.Visible);
+        }
+
+        private T Dialog<T>(object owner, string item, Action<T> fill, string ok) where T : Form
+        {
+            app.Post(() => Gui.Press(owner, item));
+            T dlg = app.WaitForm<T>();
+            app.Ui(() => { fill(dlg); Gui.Press(dlg, ok); });
+            app.Wait(5000, () => !dlg.Visible);
+            return dlg;
+        }
+
+        [Fact]
+        public void SpeaWindowShowsLiveSpectrumOfItsHead()
+        {
+            DataSROES window = Open(false);
+            Assert.Equal("SPEA400A : S40021103", app.Ui(() => Gui.Get<DevComponents.DotNetBar.LabelItem>(window, "strSelModel").Text));
+            app.Ui(() => Gui.Press(window, "bRun"));
+            app.Wait(10000, () => window.RealPlot.GetYData().Length == 2048);
+            double[] first = app.Ui(() => window.RealPlot.GetYData());
+            app.Wait(10000, () => !window.RealPlot.GetYData().SequenceEqual(first));
+            double[] second = app.Ui(() => window.RealPlot.GetYData());
+            app.Ui(() => Gui.Press(window, "bPause"));
+            app.Wait(3000, () => window.pDataProcessing.ThreadData == null);
+            Assert.True(first.Max() > 10 * first.Min() + 1000);
+            Assert.NotEqual(first, second);
+            Assert.True(app.Ui(() => Gui.Get<ToolStripButton>(window, "btnSPEAStart").Enabled));
+        }
+
+        [Fact]
+        public void TestRunMovesStageToEachMapPointAndMapsWhatItMeasuredThere()
+        {
+            DataSROES window = Open(true);
+            // an analysis config with one wavelength parameter, selected for the head
+            AnalysisExplorer analysis = app.Ui(() => MDIMainFrm.m_AnalExplorer);
+            app.Ui(() => Gui.Press(analysis, "TsCfgCreat"));
+            AnalCFGDlg cfg = app.Ui(() => analysis.m_AnalCFGWin);
+            app.Ui(() => Gui.Get<TextEdit>(cfg, "CfgSaveName").Text = "SpeaScan");
+            Dialog<AnalWLDlg>(cfg, "TsWLAdd", d => { d.strWLName.Text = "Hg546"; d.WLValue.Value = 546; }, "bOK");
+            app.Post(() => Gui.Press(cfg, "bAnalCfgOK"));
+            app.AnswerMessageBox();
+            var explorer = app.Ui(() => MDIMainFrm.m_SpectrometerExplorer);
+            Dialog<SelAnalCfg>(explorer, "TsmSelectAnalCfg", d => d.cbAnalCfgfile.SelectedItem = "SpeaScan.spv", "btnOK");
+            app.Wait(5000, () => window.pDataProcessing.pAnalParam.ParamTagForDistance.Length == 1);
+
+            EditMap(window, false);
+            Dialog<DistanceLoad>(window, "btnDSLoad", d => d.cbDSList.SelectedItem = Map, "btnOK");
+            var visited = new List<float>();
+            AxMG17Motor motorX = app.Ui(() => Gui.Get<AxMG17Motor>(MDIMainFrm.m_MRStage, "axMotorX"));
+            _DMG17MotorEvents_MoveCompleteEventHandler moved = (s, e) => { float p = 0; motorX.GetPosition(0, ref p); visited.Add(p); };
+            app.Ui(() => motorX.MoveComplete += moved);
+            app.Ui(() => Gui.Press(window, "btnDSTestRun"));
+            Assert.Contains("Test Complete", app.AnswerMessageBox(120000));
+            app.Ui(() => motorX.MoveComplete -= moved);
+
+            // the rotation stage turned to each point of the map, in order, and a spectrum was taken there
+            double[] thetas = app.Ui(() => MDIMainFrm.m_DistanceItemList.First(d => d.Name == Map).sStageAbsVal.Select(p => p.theta).ToArray());
+            Assert.Equal(thetas.Select(t => Math.Round(t, 3)), visited.Select(p => Math.Round((double)p, 3)));
+            Assert.True(thetas[0] < 0 && thetas[1] == 0 && thetas[2] > 0);
+            double[][] spectra = app.Ui(() => window.pDataProcessing.DisRawData);
+            Assert.Equal(3, spectra.Length);
+            // the 3-D map shows at each point the 546 nm value of the spectrum taken there
+            var graph = app.Ui(() => Gui.Get<AxCW3DGraphLib.AxCWGraph3D>(window, "axCWGraph3D1"));
+            double[] mapped = app.Ui(() => ((CW3DGraph.Plot3D)graph.Plots.Item(1)).ZData);
+            double[] wl = app.Ui(() => window.pDataProcessing.plotXArray);
+            int i546 = Array.FindIndex(wl, x => x >= 546);
+            for (int i = 0; i < 3; i++)
+            {
+                double expected = spectra[i][i546 - 1] + (spectra[i][i546] - spectra[i][i546 - 1]) * (546 - wl[i546 - 1]) / (wl[i546] - wl[i546 - 1]);
+                Assert.Equal(expected, mapped[i], 6);
+                Assert.True(spectra[i].Max() > 1000 + spectra[i].Min());
+            }
+
+            Dialog<SelAnalCfg>(explorer, "TsmSelectAnalCfg", d => d.cbAnalCfgfile.SelectedItem = "Not use", "btnOK");
+            app.Ui(() => Gui.Get<TreeView>(analysis, "AnalCfgTree").SelectedNode = AnalysisExplorer.AnalCFG.Nodes.Cast<TreeNode>().First(n => n.Text == "SpeaScan.spv"));
+            app.Post(() => Gui.Press(analysis, "TsCfgDelet"));
+            app.AnswerMessageBox();
+            EditMap(window, true);
+        }
+
+        [Fact]
+        public void LensCalibrationScansDistancesAndSavesTheLinearStageFile()
+        {
+            DataSROES window = Open(true);
+            MDIMainFrm.SPEAHWINFO hwInfo = app.Ui(() => MDIMainFrm.m_SPEAHWInfo);
+            MDIMainFrm.SPEACALINFO calInfo = app.Ui(() => MDIMainFrm.m_SPEACalInfo);
+            string file = Path.Combine(app.Folder, "config", "SPEAInfo-83825032.Config");
+            try
+            {
+                app.Post(() => Gui.Press(window, "btnLensCal"));
+                DisCalibration dlg = app.WaitForm<DisCalibration>();
+                app.Ui(() =>
+                {
+                    Gui.Get<DoubleInput>(dlg, "DSelWavelength").Value = 546;
+                    Gui.Get<DoubleInput>(dlg, "dDisStart").Value = 300;
+                    Gui.Get<DoubleInput>(dlg, "dDisEnd").Value = 320;
+                    Gui.Get<DoubleInput>(dlg, "dDisInterval").Value = 10;
+                    Gui.Press(dlg, "btnDScan");
+                });
+                Assert.Contains("Test Complete", app.AnswerMessageBox(60000));
+                var plot = app.Ui(() => Gui.Get<NationalInstruments.UI.ScatterPlot>(dlg, "DistancePlot2"));
+                // the scan measures up to the first distance past its end
+                Assert.Equal(new double[] { 300, 310, 320, 330 }, app.Ui(() => plot.GetXData()));
+                Assert.All(app.Ui(() => plot.GetYData()), y => Assert.True(y > 1000));
+
+                app.Ui(() =>
+                {
+                    Gui.Get<DoubleInput>(dlg, "dCtrM1").Value = 12.5;
+                    Gui.Get<DoubleInput>(dlg, "dCtrF").Value = 50;
+                    Gui.Press(dlg, "btnSave");
+                    dlg.Close();
+                });
+                string saved = File.ReadAllText(file);
+                Assert.Contains("<M1>12.500</M1>", saved);
+                Assert.Contains("<F>50.000</F>", saved);
+
+                // Stage Init reads the file of the linear stage it finds
+                app.Ui(() => { MDIMainFrm.m_SPEAHWInfo.M1 = 0; MDIMainFrm.m_SPEAHWInfo.F = 0; });
+                Open(true);
+                Assert.Equal(12.5, app.Ui(() => MDIMainFrm.m_SPEAHWInfo.M1));
+                Assert.Equal(50, app.Ui(() => MDIMainFrm.m_SPEAHWInfo.F));
+            }
+            finally
+            {
+                File.Delete(file);
+                app.Ui(() => { MDIMainFrm.m_SPEAHWInfo = hwInfo; MDIMainFrm.m_SPEACalInfo = calInfo; });
+            }
+        }
+
+        [Fact]
+        public void PseudoActinometryWizardScansEachFlowAndStoresExtrapolatedFactors()
+        {
+            DataSROES window = Open(true);
+            EditMap(window, false);
+            app.Post(() => Gui.Press(window, "btnPseudoA"));
+            PseudoAList list = app.WaitForm<PseudoAList>();
+            app.Post(() => Gui.Press(list, "btnAddPseudoA"));
+            wizardPseudoA wizard = app.WaitForm<wizardPseudoA>();
+            var pages = app.Ui(() => Gui.Get<DevExpress.XtraWizard.WizardControl>(wizard, "GroupWizardpage"));
+            app.Ui(() =>
+            {
+                wizard.strCFID.Text = "SpeaCF";
+                Gui.Get<ComboBox>(wizard, "cbMapList").SelectedItem = Map;
+                Gui.Get<NumericUpDown>(wizard, "CFSizeY").Value = 3;
+                Gui.Get<Button>(pages, "nextButton").PerformClick();
+            });
+            ListView flows = app.Ui(() => Gui.Get<ListView>(wizard, "FRList"));
+            for (int i = 0; i < 3; i++)
+            {
+                app.Ui(() => { flows.SelectedIndices.Clear(); flows.Items[i].Selected = true; Gui.Press(wizard, "btnGetData"); });
+                Assert.Contains("Test Complete", app.AnswerMessageBox(120000));
+                // the next scan waits for this one to have put the window's buttons back
+                app.Wait(10000, () => wizard.Enabled && Gui.Get<SimpleButton>(window, "btnDSEdit").Enabled);
+            }
+            app.Ui(() =>
+            {
+                Gui.Get<Button>(pages, "nextButton").PerformClick();
+                Gui.Get<NumericUpDown>(wizard, "targetWL").Value = 546;
+                Gui.Get<NumericUpDown>(wizard, "extraOrder").Value = 1;
+                Gui.Press(wizard, "btnCalcCoeff");
+            });
+            wizardPseudoA.PseudoAData data = app.Ui(() => wizard.PseudoItem.m_PseudoAData);
+            Assert.Equal(new[] { 4, 8, 12 }, data.FlowData.Select(f => f.FlowRate));
+            // the intensity does not depend on the flow, so EEDF = I / flow falls with it, and
+            // the line through the three flows meets flow 0 above the value at flow 4
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.InRange(data.FlowData[1].EEDF[i], 0.4 * data.FlowData[0].EEDF[i], 0.6 * data.FlowData[0].EEDF[i]);
+                Assert.InRange(data.CorectionFactor[i], 1.1 * data.FlowData[0].EEDF[i], 1.5 * data.FlowData[0].EEDF[i]);
+            }
+            app.Ui(() =>
+            {
+                Gui.Get<Button>(pages, "nextButton").PerformClick();
+                Gui.Get<Button>(pages, "finishButton").PerformClick();
+            });
+            app.Wait(5000, () => !wizard.Visible);
+            try
+            {
+                Assert.Contains("SpeaCF", app.Ui(() => Gui.Get<ListView>(list, "PseudoList").Items.Cast<ListViewItem>().Select(x => x.Text)));
+                string sequences = File.ReadAllText(Path.Combine(app.Folder, "AnalCFG", "DSequence.config"));
+                Assert.Contains("<CorrectionFactor>" + string.Join(",", data.CorectionFactor) + "</CorrectionFactor>", sequences);
+            }
+            finally
+            {
+                app.Ui(() =>
+                {
+                    list.Close();
+                    MDIMainFrm.m_PseudoActItemList.RemoveAll(p => p.m_PseudoAData.Name == "SpeaCF");
+                });
+                EditMap(window, true);
+            }
+        }
+    }
+}
