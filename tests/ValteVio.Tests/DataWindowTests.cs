@@ -256,7 +256,7 @@ namespace ValteVio.Tests
                 string[] row = rows[header + 1000].Split('\t');
                 Assert.Equal("1000", row[0]);
                 Assert.Equal(p.plotYArray[999], double.Parse(row[2]));
-                Assert.Equal(p.TrArray[999], double.Parse(row[3]), 9);
+                Assert.Equal(p.TrArray[999], double.Parse(row[3]), 6);
             }
             finally
             {

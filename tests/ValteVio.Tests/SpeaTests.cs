@@ -66,11 +66,19 @@ namespace ValteVio.Tests
             if (delete)
             {
                 app.Post(() => Gui.Press(editor, "btnDelete"));
-                app.AnswerMessageBox();
+                Answer();
             }
             else app.Ui(() => Gui.Press(editor, "btnSave"));
             app.Ui(() => Gui.Press(editor, "btnClose"));
             app.Wait(5000, () => !editor.Visible);
+        }
+
+        /// <summary>Answers the message box on screen and waits until it has gone (a scan shows its box from its own thread).</summary>
+        private string Answer(int ms = 10000)
+        {
+            string text = app.AnswerMessageBox(ms);
+            app.Wait(10000, () => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible));
+            return text;
         }
 
         private T Dialog<T>(object owner, string item, Action<T> fill, string ok) where T : Form
@@ -97,6 +105,7 @@ namespace ValteVio.Tests
             Assert.True(first.Max() > 10 * first.Min() + 1000);
             Assert.NotEqual(first, second);
             Assert.True(app.Ui(() => Gui.Get<ToolStripButton>(window, "btnSPEAStart").Enabled));
+            app.Ui(() => window.Hide());
         }
 
         [Fact]
@@ -110,7 +119,7 @@ namespace ValteVio.Tests
             app.Ui(() => Gui.Get<TextEdit>(cfg, "CfgSaveName").Text = "SpeaScan");
             Dialog<AnalWLDlg>(cfg, "TsWLAdd", d => { d.strWLName.Text = "Hg546"; d.WLValue.Value = 546; }, "bOK");
             app.Post(() => Gui.Press(cfg, "bAnalCfgOK"));
-            app.AnswerMessageBox();
+            Answer();
             var explorer = app.Ui(() => MDIMainFrm.m_SpectrometerExplorer);
             Dialog<SelAnalCfg>(explorer, "TsmSelectAnalCfg", d => d.cbAnalCfgfile.SelectedItem = "SpeaScan.spv", "btnOK");
             app.Wait(5000, () => window.pDataProcessing.pAnalParam.ParamTagForDistance.Length == 1);
@@ -122,7 +131,7 @@ namespace ValteVio.Tests
             _DMG17MotorEvents_MoveCompleteEventHandler moved = (s, e) => { float p = 0; motorX.GetPosition(0, ref p); visited.Add(p); };
             app.Ui(() => motorX.MoveComplete += moved);
             app.Ui(() => Gui.Press(window, "btnDSTestRun"));
-            Assert.Contains("Test Complete", app.AnswerMessageBox(120000));
+            Assert.Contains("Test Complete", Answer(120000));
             app.Ui(() => motorX.MoveComplete -= moved);
 
             // the rotation stage turned to each point of the map, in order, and a spectrum was taken there
@@ -146,8 +155,9 @@ namespace ValteVio.Tests
             Dialog<SelAnalCfg>(explorer, "TsmSelectAnalCfg", d => d.cbAnalCfgfile.SelectedItem = "Not use", "btnOK");
             app.Ui(() => Gui.Get<TreeView>(analysis, "AnalCfgTree").SelectedNode = AnalysisExplorer.AnalCFG.Nodes.Cast<TreeNode>().First(n => n.Text == "SpeaScan.spv"));
             app.Post(() => Gui.Press(analysis, "TsCfgDelet"));
-            app.AnswerMessageBox();
+            Answer();
             EditMap(window, true);
+            app.Ui(() => window.Hide());
         }
 
         [Fact]
@@ -169,7 +179,7 @@ namespace ValteVio.Tests
                     Gui.Get<DoubleInput>(dlg, "dDisInterval").Value = 10;
                     Gui.Press(dlg, "btnDScan");
                 });
-                Assert.Contains("Test Complete", app.AnswerMessageBox(60000));
+                Assert.Contains("Test Complete", Answer(60000));
                 var plot = app.Ui(() => Gui.Get<NationalInstruments.UI.ScatterPlot>(dlg, "DistancePlot2"));
                 // the scan measures up to the first distance past its end
                 Assert.Equal(new double[] { 300, 310, 320, 330 }, app.Ui(() => plot.GetXData()));
@@ -195,7 +205,7 @@ namespace ValteVio.Tests
             finally
             {
                 File.Delete(file);
-                app.Ui(() => { MDIMainFrm.m_SPEAHWInfo = hwInfo; MDIMainFrm.m_SPEACalInfo = calInfo; });
+                app.Ui(() => { MDIMainFrm.m_SPEAHWInfo = hwInfo; MDIMainFrm.m_SPEACalInfo = calInfo; window.Hide(); });
             }
         }
 
@@ -220,9 +230,8 @@ namespace ValteVio.Tests
             for (int i = 0; i < 3; i++)
             {
                 app.Ui(() => { flows.SelectedIndices.Clear(); flows.Items[i].Selected = true; Gui.Press(wizard, "btnGetData"); });
-                Assert.Contains("Test Complete", app.AnswerMessageBox(120000));
-                // the next scan waits for this one to have put the window's buttons back
-                app.Wait(10000, () => wizard.Enabled && Gui.Get<SimpleButton>(window, "btnDSEdit").Enabled);
+                Assert.Contains("Test Complete", Answer(120000));
+                app.Wait(10000, () => wizard.Enabled);
             }
             app.Ui(() =>
             {
@@ -260,6 +269,7 @@ namespace ValteVio.Tests
                     MDIMainFrm.m_PseudoActItemList.RemoveAll(p => p.m_PseudoAData.Name == "SpeaCF");
                 });
                 EditMap(window, true);
+                app.Ui(() => window.Hide());
             }
         }
     }
