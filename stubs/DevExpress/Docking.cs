@@ -215,11 +215,27 @@ namespace DevExpress.XtraBars.Docking2010
                 {
                     return;
                 }
-                FormWindowState state = value is Views.Tabbed.TabbedView ? FormWindowState.Maximized : FormWindowState.Normal;
                 foreach (Form child in MdiParent.MdiChildren)
                 {
-                    child.WindowState = state;
+                    child.WindowState = State;
                 }
+                MdiParent.MdiChildActivate -= ChildActivated;
+                MdiParent.MdiChildActivate += ChildActivated;
+            }
+        }
+
+        private FormWindowState State
+        {
+            get { return view is Views.Tabbed.TabbedView ? FormWindowState.Maximized : FormWindowState.Normal; }
+        }
+
+        private void ChildActivated(object sender, EventArgs e)
+        {
+            Form child = MdiParent.ActiveMdiChild;
+            if (child != null && child.WindowState != State)
+            {
+                // Applied once the child is shown, when the MDI client can size it.
+                MdiParent.BeginInvoke((MethodInvoker)delegate { child.WindowState = State; });
             }
         }
 

@@ -295,13 +295,13 @@ namespace ValteVio.Tests
             View3D view = app.WaitForm<View3D>();
             try
             {
-                RunUntil(data, () => Gui.Get<List<double[]>>(view, "m_Spectra").Count >= 3);
+                RunUntil(data, () => Gui.Get<List<double[]>>(view, "m_Spectra").Count >= 3 && Gui.Get<List<double>>(view, "m_Times").Distinct().Count() >= 2);
                 List<double[]> spectra = app.Ui(() => Gui.Get<List<double[]>>(view, "m_Spectra"));
                 List<double> times = app.Ui(() => Gui.Get<List<double>>(view, "m_Times"));
                 Assert.True(spectra.Count >= 3);
                 Assert.All(spectra, y => Assert.Equal(2048, y.Length));
                 Assert.NotEqual(spectra[0], spectra[1]);
-                Assert.True(times[1] > times[0]);
+                Assert.Equal(times.OrderBy(t => t), times);
                 Assert.Equal(1, app.Ui(() => (int)view.axCWGraph3D1.Plots.Count));
             }
             finally

@@ -46,6 +46,8 @@ namespace ValteVio.Tests
             }
             if (startError != null) throw new Exception("The program did not start", startError);
             Assert.NotNull(Frame);
+            // Xvfb has no window manager to maximize the frame as its designer asks; do what one would.
+            Ui(() => Frame.Bounds = Screen.PrimaryScreen.Bounds);
         }
 
         public void Ui(Action action)
@@ -87,7 +89,8 @@ namespace ValteVio.Tests
             Form box = null;
             Wait(ms, () => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible)) != null);
             Assert.NotNull(box);
-            return Ui(() => { string text = box.Text + ": " + box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(box); (box.AcceptButton as IButtonControl)?.PerformClick(); if (box.Visible) box.Close(); return text; });
+            // On the box's own thread: a scan shows its box from the scan thread.
+            return (string)box.Invoke((Func<string>)(() => { string text = box.Text + ": " + box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(box); (box.AcceptButton as IButtonControl)?.PerformClick(); if (box.Visible) box.Close(); return text; }));
         }
 
         /// <summary>Lets the program's threads and timers run while the UI thread keeps pumping.</summary>
