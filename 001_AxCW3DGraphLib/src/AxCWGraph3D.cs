@@ -17,7 +17,7 @@ namespace AxCW3DGraphLib
         
         private CW3DGraphLib._DCWGraph3D ocx;
         
-        private AxCWGraph3DEventMulticaster eventMulticaster;
+        private CW3DGraphLib._DCWGraph3DEvents eventMulticaster;
         
         private AxHost.ConnectionPointCookie cookie;
         
@@ -62,7 +62,14 @@ namespace AxCW3DGraphLib
         public AxCWGraph3D(
                 )
             : 
-                base("2afa9f10-0b6a-11d2-a250-00a024d8324d")
+                this("2afa9f10-0b6a-11d2-a250-00a024d8324d")
+        {
+        }
+
+        /// <summary>For a control of another class id with the same interface (AxCWGraph3D2).</summary>
+        protected AxCWGraph3D(string clsid)
+            : 
+                base(clsid)
         {
             this.SetAboutBoxDelegate(new System.Windows.Forms.AxHost.AboutBoxDelegate(this.AboutBox));
             // Mono has no COM, so its AxHost never creates the control: a stand-in serves instead.
@@ -651,13 +658,19 @@ namespace AxCW3DGraphLib
                 // Create the Listener (Event Multicaster) aggregation,
                 // pass self to allow the listener (event multicaster) to call
                 // back to us.
-                this.eventMulticaster = new AxCWGraph3DEventMulticaster(this);
+                this.eventMulticaster = this.CreateEventMulticaster();
                 // Start Listening...
                 this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(CW3DGraphLib._DCWGraph3DEvents));
             }
             catch (System.Exception )
             {
             }
+        }
+        
+        /// <summary>The listener that raises this control's events.</summary>
+        protected virtual CW3DGraphLib._DCWGraph3DEvents CreateEventMulticaster()
+        {
+            return new AxCWGraph3DEventMulticaster(this);
         }
         
         protected override void DetachSink()

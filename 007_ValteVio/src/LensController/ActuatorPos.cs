@@ -1,35 +1,23 @@
-using System;
-using System.Windows.Forms;
-
 namespace ValteVio.LensController
 {
     /// <summary>
     /// Asks for a lens actuator position in mm, starting from the position shown by the
-    /// calibration window. On OK the entry is in inPositionVal; on Cancel it keeps the starting
-    /// value.
+    /// calibration window: the same entry as InputDistance, under its own label. On OK the entry
+    /// is in inPositionVal; on Cancel it keeps the starting value.
     /// </summary>
-    public partial class ActuatorPos : DevExpress.XtraEditors.XtraForm
+    public class ActuatorPos : InputDistance
     {
-        public double inPositionVal;
-
         public ActuatorPos(double Position)
+            : base(Position)
         {
-            InitializeComponent();
-            inPositionVal = Position;
-            // A start value the box cannot hold (NaN or out of its range) is shown clamped.
-            if (double.IsNaN(Position)) Position = 0;
-            numPosition.Value = (decimal)Math.Max((double)numPosition.Minimum, Math.Min((double)numPosition.Maximum, Position));
+            label1.Text = "Actuator(mm)";
+            Name = "ActuatorPos";
+            Text = "Actuator Position";
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        public double inPositionVal
         {
-            inPositionVal = (double)numPosition.Value;
-            DialogResult = DialogResult.OK;
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
+            get { return inDistance; }
         }
     }
 }

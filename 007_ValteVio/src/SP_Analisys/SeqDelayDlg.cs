@@ -17,7 +17,7 @@ namespace ValteVio.SP_Analisys
         private SimpleButton bCancel;
         public ComboBox cbDelayType;
         public NumericUpDown iDelayValue;
-        private Label label1;
+        protected Label label1;
         private Label label2;
         private int m_DlgMode = 0;
         private System.ComponentModel.IContainer components = null;
@@ -43,7 +43,7 @@ namespace ValteVio.SP_Analisys
             }
         }
 
-        private void bOK_Click(object sender, EventArgs e)
+        protected virtual void bOK_Click(object sender, EventArgs e)
         {
             // DataProcessing reads the amount with Convert.ToInt32, so a typed fraction is rounded
             // here.
