@@ -255,9 +255,12 @@ namespace ValteVio.Tests
                 Gui.Get<Button>(pages, "finishButton").PerformClick();
             });
             app.Wait(5000, () => !wizard.Visible);
+            // the list is filled once the wizard's modal loop has returned to the list's handler
+            Func<IEnumerable<string>> listed = () => Gui.Get<ListView>(list, "PseudoList").Items.Cast<ListViewItem>().Select(x => x.Text).ToList();
+            app.Wait(5000, () => listed().Contains("SpeaCF"));
             try
             {
-                Assert.Contains("SpeaCF", app.Ui(() => Gui.Get<ListView>(list, "PseudoList").Items.Cast<ListViewItem>().Select(x => x.Text)));
+                Assert.Contains("SpeaCF", app.Ui(listed));
                 string sequences = File.ReadAllText(Path.Combine(app.Folder, "AnalCFG", "DSequence.config"));
                 Assert.Contains("<CorrectionFactor>" + string.Join(",", data.CorectionFactor) + "</CorrectionFactor>", sequences);
             }
