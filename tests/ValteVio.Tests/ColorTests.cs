@@ -84,7 +84,7 @@ namespace ValteVio.Tests
         /// <summary>Chooses the analysis configuration of a device node through the explorer's menu.</summary>
         private void SelectConfig(string node, string file)
         {
-            app.Post(() =>
+            IAsyncResult step = app.Post(() =>
             {
                 var explorer = MDIMainFrm.m_SpectrometerExplorer;
                 Gui.MouseDown(explorer, "SPDeviceTree_MouseDown", explorer.SPDeviceTree, StartTests.All(explorer.SPDeviceTree.Nodes).First(n => n.Text.Contains(node)), MouseButtons.Right);
@@ -93,7 +93,7 @@ namespace ValteVio.Tests
             });
             SelAnalCfg dlg = app.WaitForm<SelAnalCfg>();
             app.Ui(() => { dlg.cbAnalCfgfile.SelectedItem = file; Gui.Press(dlg, "btnOK"); });
-            app.Wait(5000, () => !dlg.Visible);
+            app.Wait(5000, () => step.IsCompleted);
         }
 
         [Fact]

@@ -451,10 +451,10 @@ namespace ValteVio.Tests
                 app.Ui(() => Gui.Press(explorer, "TsCfgCreat"));
                 AnalCFGDlg cfg = app.Ui(() => explorer.m_AnalCFGWin);
                 app.Ui(() => Gui.Get<DevExpress.XtraEditors.TextEdit>(cfg, "CfgSaveName").Text = "DataTrend");
-                app.Post(() => Gui.Press(cfg, "TsWLAdd"));
+                IAsyncResult step = app.Post(() => Gui.Press(cfg, "TsWLAdd"));
                 AnalWLDlg wl = app.WaitForm<AnalWLDlg>();
                 app.Ui(() => { wl.strWLName.Text = "Hg546"; wl.WLValue.Value = 546.07m; Gui.Press(wl, "bOK"); });
-                app.Wait(5000, () => !wl.Visible);
+                app.Wait(5000, () => step.IsCompleted);
                 app.Post(() => Gui.Press(cfg, "bAnalCfgOK"));
                 Assert.Contains("created", app.AnswerMessageBox());
                 app.Wait(5000, () => File.Exists(config));

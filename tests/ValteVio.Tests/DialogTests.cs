@@ -68,10 +68,10 @@ namespace ValteVio.Tests
         }
 
         /// <summary>Right-clicks a node and starts a menu handler that opens a modal dialog.</summary>
-        private T OpenFromMenu<T>(Node node, string handler) where T : Form
+        private T OpenFromMenu<T>(Node node, string handler, out IAsyncResult step) where T : Form
         {
             app.Ui(() => RightClick(node));
-            app.Post(() => Gui.Click(Explorer, handler));
+            step = app.Post(() => Gui.Click(Explorer, handler));
             return app.WaitForm<T>();
         }
 
@@ -86,11 +86,11 @@ namespace ValteVio.Tests
                 Assert.Null(app.Ui(() => MDIMainFrm.m_SpectraData[20]));
                 Assert.DoesNotContain("E24002077", File.ReadAllText(config));
 
-                TCPCreate dlg = OpenFromMenu<TCPCreate>(SpectrometerExplorer.node_TCP, "CreatMenuTsm_Click");
+                TCPCreate dlg = OpenFromMenu<TCPCreate>(SpectrometerExplorer.node_TCP, "CreatMenuTsm_Click", out IAsyncResult step);
                 app.Ui(() => { Gui.Get<TextBox>(dlg, "strIPAddress").Text = "127.0.0.1"; Gui.Press(dlg, "btnCheck"); });
                 Assert.Equal("E24002077", app.Ui(() => Gui.Get<Label>(dlg, "lbSerial").Text));
                 app.Ui(() => Gui.Press(dlg, "btnOK"));
-                app.Wait(10000, () => !dlg.Visible);
+                app.Wait(10000, () => step.IsCompleted);
 
                 Assert.NotNull(app.Ui(() => NodeOf("E24002077")));
                 Assert.True(app.Ui(() => MDIMainFrm.m_SpectraData[20].pDataProcessing.TCPToolBoxDev.SocketConnected));
@@ -157,7 +157,7 @@ namespace ValteVio.Tests
                 app.Ui(() => { DeviceInit.m_xmlProperty.DETDevLoad(); Explorer.SPDeviceListCreate(false, false); });
                 Assert.Empty(app.Ui(() => Explorer.node_Detector.Nodes.Cast<Node>().ToList()));
 
-                DetectorCreate dlg = OpenFromMenu<DetectorCreate>(Explorer.node_Detector, "CreatMenuTsm_Click");
+                DetectorCreate dlg = OpenFromMenu<DetectorCreate>(Explorer.node_Detector, "CreatMenuTsm_Click", out IAsyncResult step);
                 app.Ui(() =>
                 {
                     Gui.Get<TextBox>(dlg, "strModel").Text = "MONO-1";
@@ -166,7 +166,7 @@ namespace ValteVio.Tests
                     Gui.Get<NumericUpDown>(dlg, "numCOM").Value = 1;
                     Gui.Press(dlg, "btnOK");
                 });
-                app.Wait(10000, () => !dlg.Visible);
+                app.Wait(10000, () => step.IsCompleted);
 
                 Assert.NotNull(app.Ui(() => NodeOf("D0000112-M1100315")));
                 Assert.NotNull(app.Ui(() => MDIMainFrm.m_SpectraData[25]));
@@ -191,14 +191,14 @@ namespace ValteVio.Tests
             app.Ui(() => RightClick(NodeOf("U24017031")));
             Assert.False(app.Ui(() => Gui.Get<ToolStripMenuItem>(Explorer, "tsmDeviceInfo").Visible));
 
-            DevDiscriptionBrowser page = OpenFromMenu<DevDiscriptionBrowser>(NodeOf("E24002077"), "tsmDeviceInfo_Click");
+            DevDiscriptionBrowser page = OpenFromMenu<DevDiscriptionBrowser>(NodeOf("E24002077"), "tsmDeviceInfo_Click", out IAsyncResult step);
             Assert.True(app.Ui(() => Gui.Get<ToolStripMenuItem>(Explorer, "tsmDeviceInfo").Visible));
             Assert.Equal(20, app.Ui(() => MDIMainFrm.SelDevIndex));
             // Mono's WebBrowser has no engine here: it is created and shown but loads nothing,
             // so the address can't be read back from it.
             Assert.True(app.Ui(() => page.webBrowser1.Visible));
             app.Ui(() => page.Close());
-            app.Wait(5000, () => !page.Visible);
+            app.Wait(5000, () => step.IsCompleted);
         }
 
         /// <summary>
@@ -220,9 +220,9 @@ namespace ValteVio.Tests
 
         private void ChooseAnalysis(string serial, string file)
         {
-            SelAnalCfg dlg = OpenFromMenu<SelAnalCfg>(app.Ui(() => NodeOf(serial)), "TsmSelectAnalCfg_Click");
+            SelAnalCfg dlg = OpenFromMenu<SelAnalCfg>(app.Ui(() => NodeOf(serial)), "TsmSelectAnalCfg_Click", out IAsyncResult step);
             app.Ui(() => { dlg.cbAnalCfgfile.SelectedItem = file; Gui.Press(dlg, "btnOK"); });
-            app.Wait(5000, () => !dlg.Visible);
+            app.Wait(5000, () => step.IsCompleted);
         }
 
         private void RemoveAnalysis(string serial, string name)
@@ -390,7 +390,7 @@ namespace ValteVio.Tests
         public void ManualScaleHoldsUntilReset()
         {
             Data data = DataWindowTests.Activate(app, "U24017031", 0);
-            app.Post(() => Gui.Press(data, "tsbtnSetScale"));
+            IAsyncResult step = app.Post(() => Gui.Press(data, "tsbtnSetScale"));
             SetScale dlg = app.WaitForm<SetScale>();
             try
             {
@@ -402,7 +402,7 @@ namespace ValteVio.Tests
                     Gui.Get<NumericUpDown>(dlg, "numYMax").Value = 20000;
                     Gui.Press(dlg, "btnOK");
                 });
-                app.Wait(5000, () => !dlg.Visible);
+                app.Wait(5000, () => step.IsCompleted);
                 app.Ui(() => data.ScaleReset());
                 Assert.Equal(new Range(400, 700), app.Ui(() => data.xAxis1.Range));
                 Assert.Equal(new Range(100, 20000), app.Ui(() => data.yAxis1.Range));

@@ -143,7 +143,7 @@ namespace ValteVio.Tests
             WithGroups(() =>
             {
                 Restart();
-                app.Post(() => Gui.Press(Explorer, "Group_Create"));
+                IAsyncResult step = app.Post(() => Gui.Press(Explorer, "Group_Create"));
                 var wizard = app.WaitForm<popup.wizardGroup>();
                 var pages = app.Ui(() => Gui.Get<DevExpress.XtraWizard.WizardControl>(wizard, "GroupWizardpage"));
                 app.Ui(() =>
@@ -164,7 +164,7 @@ namespace ValteVio.Tests
                     Gui.Press(pages, "nextButton");
                     Gui.Press(pages, "finishButton");
                 });
-                app.Wait(5000, () => !wizard.Visible);
+                app.Wait(5000, () => step.IsCompleted);
                 Assert.Equal(DialogResult.OK, app.Ui(() => wizard.DialogResult));
                 string saved = File.ReadAllText(Path.Combine(app.Folder, "SMProMX_Group.config"));
                 Assert.Contains("<Name>Lab</Name>", saved);

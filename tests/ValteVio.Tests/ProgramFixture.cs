@@ -67,11 +67,12 @@ namespace ValteVio.Tests
         /// <summary>
         /// Starts a step on the UI thread without waiting for it, for steps that open a modal
         /// dialog; the modal loop keeps running later Ui() calls, so the test can then fill the
-        /// dialog found with WaitForm and press its buttons.
+        /// dialog found with WaitForm and press its buttons. The step returned is complete once the
+        /// action has returned: its dialog closed and the code after the dialog run.
         /// </summary>
-        public void Post(Action action)
+        public IAsyncResult Post(Action action)
         {
-            Frame.BeginInvoke((MethodInvoker)delegate { action(); });
+            return Frame.BeginInvoke((MethodInvoker)delegate { action(); });
         }
 
         /// <summary>Waits until a form of type T is shown and returns it.</summary>

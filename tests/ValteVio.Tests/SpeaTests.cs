@@ -50,7 +50,7 @@ namespace ValteVio.Tests
         {
             // a scan enables the sequence buttons again after its closing message
             app.Wait(10000, () => Gui.Get<SimpleButton>(window, "btnDSEdit").Enabled);
-            app.Post(() => Gui.Press(window, "btnDSEdit"));
+            IAsyncResult step = app.Post(() => Gui.Press(window, "btnDSEdit"));
             MRStage editor = app.WaitForm<MRStage>();
             app.Ui(() =>
             {
@@ -70,7 +70,7 @@ namespace ValteVio.Tests
             }
             else app.Ui(() => Gui.Press(editor, "btnSave"));
             app.Ui(() => Gui.Press(editor, "btnClose"));
-            app.Wait(5000, () => !editor.Visible);
+            app.Wait(5000, () => step.IsCompleted);
         }
 
         /// <summary>Answers the message box on screen and waits until it has gone (a scan shows its box from its own thread).</summary>
@@ -83,10 +83,10 @@ namespace ValteVio.Tests
 
         private T Dialog<T>(object owner, string item, Action<T> fill, string ok) where T : Form
         {
-            app.Post(() => Gui.Press(owner, item));
+            IAsyncResult step = app.Post(() => Gui.Press(owner, item));
             T dlg = app.WaitForm<T>();
             app.Ui(() => { fill(dlg); Gui.Press(dlg, ok); });
-            app.Wait(5000, () => !dlg.Visible);
+            app.Wait(5000, () => step.IsCompleted);
             return dlg;
         }
 
@@ -216,7 +216,7 @@ namespace ValteVio.Tests
             EditMap(window, false);
             app.Post(() => Gui.Press(window, "btnPseudoA"));
             PseudoAList list = app.WaitForm<PseudoAList>();
-            app.Post(() => Gui.Press(list, "btnAddPseudoA"));
+            IAsyncResult add = app.Post(() => Gui.Press(list, "btnAddPseudoA"));
             wizardPseudoA wizard = app.WaitForm<wizardPseudoA>();
             var pages = app.Ui(() => Gui.Get<DevExpress.XtraWizard.WizardControl>(wizard, "GroupWizardpage"));
             app.Ui(() =>
@@ -254,13 +254,10 @@ namespace ValteVio.Tests
                 Gui.Get<Button>(pages, "nextButton").PerformClick();
                 Gui.Get<Button>(pages, "finishButton").PerformClick();
             });
-            app.Wait(5000, () => !wizard.Visible);
-            // the list is filled once the wizard's modal loop has returned to the list's handler
-            Func<IEnumerable<string>> listed = () => Gui.Get<ListView>(list, "PseudoList").Items.Cast<ListViewItem>().Select(x => x.Text).ToList();
-            app.Wait(5000, () => listed().Contains("SpeaCF"));
+            app.Wait(5000, () => add.IsCompleted);
             try
             {
-                Assert.Contains("SpeaCF", app.Ui(listed));
+                Assert.Contains("SpeaCF", app.Ui(() => Gui.Get<ListView>(list, "PseudoList").Items.Cast<ListViewItem>().Select(x => x.Text)));
                 string sequences = File.ReadAllText(Path.Combine(app.Folder, "AnalCFG", "DSequence.config"));
                 Assert.Contains("<CorrectionFactor>" + string.Join(",", data.CorectionFactor) + "</CorrectionFactor>", sequences);
             }
