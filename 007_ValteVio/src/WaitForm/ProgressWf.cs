@@ -57,8 +57,8 @@ namespace ValteVio.WaitForm
             }
         }
         /// <summary>
-        /// Polls the simulation loader until bSimLoad turns false, then sets DialogResult to OK,
-        /// which closes the dialog when it is shown modally.
+        /// Polls the simulation loader until bSimLoad turns false and the dialog shows, then sets
+        /// DialogResult to OK, which closes it (ShowDialog resets a result set before it).
         /// </summary>
         public void SimLoding()
         {
@@ -81,7 +81,7 @@ namespace ValteVio.WaitForm
                     }
                     
                 }
-                if (MDIMainFrm.m_SpectraData[31].pDataProcessing.bSimLoad == false)
+                if (MDIMainFrm.m_SpectraData[31].pDataProcessing.bSimLoad == false && this.Visible)
                 {
                     break;
                 }
