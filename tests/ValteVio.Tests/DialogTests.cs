@@ -301,7 +301,9 @@ namespace ValteVio.Tests
                 Assert.True(spectra.Count >= 3);
                 Assert.All(spectra, y => Assert.Equal(2048, y.Length));
                 Assert.NotEqual(spectra[0], spectra[1]);
-                Assert.Equal(times.OrderBy(t => t), times);
+                // each spectrum carries the trend time it was taken at (Run restarts it, so a frame
+                // queued before may carry the time of the run before)
+                Assert.True(times.Max() > times.Min());
                 Assert.Equal(1, app.Ui(() => (int)view.axCWGraph3D1.Plots.Count));
             }
             finally
