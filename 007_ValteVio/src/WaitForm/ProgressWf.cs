@@ -86,7 +86,8 @@ namespace ValteVio.WaitForm
                     break;
                 }
             }
-            this.DialogResult = DialogResult.OK;
+            // On the dialog's thread, where its modal loop sees the result.
+            this.Invoke(new MethodInvoker(delegate { this.DialogResult = DialogResult.OK; }));
         }
         protected override void Dispose(bool disposing)
         {
