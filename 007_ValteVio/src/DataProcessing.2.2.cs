@@ -503,15 +503,15 @@ namespace ValteVio
                         }
                     }
 
-                    // Every pixel-sized working buffer is replaced here. Any earlier references to
-                    // the old arrays, including earlier dark or reference data, are lost at each
-                    // file start.
+                    // Every pixel-sized working buffer is replaced here, so the file's dark and
+                    // reference are copied anew into the new arrays.
                     RpixelNum = pixelNum = MDIMainFrm.m_SimulData[CurSimReadFileCnt].pixelNum;
                     pArray = new int[pixelNum];
                     pTCPArray = new UInt16[pixelNum];
                     iArray = new int[pixelNum];
                     darkArray = new double[pixelNum];
                     refArray = new double[pixelNum];
+                    prevSimDarkIndex = prevSimRefIndex = -1;
                     genDataArray = new double[pixelNum];
                     FinalDataArray = new double[pixelNum];
 

@@ -282,6 +282,9 @@ namespace ValteVio.Tests
             {
                 // Frames every 400 ms, so Stop falls between frames and the last one shown is the last one saved.
                 MDIMainFrm.m_properties[0].AcqInterval = 400;
+                Run(data);
+                DarkAndReference(data);   // the recording carries them
+                Stop(data);
                 app.Ui(() => Gui.Press(data, "bRecord"));
                 app.Wait(20000, () => p.DataCnt >= 3);
                 Stop(data);
@@ -299,18 +302,37 @@ namespace ValteVio.Tests
                 app.Wait(10000, () => (node = StartTests.All(tree.Nodes).FirstOrDefault(n => n.Text == name && n.Parent.Text == "SM240_U24017031")) != null);
                 Assert.NotNull(node);
                 app.Ui(() => tree.SelectedNode = node);
-                app.Post(() => Gui.Click(explorer, "DataDevExTree_DoubleClick"));
-                app.Wait(60000, () => sim.pDataProcessing.bSimLoadData && sim.pDataProcessing.ThreadData == null && !Application.OpenForms.OfType<ProgressWf>().Any(f => f.Visible));
-                Assert.Equal(frames, MDIMainFrm.loadSimDataCnt);
+                // Loaded and unloaded again a few times: the program lives through each load.
+                for (int load = 0; load < 5; load++)
+                {
+                    if (load > 0)
+                    {
+                        app.Post(() => Gui.Click(explorer, "DataDevExTree_DoubleClick"));
+                        app.Wait(10000, () => MDIMainFrm.m_SimulData.Count == 0);
+                    }
+                    app.Post(() => Gui.Click(explorer, "DataDevExTree_DoubleClick"));
+                    app.Wait(60000, () => sim.pDataProcessing.bSimLoadData && sim.pDataProcessing.ThreadData == null && !Application.OpenForms.OfType<ProgressWf>().Any(f => f.Visible));
+                    Assert.Equal(frames, MDIMainFrm.loadSimDataCnt);
+                }
                 // Start plays the recording through once and stops at its last spectrum.
                 app.Ui(() => { sim.RealPlot.ClearData(); Gui.Press(sim, "bRun"); });
                 app.Wait(30000, () => sim.RealPlot.GetYData().Length > 0 && sim.pDataProcessing.ThreadData == null);
                 Assert.Equal(frames, sim.pDataProcessing.CurSimReadPerTot);
                 Assert.Equal(last, app.Ui(() => sim.RealPlot.GetYData()));
+
+                // With dark correction, Start and then Next from the first spectrum both take off the recording's dark.
+                MDIMainFrm.m_properties[31].stdarkCorrection = true;
+                app.Ui(() => { sim.RealPlot.ClearData(); Gui.Press(sim, "bRun"); });
+                app.Wait(30000, () => sim.RealPlot.GetYData().Length > 0 && sim.pDataProcessing.ThreadData == null);
+                double[] corrected = app.Ui(() => sim.RealPlot.GetYData());
+                Assert.InRange(last.Zip(corrected, (a, b) => a - b).Min(), 500, 2000);
+                for (int i = 0; i < frames; i++) Next(sim);
+                Assert.Equal(corrected, app.Ui(() => sim.RealPlot.GetYData()));
             }
             finally
             {
                 MDIMainFrm.m_properties[0].AcqInterval = interval;
+                MDIMainFrm.m_properties[31].stdarkCorrection = false;
                 if (sim != null)
                 {
                     app.Post(() => Gui.Click(MDIMainFrm.m_AnalExplorer, "DataDevExTree_DoubleClick"));   // unloads it again

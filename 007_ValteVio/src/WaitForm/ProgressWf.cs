@@ -64,7 +64,8 @@ namespace ValteVio.WaitForm
         {
             while(true)
             {
-                System.Windows.Forms.Application.DoEvents();
+                // The dialog's own thread pumps its window queue; this thread only polls.
+                Thread.Sleep(10);
                 if (this.Visible)
                 {
                     if (InvokeRequired)
