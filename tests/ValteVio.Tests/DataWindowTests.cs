@@ -28,6 +28,8 @@ namespace ValteVio.Tests
                 Gui.Click(explorer, "activateToolStripMenuItem_Click");
                 Gui.Get<ContextMenuStrip>(explorer, "DeviceMenu").Close();   // a click on the item closes the menu
             });
+            // Each window is titled "model : serial", the simulation "Simulation".
+            Assert.Equal(slot == 31 ? "Simulation" : app.Ui(() => MDIMainFrm.m_properties[slot].strModel + " : " + MDIMainFrm.m_properties[slot].strSerial), app.Ui(() => MDIMainFrm.m_SpectraData[slot].Text));
             return app.Ui(() => MDIMainFrm.m_SpectraData[slot]);
         }
 
