@@ -402,13 +402,6 @@ namespace ValteVio
         #endregion
 
         #region Form
-        private void GroupDataControl_Shown(object sender, EventArgs e)
-        {
-            if (!m_GroupDevList.AutoStart) return;
-            if (m_GroupDataForm != null) m_GroupDataForm.pthstart();
-            else Start();
-        }
-
         private void GroupDataControl_Activated(object sender, EventArgs e)
         {
             MDIMainFrm.SelDevIndex = DevIndex;
@@ -554,7 +547,6 @@ namespace ValteVio
             this.Text = "Group";
             this.Activated += new System.EventHandler(this.GroupDataControl_Activated);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.GroupDataControl_FormClosing);
-            this.Shown += new System.EventHandler(this.GroupDataControl_Shown);
             this.toolGroup.ResumeLayout(false);
             this.toolGroup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.OverlapGraph)).EndInit();

@@ -200,6 +200,7 @@ namespace ValteVio
             this.Text = "ValteVio";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MDIMainFrm_FormClosing);
+            this.Shown += new System.EventHandler(this.MDIMainFrm_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();
             this.panelLeft.ResumeLayout(false);
             this.panelDevice.ResumeLayout(false);

@@ -674,6 +674,14 @@ namespace ValteVio
             DeviceInit.m_KSPLibsCCD?.sCCDClose();
         }
 
+        /// <summary>
+        /// Once the frame is up, each group set to "Activation when program start" is activated.
+        /// </summary>
+        private void MDIMainFrm_Shown(object sender, EventArgs e)
+        {
+            m_SpectrometerExplorer.GroupAutoStart();
+        }
+
         #region Data window 생성
         /// <summary>
         /// Creates the spectrometer window of a slot and keeps it in m_SpectraData. Returns true

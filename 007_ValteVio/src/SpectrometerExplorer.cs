@@ -2169,6 +2169,19 @@ namespace ValteVio
         }
 
         /// <summary>
+        /// Activates each group whose AutoStart is set, through its Activation menu's handler.
+        /// </summary>
+        public void GroupAutoStart()
+        {
+            for (int i = 0; i < MDIMainFrm.m_GroupDevList.Count; i++)
+            {
+                if (!MDIMainFrm.m_GroupDevList[i].AutoStart) continue;
+                GroupTree = nodeGroupList.Nodes[i];
+                GroupActivation_Click(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
         /// Deletes the selected group after confirmation, unless its form is open.
         /// </summary>
         private void GroupDelete_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

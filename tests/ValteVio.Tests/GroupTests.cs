@@ -183,9 +183,11 @@ namespace ValteVio.Tests
                     Assert.All(lab.DevInfo, d => Assert.True(d.Connected));
                 });
 
-                // Auto start: the group runs as soon as its window is shown, one plot per member.
-                GroupDataControl group = Activate("Lab");
+                // Auto start: the frame's start activates the group; Run plots one spectrum per member.
+                app.Ui(() => Gui.Click(app.Frame, "MDIMainFrm_Shown"));
+                GroupDataControl group = app.Ui(() => MDIMainFrm.m_GroupDataControl[MDIMainFrm.m_GroupDevList.FindIndex(g => g.Name == "Lab")]);
                 Assert.NotNull(group);
+                app.Ui(() => Gui.Press(group, "bRun"));
                 var graph = app.Ui(() => Gui.Get<ScatterGraph>(group, "OverlapGraph"));
                 Func<double[][]> plotted = () => app.Ui(() => graph.Plots.Cast<ScatterPlot>().Select(p => p.GetYData()).ToArray());
                 app.Wait(20000, () => graph.Plots.Cast<ScatterPlot>().All(p => p.GetYData().Length > 0));
