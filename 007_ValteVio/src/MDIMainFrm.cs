@@ -661,8 +661,8 @@ namespace ValteVio
 
         /// <summary>
         /// The data windows stop their acquisition when the frame closes (bProgramClose skips their
-        /// prompt); then every device's settings are written to its config file, which the next
-        /// start reads back.
+        /// prompt); then every device's settings are written to its config file, and the group list
+        /// to SMProMX_Group.config, which the next start reads back.
         /// </summary>
         private void MDIMainFrm_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -671,6 +671,7 @@ namespace ValteVio
             {
                 if (m_properties[i].strSerial?.Length > 0) DeviceInit.m_xmlProperty.SaveProperty(i);
             }
+            DeviceInit.m_xmlProperty.GroupDeviceInfoSave();
             DeviceInit.m_KSPLibsCCD?.sCCDClose();
         }
 

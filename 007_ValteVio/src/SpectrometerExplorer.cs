@@ -2212,7 +2212,7 @@ namespace ValteVio
                     if (DialogResult.OK == MessageBox.Show(MDIMainFrm.m_GroupDevList[Index].Name + " :\nDo you want to delete it?", "Delete", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
                     {
                         // Only the list entry is removed; the tree is rebuilt from the list right
-                        // after.
+                        // after, and the frame writes the list to SMProMX_Group.config when it closes.
                         MDIMainFrm.m_GroupDevList.RemoveAt(Index);
                         GroupListCreate(true);
                     }

@@ -131,6 +131,21 @@ namespace ValteVio.Tests
             });
         }
 
+        /// <summary>Selects the group in the tree, presses Delete and answers the message box; returns its text.</summary>
+        private string DeleteGroup(string group)
+        {
+            app.Ui(() =>
+            {
+                var explorer = MDIMainFrm.m_SpectrometerExplorer;
+                var node = StartTests.All(explorer.SPGroupTree.Nodes).First(n => n.TagString == group);
+                Gui.MouseDown(explorer, "SPGroupTree_MouseDown", explorer.SPGroupTree, node, MouseButtons.Left);
+            });
+            IAsyncResult step = app.Post(() => Gui.Press(MDIMainFrm.m_SpectrometerExplorer, "GroupDelete"));
+            string text = app.AnswerMessageBox();
+            app.Wait(5000, () => step.IsCompleted);
+            return text;
+        }
+
         private GroupDataControl Activate(string group)
         {
             GroupMenu(group, "GroupActivation");
@@ -203,10 +218,18 @@ namespace ValteVio.Tests
                 app.Wait(3000);
                 Assert.NotEqual(first[0], plotted()[0]);
                 Assert.NotEqual(first[1], plotted()[1]);
+                // An open group is not deleted: the refusal reads as a sentence.
+                Assert.Contains("The group is open", DeleteGroup("Lab"));
                 app.Ui(() => Gui.Press(group, "bStop"));
                 app.Ui(() => group.Close());
                 Assert.Null(app.Ui(() => MDIMainFrm.m_GroupDataControl[0]));
                 Assert.Equal(MDIMainFrm.ViewParent.None, app.Ui(() => MDIMainFrm.m_properties[30].eViewParent));
+
+                // Deleted once closed, it stays deleted after the frame's closing save and a restart.
+                Assert.Contains("Do you want to delete it?", DeleteGroup("Lab"));
+                app.Ui(() => DeviceInit.m_xmlProperty.GroupDeviceInfoSave());
+                Restart();
+                Assert.DoesNotContain(app.Ui(() => MDIMainFrm.m_GroupDevList.ToList()), g => g.Name == "Lab");
             });
         }
 
