@@ -172,9 +172,6 @@ namespace ValteVio
         public int MonoNScan;
         public int MonoAvgCnt;
 
-        public int SMBDarkCount;
-        public int SMBDarkAvgCnt;
-        public bool SMBRefDarkRead;
         /// <summary>Sequences run unless a host link holds them back.</summary>
         public bool SMBSeqEnable = true;
         #endregion

@@ -359,24 +359,17 @@ namespace ValteVio
             public double EndWL;
             public string SensorID;
             public string SensorType;
-            public int SMBHostInfo;
         }
 
         public struct SMBHOSTSET
         {
-            public string SMBIPAddress;
             public string SMBPath;
-            public string TrigFileName;
-            public string DataFilenName;
         }
 
         public struct RVSET
         {
             public SMBHOSTSET[] SMBHostSetting;
             public string[] DeltaParam;
-            public string SECIPAddress;
-            public bool bDeltaProtection;
-            public bool bLocalSaveData;
         }
 
         /// <summary>

@@ -18,13 +18,6 @@ namespace Secs4Net
         Boolean,
         ASCII,
         I1,
-        I2,
-        I4,
-        I8,
-        U1,
-        U2,
-        U4,
-        U8,
         F4,
         F8,
     }
@@ -49,13 +42,6 @@ namespace Secs4Net
         public static Item Boolean(params bool[] value) => new Item(SecsFormat.Boolean, null, value ?? new bool[0], null);
         public static Item A(string value) => new Item(SecsFormat.ASCII, null, null, value ?? string.Empty);
         public static Item I1(params sbyte[] value) => new Item(SecsFormat.I1, null, value ?? new sbyte[0], null);
-        public static Item I2(params short[] value) => new Item(SecsFormat.I2, null, value ?? new short[0], null);
-        public static Item I4(params int[] value) => new Item(SecsFormat.I4, null, value ?? new int[0], null);
-        public static Item I8(params long[] value) => new Item(SecsFormat.I8, null, value ?? new long[0], null);
-        public static Item U1(params byte[] value) => new Item(SecsFormat.U1, null, value ?? new byte[0], null);
-        public static Item U2(params ushort[] value) => new Item(SecsFormat.U2, null, value ?? new ushort[0], null);
-        public static Item U4(params uint[] value) => new Item(SecsFormat.U4, null, value ?? new uint[0], null);
-        public static Item U8(params ulong[] value) => new Item(SecsFormat.U8, null, value ?? new ulong[0], null);
         public static Item F4(params float[] value) => new Item(SecsFormat.F4, null, value ?? new float[0], null);
         public static Item F8(params double[] value) => new Item(SecsFormat.F8, null, value ?? new double[0], null);
 

@@ -7,9 +7,7 @@
  */
 #include "spsim.h"
 
-#include <arpa/inet.h>
-#include <stdlib.h>
-#include <string.h>
+#include <stddef.h>
 
 #define EXPORT __attribute__((visibility("default")))
 #define SP_ERROR_INVALIDHANDLE (-108)
@@ -20,17 +18,6 @@
 
 static int g_fd = -1, g_inttime = 10;
 static unsigned g_pixellength;
-static short g_ip[4], g_gateway[4], g_netmask[4], g_mac[6];
-
-static void parse(const char *text, short *out, int n, int base, char sep)
-{
-    for (int i = 0; i < n; i++) out[i] = 0;
-    for (int i = 0; text && *text && i < n; i++) {
-        char *end;
-        out[i] = (short)strtol(text, &end, base);
-        text = *end == sep ? end + 1 : end;
-    }
-}
 
 EXPORT short spConnectTCP(char *tcpaddr, int portnum)
 {
@@ -38,11 +25,6 @@ EXPORT short spConnectTCP(char *tcpaddr, int portnum)
     if (g_fd >= 0) oes_close(g_fd);
     g_fd = oes_connect(tcpaddr, portnum, greeting, sizeof greeting, 2000);
     if (g_fd < 0) return SP_ERROR_ETH_SOCKETCONNECT;
-    const sim_device *d = sim_find("ethernet");
-    parse(tcpaddr, g_ip, 4, 10, '.');
-    parse(d && d->gateway[0] ? d->gateway : tcpaddr, g_gateway, 4, 10, '.');
-    parse(d && d->netmask[0] ? d->netmask : "255.255.255.0", g_netmask, 4, 10, '.');
-    parse(d ? d->mac : "", g_mac, 6, 16, ':');
     return 1;
 }
 
@@ -76,39 +58,5 @@ EXPORT short spReadDataExTCP(unsigned short *lpArray)
     int words = buf[6] | (buf[7] << 8);
     for (unsigned i = 0; i < g_pixellength; i++)
         lpArray[i] = ((int)i < words && 9 + 2 * (int)i < n) ? (unsigned short)(buf[8 + 2 * i] | (buf[9 + 2 * i] << 8)) : 0;
-    return 1;
-}
-
-static short copy_out(short *dst, const short *src, int n)
-{
-    if (g_fd < 0) return SP_ERROR_INVALIDHANDLE;
-    if (!dst) return SP_ERROR_INPUT_PARAM;
-    memcpy(dst, src, sizeof(short) * (size_t)n);
-    return 1;
-}
-
-static short copy_in(short *dst, const short *src, int n)
-{
-    if (g_fd < 0) return SP_ERROR_INVALIDHANDLE;
-    if (!src) return SP_ERROR_INPUT_PARAM;
-    memcpy(dst, src, sizeof(short) * (size_t)n);
-    return 1;
-}
-
-/* Addresses are 4 (IP, gateway, mask) or 6 (MAC) elements, one octet each. */
-EXPORT short spIPReadTCP(short *ucpAddress) { return copy_out(ucpAddress, g_ip, 4); }
-EXPORT short spIPWriteTCP(short *ucpAddress) { return copy_in(g_ip, ucpAddress, 4); }
-EXPORT short spGatewayReadTCP(short *ucpAddress) { return copy_out(ucpAddress, g_gateway, 4); }
-EXPORT short spGatewayWriteTCP(short *ucpAddress) { return copy_in(g_gateway, ucpAddress, 4); }
-EXPORT short spSubnetmaskReadTCP(short *ucpAddress) { return copy_out(ucpAddress, g_netmask, 4); }
-EXPORT short spSubnetmaskWriteTCP(short *ucpAddress) { return copy_in(g_netmask, ucpAddress, 4); }
-EXPORT short spMACReadTCP(short *ucpAddress) { return copy_out(ucpAddress, g_mac, 6); }
-EXPORT short spMACWriteTCP(short *ucpAddress) { return copy_in(g_mac, ucpAddress, 6); }
-
-/* Element 0: 1 while the connection is up. */
-EXPORT short spSMDeviceStatus(short *ucpAddress)
-{
-    if (!ucpAddress) return SP_ERROR_INPUT_PARAM;
-    ucpAddress[0] = (short)oes_alive(g_fd);
     return 1;
 }

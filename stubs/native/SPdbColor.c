@@ -3,7 +3,7 @@
  * KSPLIB_COLOR, written from ValteVio's [DllImport] declarations in 007_ValteVio/src/Instrument.cs
  * and how ColorCtl, the result classes of ResultWin, DataProcessing and the u,v -> CCT tool of
  * DataSROES use it: colour of a light or object spectrum with the CIE tables of cie_tables.h, peak
- * data of a spectrum, a dark spectrum on the colour grid and CCT from CIE 1960 u,v.
+ * data of a spectrum and CCT from CIE 1960 u,v.
  *
  * SpSetColor keeps the pixel wavelengths and the colour settings and builds the grid the other
  * calls work on: 380-780 nm in 1 nm (samplingInterval 0) or 5 nm (1: values interpolated at the
@@ -783,23 +783,6 @@ EXPORT int SpCalColor_Object(const double *pArrayIrrad, double *outIntpData, SPC
     if (pCIELab) *pCIELab = lab;
     pthread_mutex_unlock(&g_lock);
     return 1;
-}
-
-/* Dark spectrum per pixel on the colour grid, like outIntpData of SpCalColor, so that it can be
- * taken from a light spectrum there. Nothing in the program calls it; as in SpCalColor the
- * integration time does not scale the values. Returns the grid length. */
-EXPORT int SpDarkIntp(double intTime, const double *pArrayDark, double *outIntpDark)
-{
-    int n;
-    (void)intTime;
-    pthread_mutex_lock(&g_lock);
-    n = g_n;
-    if (n > 0 && pArrayDark && outIntpDark)
-        to_grid(pArrayDark, outIntpDark);
-    else
-        n = 0;
-    pthread_mutex_unlock(&g_lock);
-    return n;
 }
 
 /* CCT from CIE 1960 u, v. */

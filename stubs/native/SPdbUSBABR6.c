@@ -145,13 +145,6 @@ EXPORT int spTECoolerPWR(int lChannel, int lTEPowerState)
     return 1;
 }
 
-EXPORT int spTECoolerReadTECPT(int lChannel, int *lTECSetpoint)
-{
-    if (!dev(lChannel)) return SP_ERROR_INVALID_INPUTCHANNEL;
-    if (lTECSetpoint) *lTECSetpoint = (int)lround(g.setpoint);
-    return 1;
-}
-
 EXPORT int spPolyFit(double *x, double *y, short numPts, double *coefs, short order)
 {
     return sim_polyfit(x, y, numPts, coefs, order);
@@ -207,17 +200,6 @@ EXPORT int spSetExtTrgMode(int lChannel, int lExtTrgState)
 {
     if (!dev(lChannel)) return SP_ERROR_INVALID_INPUTCHANNEL;
     g.trigger = lExtTrgState != 0;
-    return 1;
-}
-
-/* Eight settings: integration time, well depth, global skim, shutter, trigger enable, trigger
- * polarity, trigger delay, trigger delay mode. */
-EXPORT int spReadBackSettings(int lChannel, int *iSettingArray)
-{
-    if (!dev(lChannel)) return SP_ERROR_INVALID_INPUTCHANNEL;
-    if (!iSettingArray) return SP_ERROR_INPUT_PARAM;
-    int v[8] = { g.inttime, g.welldepth, g.skim, g.shutter, g.trigger, g.polarity, g.delay, g.delaymode };
-    memcpy(iSettingArray, v, sizeof v);
     return 1;
 }
 

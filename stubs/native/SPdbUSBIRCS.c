@@ -69,15 +69,6 @@ EXPORT int spSetIntTimeEx(int lIntegTime)
     return 1;
 }
 
-/* Element 0: sensor temperature in m deg C (-10 deg C with the cooler on). */
-EXPORT int spReadTemp(int *lTemp)
-{
-    const sim_device *d = dev();
-    if (!d) return SP_ERROR_NOTFINDDEVICE;
-    if (lTemp) lTemp[0] = (int)lround((g_tec ? -10.0 : d->temperature) * 1000);
-    return 1;
-}
-
 EXPORT int spSetTECoolerEx(int sTECoolerOn)
 {
     if (!dev()) return SP_ERROR_NOTFINDDEVICE;

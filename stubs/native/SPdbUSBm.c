@@ -22,10 +22,9 @@
 static struct {
     int open;
     double inttime;          /* ms */
-    int trigger, intmode, edge, autodark, tec, shutter, filter, cf, skip, safemem;
+    int trigger, intmode, edge, autodark, tec, shutter, cf, skip, safemem;
 } g_ch[MAX_CH];
 static int g_scf;
-static void *g_msgwnd;
 
 static const sim_device *dev(short ch)
 {
@@ -75,13 +74,6 @@ EXPORT short spDevInfo(char *Model, char *Serial, short sChannel)
     sim_copy(Model, d->model, 32);
     sim_copy(Serial, d->serial, 32);
     return 1;
-}
-
-EXPORT short spBadPixelInfo(int *BadPixelsCnt, int *Badpixels, short sChannel)
-{
-    (void)Badpixels;
-    if (BadPixelsCnt) *BadPixelsCnt = 0;
-    return dev(sChannel) ? 1 : SP_ERROR_INVALID_INPUTCHANNEL;
 }
 
 EXPORT short spGetCCDType(short sChannel)
@@ -283,12 +275,6 @@ EXPORT short spCalcNLCDataEx(int *lpDarkCorrectionArray, int *lpNLCorrectionArra
     return 1;
 }
 
-EXPORT short spCloseAllChannel(void)
-{
-    for (int ch = 0; ch < MAX_CH; ch++) g_ch[ch].open = 0;
-    return 1;
-}
-
 EXPORT short spCloseGivenChannel(short sChannel)
 {
     if (sChannel < 0 || sChannel >= MAX_CH) return SP_ERROR_INVALID_INPUTCHANNEL;
@@ -303,11 +289,6 @@ EXPORT short spInsShutter(short sChannel)
     return d ? (short)(d->shutter != 0) : SP_ERROR_INVALID_INPUTCHANNEL;
 }
 
-EXPORT short spGetShutterPos(short sChannel)
-{
-    return dev(sChannel) ? (short)g_ch[sChannel].shutter : SP_ERROR_INVALID_INPUTCHANNEL;
-}
-
 EXPORT short spSetShutterPos(short nShutter, short sChannel)
 {
     const sim_device *d = dev(sChannel);
@@ -317,27 +298,11 @@ EXPORT short spSetShutterPos(short nShutter, short sChannel)
     return 1;
 }
 
-/* The filter wheel built into some models; position kept only. */
-EXPORT short spFilterWheel(short nFilterWheel, short sChannel)
-{
-    if (!dev(sChannel)) return SP_ERROR_INVALID_INPUTCHANNEL;
-    if (nFilterWheel < 0) return SP_ERROR_FW_POSITION;
-    g_ch[sChannel].filter = nFilterWheel;
-    return 1;
-}
-
 /* Feedback capacitance of the readout, 0: 1 pF, 1: 10 pF; the signal scales with 1 / capacitance. */
 EXPORT short spSelectCF(int lCF, short sChannel)
 {
     if (!dev(sChannel)) return SP_ERROR_INVALID_INPUTCHANNEL;
     if (lCF != 0 && lCF != 1) return SP_ERROR_INPUT_PARAM;
     g_ch[sChannel].cf = lCF ? 10 : 1;
-    return 1;
-}
-
-/* The window the real driver posts plug and unplug messages to; no device comes or goes here. */
-EXPORT short spSetDeviceMsg(void *hParent)
-{
-    g_msgwnd = hParent;
     return 1;
 }

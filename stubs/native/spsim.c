@@ -121,8 +121,6 @@ static void set_key(sim_device *d, const char *key, const char *val)
     else if (!strcmp(key, "name") || !strcmp(key, "address")) sim_copy(d->name, val, sizeof d->name);
     else if (!strcmp(key, "board")) sim_copy(d->board, val, sizeof d->board);
     else if (!strcmp(key, "mac")) sim_copy(d->mac, val, sizeof d->mac);
-    else if (!strcmp(key, "gateway")) sim_copy(d->gateway, val, sizeof d->gateway);
-    else if (!strcmp(key, "netmask")) sim_copy(d->netmask, val, sizeof d->netmask);
     else if (!strcmp(key, "scan")) words(val, d->scan, &d->nscan, SIM_MAX_LIST);
     else if (n == 0) fprintf(stderr, "devices.conf [%s]: no number in %s\n", d->section, key);
     else if (!strcmp(key, "ccdtype")) d->ccdtype = (int)v[0];

@@ -35,8 +35,6 @@ typedef struct sim_device {
     char name[32];          /* card or device name (PCI), address (Ethernet) */
     char board[32];         /* board type (PCI) */
     char mac[32];
-    char gateway[32];
-    char netmask[32];
     int ports[4], nports;   /* TCP ports the Ethernet stand-in listens on */
     char scan[SIM_MAX_LIST][32]; int nscan; /* addresses the Ethernet driver stand-in scans */
     double grating[8][2]; int ngratings;    /* monochromator: grooves/mm, blaze nm */

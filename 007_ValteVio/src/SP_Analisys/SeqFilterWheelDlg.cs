@@ -90,8 +90,7 @@ namespace ValteVio.SP_Analisys
         }
 
         /// <summary>
-        /// A fiber switch has more positions than the six of the filter wheel; the run refuses a
-        /// position the connected switch does not have.
+        /// A fiber switch has more positions than the six of the filter wheel.
         /// </summary>
         private void SetFiberSwitchRange()
         {
