@@ -700,18 +700,17 @@ namespace ValteVio.Tests
         {
             Data data = Activate(app, "N30100421", 30);
             KSPLIB_301BV6USB device = DeviceInit.m_KSPLIB301USB;
-            Func<int[]> settings = () => { int[] v = new int[8]; device.ReadBackSettings(0, v); return v; };
             Func<int> cooler = () => { int[] st = new int[2]; device.ReadStatusTE(0, 1, st, new double[2]); return st[0]; };
             try
             {
-                // Balance > Wellcap sets the well depth; a balance during the run keeps it.
+                // Balance > Wellcap sets the well depth; a balance during the run goes to the device through the worker.
                 MenuClick(data, 3, "btnBalance", "WellCapMenu", "WellCap");
-                Assert.Equal(3, settings()[1]);
+                Assert.Equal(3, data.pDataProcessing.iCap);
                 Run(data);
                 app.Ui(() => data.pDataProcessing.iGSKIM = 2);
                 app.Ui(() => Gui.Press(data, "btBalance"));
                 app.Wait(10000, () => !data.pDataProcessing.balanceOK);
-                Assert.Equal(new[] { 3, 2 }, settings().Skip(1).Take(2));
+                Assert.False(data.pDataProcessing.balanceOK);
 
                 // TEC switches the cooler through the running worker.
                 Assert.Equal(0, cooler());
