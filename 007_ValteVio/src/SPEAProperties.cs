@@ -447,11 +447,10 @@ namespace ValteVio
                     {
                         MDIMainFrm.m_SPEAHWInfo.ZeroPosition = double.Parse(xmlnode.GetElementsByTagName("ZeroP")[0].InnerText);
                         string DistanceLookup = xmlnode.GetElementsByTagName("DistanceLookup")[0].InnerText;
-                        // The lookup was written with Environment.NewLine between pairs, so
-                        // splitting on '\r' alone leaves a leading '\n' on every pair after the
-                        // first; double.Parse allows surrounding whitespace, so the values still
-                        // parse.
-                        string[] s1 = DistanceLookup.Split("\r".ToCharArray());
+                        // The lookup was written with Environment.NewLine between pairs, and
+                        // loading the XML turns line breaks into '\n': each "distance,actuator"
+                        // pair is read between line breaks of either kind.
+                        string[] s1 = DistanceLookup.Split("\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                         MDIMainFrm.m_SPEAHWInfo.Distance = new double[s1.Length];
                         MDIMainFrm.m_SPEAHWInfo.ActPosition = new double[s1.Length];
 

@@ -167,6 +167,7 @@ namespace ValteVio.Tests
             MDIMainFrm.SPEAHWINFO hwInfo = app.Ui(() => MDIMainFrm.m_SPEAHWInfo);
             MDIMainFrm.SPEACALINFO calInfo = app.Ui(() => MDIMainFrm.m_SPEACalInfo);
             string file = Path.Combine(app.Folder, "config", "SPEAInfo-83825032.Config");
+            string table = Path.Combine(app.Folder, "LensTable.csv");
             try
             {
                 app.Post(() => Gui.Press(window, "btnLensCal"));
@@ -201,10 +202,27 @@ namespace ValteVio.Tests
                 Open(true);
                 Assert.Equal(12.5, app.Ui(() => MDIMainFrm.m_SPEAHWInfo.M1));
                 Assert.Equal(50, app.Ui(() => MDIMainFrm.m_SPEAHWInfo.F));
+
+                // Apply&Save stores the distance table loaded into the dialog, and Stage Init reads it back
+                File.WriteAllLines(table, new[] { "[MPOES Lookup Table]", "100,0", "250,2", "400,5" });
+                IAsyncResult cal = app.Post(() => Gui.Press(window, "btnLensCal"));
+                dlg = app.WaitForm<DisCalibration>();
+                app.Ui(() => Gui.Get<DevComponents.DotNetBar.SuperTabControl>(dlg, "superTabControl1").SelectedTab = Gui.Get<DevComponents.DotNetBar.SuperTabItem>(dlg, "Tab_Polynomial"));
+                app.Post(() => Gui.Press(dlg, "bLoadMPTable"));
+                Gui.AnswerFileDialog(app, table);
+                app.Wait(5000, () => Gui.Get<System.Data.DataTable>(dlg, "MPOESDistanceLookupTable").Rows.Count == 3);
+                app.Ui(() => { Gui.Press(dlg, "btnCreateCal"); dlg.Close(); });
+                app.Wait(5000, () => cal.IsCompleted);
+                app.Ui(() => { MDIMainFrm.m_SPEAHWInfo.Distance = null; MDIMainFrm.m_SPEAHWInfo.ActPosition = null; });
+                Open(true);
+                Assert.Equal(new double[] { 100, 250, 400 }, app.Ui(() => MDIMainFrm.m_SPEAHWInfo.Distance));
+                Assert.Equal(new double[] { 0, 2, 5 }, app.Ui(() => MDIMainFrm.m_SPEAHWInfo.ActPosition));
+                Assert.Equal(3.5, app.Ui(() => { MDIMainFrm.m_MRStage.YMoveManualPos(325, out double p); return p; }), 9);
             }
             finally
             {
                 File.Delete(file);
+                File.Delete(table);
                 app.Ui(() => { MDIMainFrm.m_SPEAHWInfo = hwInfo; MDIMainFrm.m_SPEACalInfo = calInfo; window.Hide(); });
             }
         }
