@@ -519,11 +519,6 @@ namespace ValteVio
         public struct SROESDistanceResult
         {
         }
-
-        public struct PseudoAInfo
-        {
-            public string ID;
-        }
         #endregion
 
         /// <summary>
@@ -594,7 +589,6 @@ namespace ValteVio
         public static SPEACALINFO m_SPEACalInfo;
         public static List<DistanceItemList> m_DistanceItemList = new List<DistanceItemList>();
         public static List<DistanceItemList> m_PseudoActItemList = new List<DistanceItemList>();
-        public static List<PseudoAInfo> m_PseudoAList = new List<PseudoAInfo>();
         public static string m_SelDistanceName;
 
         private static MDIMainFrm m_MainFrm;

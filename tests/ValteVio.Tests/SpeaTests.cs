@@ -276,6 +276,15 @@ namespace ValteVio.Tests
             try
             {
                 Assert.Contains("SpeaCF", app.Ui(() => Gui.Get<ListView>(list, "PseudoList").Items.Cast<ListViewItem>().Select(x => x.Text)));
+                // a second set under the same ID is refused
+                IAsyncResult again = app.Post(() => Gui.Press(list, "btnAddPseudoA"));
+                wizardPseudoA second = app.WaitForm<wizardPseudoA>();
+                app.Post(() => { Gui.Get<ComboBox>(second, "cbMapList").SelectedItem = Map; second.strCFID.Text = "SpeaCF"; });
+                Assert.Contains("SpeaCF :PseudoA ID already exists", Answer());
+                Assert.False(app.Ui(() => Gui.Get<DevExpress.XtraWizard.WelcomeWizardPage>(second, "RegistrationDevGroup").AllowNext));
+                app.Ui(() => Gui.Get<Button>(Gui.Get<DevExpress.XtraWizard.WizardControl>(second, "GroupWizardpage"), "cancelButton").PerformClick());
+                app.Wait(5000, () => again.IsCompleted);
+                Assert.Single(app.Ui(() => MDIMainFrm.m_PseudoActItemList.Where(p => p.m_PseudoAData.Name == "SpeaCF").ToArray()));
                 string sequences = File.ReadAllText(Path.Combine(app.Folder, "AnalCFG", "DSequence.config"));
                 Assert.Contains("<CorrectionFactor>" + string.Join(",", data.CorectionFactor) + "</CorrectionFactor>", sequences);
             }

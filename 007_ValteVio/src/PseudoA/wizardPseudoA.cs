@@ -176,11 +176,12 @@ namespace ValteVio.PseudoA
             //=== Device ID Search ===//
             RegistrationDevGroup.AllowNext = strCFID.Text != string.Empty && cbMapList.SelectedIndex >= 0;
 
-            // A matching ID blocks Next and shows an error. This runs on every edit, so each
-            // keystroke that matches shows the message again.
-            for (int i = 0; i < MDIMainFrm.m_PseudoAList.Count; i++)
+            // An ID of a stored set blocks Next and shows an error. This runs on every edit, so
+            // each keystroke that matches shows the message again. A set being modified keeps
+            // its own ID.
+            for (int i = 0; i < MDIMainFrm.m_PseudoActItemList.Count; i++)
             {
-                if (strCFID.Text == MDIMainFrm.m_PseudoAList[i].ID)
+                if (!m_modify && strCFID.Text == MDIMainFrm.m_PseudoActItemList[i].m_PseudoAData.Name)
                 {
                     RegistrationDevGroup.AllowNext = false;
                     MessageBox.Show(strCFID.Text + " :PseudoA ID already exists", "Error", MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
