@@ -2,7 +2,8 @@
 // CWPlot3D, CWAxes3D, CWAxis3D): written from how ValteVio uses them through the AxCWGraph3D
 // wrapper. Collections count from 1, as the control's do. A plot keeps its points (a mesh's x, y, z
 // vectors, or every node of a surface's x × y grid) and colours a value through its colour map: the
-// one set, or else one made from ColorMapStyle over the z axis range.
+// one set, or else one made from ColorMapStyle over the z axis range. changed repaints the graph
+// when points are plotted, a plot is shown or hidden, or the plots are removed.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -15,11 +16,13 @@ namespace CW3DGraph
     public class Plots3D : CWPlots3D
     {
         private readonly Axes3D axes;
+        private readonly Action changed;
         private readonly List<Plot3D> plots = new List<Plot3D>();
 
-        public Plots3D(Axes3D axes)
+        public Plots3D(Axes3D axes, Action changed)
         {
             this.axes = axes;
+            this.changed = changed;
         }
 
         internal IEnumerable<Plot3D> All { get { return plots; } }
@@ -36,7 +39,7 @@ namespace CW3DGraph
 
         public CWPlot3D Add()
         {
-            Plot3D plot = new Plot3D(axes);
+            Plot3D plot = new Plot3D(axes, changed);
             plots.Add(plot);
             return plot;
         }
@@ -44,20 +47,23 @@ namespace CW3DGraph
         public void RemoveAll()
         {
             plots.Clear();
+            changed();
         }
     }
 
     public class Plot3D : CWPlot3D
     {
         private readonly Axes3D axes;
+        private readonly Action changed;
         private object colorMapColors;
         private object colorMapValues;
+        private bool visible = true;
 
-        public Plot3D(Axes3D axes)
+        public Plot3D(Axes3D axes, Action changed)
         {
             this.axes = axes;
+            this.changed = changed;
             XData = YData = ZData = new double[0];
-            Visible = true;
             PointSize = 1;
             LineWidth = 1;
         }
@@ -71,7 +77,11 @@ namespace CW3DGraph
 
         public double[] ZData { get; private set; }
 
-        public bool Visible { get; set; }
+        public bool Visible
+        {
+            get { return visible; }
+            set { visible = value; changed(); }
+        }
 
         public CWPlot3DStyles Style { get; set; }
 
@@ -128,6 +138,7 @@ namespace CW3DGraph
             XData = px.ToArray();
             YData = py.ToArray();
             ZData = pz.ToArray();
+            changed();
         }
 
         public void Plot3DMesh(object xVector, object yVector, object zVector, object wVector)
@@ -137,6 +148,7 @@ namespace CW3DGraph
             XData = x.Take(count).ToArray();
             YData = y.Take(count).ToArray();
             ZData = z.Take(count).ToArray();
+            changed();
         }
 
         private static double[] Vector(object values)

@@ -151,6 +151,14 @@ namespace ValteVio.Tests
                 Assert.Equal(expected, mapped[i], 6);
                 Assert.True(spectra[i].Max() > 1000 + spectra[i].Min());
             }
+            // the map saved as a picture is the 1024 × 768 the window asks for
+            string image = Path.Combine(app.Folder, "SpeaMap.jpg");
+            IAsyncResult save = app.Post(() => Gui.Click(window, "tsmSDImageSave_Click"));
+            Gui.AnswerFileDialog(app, image);
+            Assert.Contains("Complete Save Image", Answer());
+            app.Wait(5000, () => save.IsCompleted);
+            using (var saved = new System.Drawing.Bitmap(image)) Assert.Equal(new System.Drawing.Size(1024, 768), saved.Size);
+            File.Delete(image);
 
             Dialog<SelAnalCfg>(explorer, "TsmSelectAnalCfg", d => d.cbAnalCfgfile.SelectedItem = "Not use", "btnOK");
             app.Ui(() => Gui.Get<TreeView>(analysis, "AnalCfgTree").SelectedNode = AnalysisExplorer.AnalCFG.Nodes.Cast<TreeNode>().First(n => n.Text == "SpeaScan.spv"));
