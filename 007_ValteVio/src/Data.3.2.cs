@@ -266,13 +266,13 @@ namespace ValteVio
             {
                 if (sbnShutter.IsOn)
                 {
-                        // Each interface has its own shutter call and argument convention. USB and
-                        // TCP toolbox pass 1 when the switch is on, while SM301 passes 0 for on
-                        // and 1 for off. Keep these pairings when editing.
+                        // Each interface has its own shutter call; each takes position 0 when the
+                        // switch is on (Close) and 1 when it is off (Open), as the running path
+                        // below and the dark read do.
                         if (pDataProcessing.m_InterfaceType == MDIMainFrm.EInterfaceType.Interface_USB)
-                    DeviceInit.m_KSPLibUSB.SetShutter(1, (short)USBDevCh);
+                    DeviceInit.m_KSPLibUSB.SetShutter(0, (short)USBDevCh);
                         else if (pDataProcessing.m_InterfaceType == MDIMainFrm.EInterfaceType.Interface_TCPTOOLBOX)
-                        pDataProcessing.TCPToolBoxDev.SetShutterPos(1);
+                        pDataProcessing.TCPToolBoxDev.SetShutterPos(0);
                         else if (pDataProcessing.m_InterfaceType == MDIMainFrm.EInterfaceType.Interface_SM301)
                         {
 
@@ -282,9 +282,9 @@ namespace ValteVio
                 else
                 {
                         if (pDataProcessing.m_InterfaceType == MDIMainFrm.EInterfaceType.Interface_USB)
-                            DeviceInit.m_KSPLibUSB.SetShutter(0, (short)USBDevCh);
+                            DeviceInit.m_KSPLibUSB.SetShutter(1, (short)USBDevCh);
                         else if (pDataProcessing.m_InterfaceType == MDIMainFrm.EInterfaceType.Interface_TCPTOOLBOX)
-                        pDataProcessing.TCPToolBoxDev.SetShutterPos(0);
+                        pDataProcessing.TCPToolBoxDev.SetShutterPos(1);
                         else if (pDataProcessing.m_InterfaceType == MDIMainFrm.EInterfaceType.Interface_SM301)
                         {
                             DeviceInit.m_KSPLIB301USB.SetShutterPos(0, 1);

@@ -433,6 +433,15 @@ namespace ValteVio.Tests
                 Assert.Equal(250, app.Ui(() => Gui.Get<NumericUpDown>(dlg, "OffsetValue").Value));
                 app.Ui(() => { Gui.Get<NumericUpDown>(dlg, "OffsetValue").Value = 100; Gui.Get<Button>(dlg, "btnCancle").PerformClick(); });
                 Assert.InRange(level() - before, -30, 30);
+
+                // Stopped, the shutter switch's Open gives the lamp, its Close the dark.
+                var shutter = Gui.Get<DevExpress.XtraEditors.ToggleSwitch>(data, "sbnShutter");
+                app.Ui(() => shutter.IsOn = false);
+                Next(data);
+                Assert.True(Line(data) > 5000);
+                app.Ui(() => shutter.IsOn = true);
+                Next(data);
+                Assert.True(Line(data) < 500);
             }
             finally
             {
@@ -676,6 +685,14 @@ namespace ValteVio.Tests
                 app.Wait(10000, () => Line(data) > open / 2);
                 Stop(data);
 
+                // Stopped, the switch drives the shutter at once: Next reads the dark at Close, the lamp at Open.
+                app.Ui(() => shutter.IsOn = true);
+                Next(data);
+                Assert.True(Line(data) < 500);
+                app.Ui(() => shutter.IsOn = false);
+                Next(data);
+                Assert.True(Line(data) > open / 2);
+
                 // The 10 pF capacity holds ten times the charge: a tenth of the counts.
                 MenuClick(data, 1, "bTEC", "bTsmCF", "CbSelCFValue");
                 Assert.Equal("Capacity(10pF)", app.Ui(() => Gui.Get<BarItem>(data, "bTsmCF").Caption));
@@ -690,7 +707,7 @@ namespace ValteVio.Tests
             {
                 Stop(data);
                 MenuClick(data, 0, "bTEC", "bTsmCF", "CbSelCFValue");
-                app.Ui(() => shutter.IsOn = true);   // stopped, the switch's designer state leaves the shutter open
+                app.Ui(() => shutter.IsOn = false);   // stopped, Open opens the shutter
                 Reset(data);
             }
         }
