@@ -608,6 +608,11 @@ namespace ValteVio
             DeviceInit.m_xmlProperty.LoadSMProMXConfig();
             foreach (string folder in new[] { DataSourcePath, startupPath + "\\config", startupPath + "\\AnalCFG" })
                 Directory.CreateDirectory(folder);
+            // The material lines the wavelength dialog's chooser and the Material Lib list: one
+            // "material<TAB>wavelength (nm)" line each, after a header line.
+            if (File.Exists(startupPath + "\\MaterialList.txt"))
+                foreach (string line in File.ReadAllLines(startupPath + "\\MaterialList.txt").Skip(1))
+                    MatList.Items.Add(new ListViewItem(line.Split('\t')));
 
             m_startform.ShowMessage("Find devices..............", 2);
             DeviceInit.InitDevice();

@@ -486,7 +486,22 @@ namespace ValteVio.Tests
                 app.Ui(() => Gui.Get<DevExpress.XtraEditors.TextEdit>(cfg, "CfgSaveName").Text = "DataTrend");
                 IAsyncResult step = app.Post(() => Gui.Press(cfg, "TsWLAdd"));
                 AnalWLDlg wl = app.WaitForm<AnalWLDlg>();
-                app.Ui(() => { wl.strWLName.Text = "Hg546"; wl.WLValue.Value = 546.07m; Gui.Press(wl, "bOK"); });
+
+                // The wavelength comes from the material chooser: it lists the shipped lines, finds the mercury ones and returns the one double-clicked.
+                IAsyncResult chosen = app.Post(() => Gui.Press(wl, "bWL_list"));
+                MatWLListDlg mat = app.WaitForm<MatWLListDlg>();
+                ListView lines = Gui.Get<ListView>(mat, "listMatWL");
+                Assert.True(app.Ui(() => lines.Items.Count) > 40);
+                app.Ui(() => { Gui.Get<TextBox>(mat, "strSerchKey").Text = "hg"; Gui.Press(mat, "bSearch"); });
+                Assert.All(app.Ui(() => lines.Items.Cast<ListViewItem>().Select(i => i.Text).ToList()), m => Assert.StartsWith("Hg", m));
+                app.Ui(() =>
+                {
+                    lines.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "546.07").Selected = true;
+                    Gui.Call(mat, "listMatWL_MouseDoubleClick", lines, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                });
+                app.Wait(5000, () => chosen.IsCompleted);
+                Assert.Equal(546.07m, app.Ui(() => wl.WLValue.Value));
+                app.Ui(() => { wl.strWLName.Text = "Hg546"; Gui.Press(wl, "bOK"); });
                 app.Wait(5000, () => step.IsCompleted);
                 app.Post(() => Gui.Press(cfg, "bAnalCfgOK"));
                 Assert.Contains("created", app.AnswerMessageBox());

@@ -324,14 +324,8 @@ namespace ValteVio.Tests
         [Fact]
         public void MaterialDialogListsTheLinesNearestTheCursor()
         {
-            // Nothing in the program fills the material list; these entries stand for one.
-            ListViewItem[] lines =
-            {
-                new ListViewItem(new[] { "Hg", "435.83" }), new ListViewItem(new[] { "Hg", "546.07" }),
-                new ListViewItem(new[] { "Ar", "763.51" }), new ListViewItem(new[] { "Hg", "576.96" }),
-            };
             Data data = DataWindowTests.Activate(app, "U24017031", 0);
-            app.Ui(() => { MDIMainFrm.MatList.Items.AddRange(lines); RightClickSpectrum(data, 546.0); });
+            app.Ui(() => RightClickSpectrum(data, 546.0));
             MATDlg dlg = null;
             try
             {
@@ -339,14 +333,14 @@ namespace ValteVio.Tests
                 app.Ui(() => Gui.Press(data, "bMAT"));
                 dlg = app.WaitForm<MATDlg>();
                 List<string> listed = app.Ui(() => Gui.Get<ListView>(dlg, "listMat").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToList());
-                Assert.Equal(new[] { "546.07", "576.96", "435.83", "763.51" }, listed);
+                // The lines of MaterialList.txt nearest 546 nm: Hg, Ne, O.
+                Assert.Equal(new[] { "546.07", "540.06", "557.73" }, listed.Take(3));
             }
             finally
             {
                 app.Ui(() =>
                 {
                     dlg?.Close();
-                    foreach (ListViewItem line in lines) MDIMainFrm.MatList.Items.Remove(line);
                     if (data.xyCursor1.Visible) RightClickSpectrum(data, 546.0);
                     data.Hide();
                 });
