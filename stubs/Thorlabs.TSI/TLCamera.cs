@@ -61,7 +61,8 @@ namespace Thorlabs.TSI.TLCamera
         private const double DarkCountsPerMs = 0.5;
         private const int ReadNoise = 2;
 
-        // Emission lines: centre pixel, width (sigma, pixels), counts per ms at gain 0.
+        // Emission lines: centre pixel, width (sigma, pixels), counts per ms at gain 0. The program's
+        // config/00001.config calibrates them as Hg 407.78, Hg 576.96, Ar 696.54 and Ar 826.45 nm.
         private static readonly double[,] Lines =
         {
             { 410, 4, 15 },

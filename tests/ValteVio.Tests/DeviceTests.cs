@@ -101,6 +101,9 @@ namespace ValteVio.Tests
         public void ScientificCcdWindowCountsFollowIntegrationTime()
         {
             Data data = DataWindowTests.Activate(app, "MODEL : SM1501", 10);
+            // Its calibration points put the stand-in's strongest line at 576.96 nm.
+            double[] counts = Measure(data);
+            Assert.InRange(app.Ui(() => data.RealPlot.GetXData())[Array.IndexOf(counts, counts.Max())], 576, 578);
             Assert.InRange(SignalRatio(data, 5, 10), 1.8, 2.2);
         }
 
@@ -117,6 +120,8 @@ namespace ValteVio.Tests
                 Assert.True(app.Ui(() => TreeNode("Connection : Online") != null), "not online; " + (server.HasExited ? server.StandardError.ReadToEnd() : "server running"));
                 Data data = DataWindowTests.Activate(app, "E24002077", 20);
                 Assert.InRange(SignalRatio(data, 10, 20), 1.8, 2.2);
+                // The wavelength table the device sends (pixel 1 of devices.conf's polynomial).
+                Assert.InRange(app.Ui(() => data.RealPlot.GetXData())[0], 200, 201);
                 // It has ended at once when another server holds the port.
                 own = !server.HasExited;
             }
