@@ -415,8 +415,8 @@ namespace ValteVio
                     ushort TECTempADC = (ushort)dDataArray[4];
                     ushort MCUTempADC = (ushort)dDataArray[5];
                     // BeginInvoke posts the label update without waiting. It captures the header
-                    // values copied above, not the live buffer.
-                    this.pFormData.BeginInvoke((MethodInvoker)delegate // Invokereq.
+                    // values copied above, not the live buffer. A SPEA window has no such label.
+                    this.pFormData?.BeginInvoke((MethodInvoker)delegate // Invokereq.
                     {
                         //calc TEC Temp
                         float V = (float)(3.3 * TECTempADC / 4095);

@@ -109,6 +109,64 @@ namespace ValteVio.Tests
         }
 
         [Fact]
+        public void EthernetSpeaHeadMeasuresThroughTheEthernetStandIn()
+        {
+            // The stand-in serves a SPEA head at 127.0.0.2 (the SM240 of TCPDev.config keeps 127.0.0.1);
+            // its settings file takes the head's own wavelengths (Calmode 1).
+            string libraries = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Libraries"), conf = Path.Combine(app.Folder, "spea.conf");
+            File.WriteAllText(conf, File.ReadAllText(Path.Combine(libraries, "devices.conf")).Replace("model = SM240\nserial = E24002077\naddress = 127.0.0.1\nports = 23 5000", "model = SPEA400A\nserial = S40020001\naddress = 127.0.0.2\nports = 23"));
+            string settings = Path.Combine(app.Folder, "config", "S40020001.config");
+            File.WriteAllText(settings, File.ReadAllText(Path.Combine(app.Folder, "config", "Simulation.config")).Replace("<Calmode>2</Calmode>", "<Calmode>1</Calmode>"));
+            var start = new System.Diagnostics.ProcessStartInfo(Path.Combine(libraries, "EthernetSpectrometer"), "-q") { UseShellExecute = false };
+            start.EnvironmentVariables["VALTEVIO_DEVICES_CONF"] = conf;
+            System.Diagnostics.Process server = System.Diagnostics.Process.Start(start);
+            var explorer = app.Ui(() => MDIMainFrm.m_SpectrometerExplorer);
+            Func<DevComponents.AdvTree.Node> node = () => StartTests.All(explorer.SPDeviceTree.Nodes).FirstOrDefault(n => n.Text.Contains("S40020001"));
+            try
+            {
+                // Created in the explorer: the head answers as a SPEA400A and gets the SPEA window.
+                app.Wait(5000, () => { try { using (new System.Net.Sockets.TcpClient("127.0.0.2", 23)) return true; } catch { return false; } });
+                app.Ui(() => Gui.MouseDown(explorer, "SPDeviceTree_MouseDown", explorer.SPDeviceTree, SpectrometerExplorer.node_TCP, MouseButtons.Right));
+                IAsyncResult step = app.Post(() => Gui.Click(explorer, "CreatMenuTsm_Click"));
+                TCPCreate dlg = app.WaitForm<TCPCreate>();
+                app.Ui(() => { Gui.Get<TextBox>(dlg, "strIPAddress").Text = "127.0.0.2"; Gui.Press(dlg, "btnCheck"); Gui.Press(dlg, "btnOK"); });
+                app.Wait(10000, () => step.IsCompleted);
+                DataSROES window = app.Ui(() => MDIMainFrm.m_TCPSROESData[1]);
+                // connected, the head's wavelength table has come
+                app.Wait(20000, () => DeviceInit.m_CurrentData[21].WLTable[0] > 100);
+                app.Ui(() =>
+                {
+                    Gui.MouseDown(explorer, "SPDeviceTree_MouseDown", explorer.SPDeviceTree, node(), MouseButtons.Right);
+                    Gui.Click(explorer, "activateToolStripMenuItem_Click");
+                    Gui.Press(window, "bRun");
+                });
+                app.Wait(10000, () => window.RealPlot.GetYData().Length == 2048 && window.RealPlot.GetYData().Max() > 0);
+                double[] x = app.Ui(() => window.RealPlot.GetXData()), y = app.Ui(() => window.RealPlot.GetYData());
+                app.Ui(() => Gui.Press(window, "bPause"));
+                app.Wait(3000, () => window.pDataProcessing.ThreadData == null);
+                // a spectrum of the lamp on the head's axis in nm: the mercury line at 546.07 nm stands out
+                Assert.InRange(x[0], 190, 210);
+                Assert.InRange(x[2047], 800, 900);
+                double line = y.Where((v, i) => Math.Abs(x[i] - 546.07) < 1).Max();
+                Assert.True(line > 3 * y.OrderBy(v => v).ElementAt(1024), "line " + line);
+                app.Ui(() => window.Hide());
+            }
+            finally
+            {
+                if (!server.HasExited) server.Kill();
+                server.WaitForExit();
+                app.Ui(() =>
+                {
+                    if (node() != null) { Gui.MouseDown(explorer, "SPDeviceTree_MouseDown", explorer.SPDeviceTree, node(), MouseButtons.Right); Gui.Click(explorer, "delDev_Click"); }
+                    MDIMainFrm.m_TCPSROESData[1]?.pDataProcessing.TCPToolBoxDev.SocketClose();
+                    MDIMainFrm.m_TCPSROESData[1]?.Dispose();
+                    MDIMainFrm.m_TCPSROESData[1] = null;
+                });
+                File.Delete(settings);
+            }
+        }
+
+        [Fact]
         public void TestRunMovesStageToEachMapPointAndMapsWhatItMeasuredThere()
         {
             DataSROES window = Open(true);

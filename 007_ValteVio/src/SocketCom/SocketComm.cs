@@ -449,7 +449,8 @@ namespace ValteVio.SocketCom
 					}
 					else if (nReadSize < 28)
 					{
-						if (buffer[0] == 0x53 && buffer[1] == 0x4D)
+						// The greeting: the model, "SM..." of a spectrometer or "SP..." of a SPEA head.
+						if (buffer[0] == 0x53 && (buffer[1] == 0x4D || buffer[1] == 0x50))
 						{
 							_waitHandle.Set();
 							nReadSize = 0;
