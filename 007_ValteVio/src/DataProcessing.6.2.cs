@@ -1504,7 +1504,7 @@ namespace ValteVio
 
                                     // The next item is checked ahead of time, so the completed
                                     // scan's plot is skipped when a Go-To follows.
-                                    if (pAnalParam.m_structSequence[CurSequenceCnt].SeqID == (int)MDIMainFrm.eSeqSubItem.SEQ_GOTO)
+                                    if (CurSequenceCnt < pAnalParam.SequenceCnt && pAnalParam.m_structSequence[CurSequenceCnt].SeqID == (int)MDIMainFrm.eSeqSubItem.SEQ_GOTO)
                                         bSkipData = true;   // 스킵처리 플랏 플래그 
 
                                 }
@@ -2057,11 +2057,13 @@ namespace ValteVio
                     pFormData.m_AdvancedDetailDlg.UpdatePlotData(this.lpTGCalParam, ElapsedTime);
             }
 
-            // The parameters of a distance-scan point (bDistancePlot) are kept for the spatial map.
+            // The parameters of a distance-scan point (bDistancePlot) are kept for the spatial map;
+            // the point is then measured, and the spatial scan step moves on.
             if (bDistancePlot)
             {
                 pAnalParam.DistanceParamDataArray.Add(ParamData);
                 bDistancePlot = false;
+                bDisMeasurement = false;
             }
         }
 

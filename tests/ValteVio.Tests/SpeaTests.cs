@@ -170,19 +170,23 @@ namespace ValteVio.Tests
         public void TestRunMovesStageToEachMapPointAndMapsWhatItMeasuredThere()
         {
             DataSROES window = Open(true);
-            // an analysis config with one wavelength parameter, selected for the head
+            EditMap(window, false);
+            string outDir = Path.Combine(app.Folder, "SpeaSeq");
+            Directory.CreateDirectory(outDir);
+            // an analysis config with one wavelength parameter and a sequence step that scans the map, selected for the head
             AnalysisExplorer analysis = app.Ui(() => MDIMainFrm.m_AnalExplorer);
             app.Ui(() => Gui.Press(analysis, "TsCfgCreat"));
             AnalCFGDlg cfg = app.Ui(() => analysis.m_AnalCFGWin);
             app.Ui(() => Gui.Get<TextEdit>(cfg, "CfgSaveName").Text = "SpeaScan");
             Dialog<AnalWLDlg>(cfg, "TsWLAdd", d => { d.strWLName.Text = "Hg546"; d.WLValue.Value = 546; }, "bOK");
+            Dialog<SeqPosSeqDlg>(cfg, "positionSequenceTSM", d => { Gui.Get<ComboBox>(d, "cbPosSeqList").SelectedItem = Map; Gui.Press(d, "btnImport"); d.checkSave.Checked = true; d.strpath.Text = outDir; d.strName.Text = "Map"; }, "bOK");
+            app.Ui(() => cfg.cbSeqEnable.SelectedIndex = 0);
             app.Post(() => Gui.Press(cfg, "bAnalCfgOK"));
             Answer();
             var explorer = app.Ui(() => MDIMainFrm.m_SpectrometerExplorer);
             Dialog<SelAnalCfg>(explorer, "TsmSelectAnalCfg", d => d.cbAnalCfgfile.SelectedItem = "SpeaScan.spv", "btnOK");
             app.Wait(5000, () => window.pDataProcessing.pAnalParam.ParamTagForDistance.Length == 1);
 
-            EditMap(window, false);
             Dialog<DistanceLoad>(window, "btnDSLoad", d => d.cbDSList.SelectedItem = Map, "btnOK");
             var visited = new List<float>();
             AxMG17Motor motorX = app.Ui(() => Gui.Get<AxMG17Motor>(MDIMainFrm.m_MRStage, "axMotorX"));
@@ -190,7 +194,6 @@ namespace ValteVio.Tests
             app.Ui(() => motorX.MoveComplete += moved);
             app.Ui(() => Gui.Press(window, "btnDSTestRun"));
             Assert.Contains("Test Complete", Answer(120000));
-            app.Ui(() => motorX.MoveComplete -= moved);
 
             // the rotation stage turned to each point of the map, in order, and a spectrum was taken there
             double[] thetas = app.Ui(() => MDIMainFrm.m_DistanceItemList.First(d => d.Name == Map).sStageAbsVal.Select(p => p.theta).ToArray());
@@ -217,6 +220,21 @@ namespace ValteVio.Tests
             app.Wait(5000, () => save.IsCompleted);
             using (var saved = new System.Drawing.Bitmap(image)) Assert.Equal(new System.Drawing.Size(1024, 768), saved.Size);
             File.Delete(image);
+
+            // SPEA START runs the sequence, whose step does the same scan and saves its CSV: after
+            // the header one row per point (X, Y, the 546 nm value, the spectrum), the values the 3-D map shows
+            visited.Clear();
+            app.Ui(() => Gui.Press(window, "btnSPEAStart"));
+            app.Wait(60000, () => Directory.GetFiles(outDir, "*.csv", SearchOption.AllDirectories).Length > 0);
+            app.Ui(() => Gui.Press(window, "btnSPEAStop"));
+            app.Wait(5000, () => window.pDataProcessing.ThreadData == null);
+            app.Ui(() => motorX.MoveComplete -= moved);
+            Assert.Equal(thetas.Select(t => Math.Round(t, 3)), visited.Select(p => Math.Round((double)p, 3)));
+            string[] csv = File.ReadAllLines(Directory.GetFiles(outDir, "*Map.csv", SearchOption.AllDirectories).Single());
+            string[] rows = csv.Skip(Array.FindIndex(csv, l => l.StartsWith("X(mm),Y(mm),Hg546")) + 1).ToArray();
+            mapped = app.Ui(() => ((CW3DGraph.Plot3D)graph.Plots.Item(1)).ZData);
+            Assert.Equal(3, rows.Length);
+            for (int i = 0; i < 3; i++) Assert.Equal(double.Parse(rows[i].Split(',')[2]), mapped[i], 6);
 
             Dialog<SelAnalCfg>(explorer, "TsmSelectAnalCfg", d => d.cbAnalCfgfile.SelectedItem = "Not use", "btnOK");
             app.Ui(() => Gui.Get<TreeView>(analysis, "AnalCfgTree").SelectedNode = AnalysisExplorer.AnalCFG.Nodes.Cast<TreeNode>().First(n => n.Text == "SpeaScan.spv"));
