@@ -689,6 +689,8 @@ namespace ValteVio
                 return false;
             }
             Data data = new Data(DevIndex, InterfaceType);
+            // Titled "model : serial", as the explorer titles the PCI and SM301 windows; the simulation keeps its own.
+            if (InterfaceType != EInterfaceType.Interface_Simulation) data.Text = m_properties[DevIndex].strModel + " : " + m_properties[DevIndex].strSerial;
             data.MdiParent = m_MainFrm;
             m_SpectraData[DevIndex] = data;
             return true;

@@ -1237,7 +1237,6 @@ namespace ValteVio
                 else
                 {
                     if(MDIMainFrm.AddDataForm((short)DevIndex, MDIMainFrm.EInterfaceType.Interface_USB)) DataFormSendEvnet((short)DevIndex);
-                    MDIMainFrm.m_SpectraData[DevIndex].Text = MDIMainFrm.m_properties[DevIndex].strModel.ToString() + " : " + MDIMainFrm.m_properties[DevIndex].strSerial.ToString();
                     MDIMainFrm.SelDevIndex = Convert.ToInt32(spTree.Name);
                     MDIMainFrm.m_PropertiesWindow.ChangeDevPropertiesNAnalList(MDIMainFrm.SelDevIndex);
                 }
@@ -1246,7 +1245,6 @@ namespace ValteVio
             else if (spTree.Parent.Name == "node_sCCD")
             {
                 if (MDIMainFrm.AddDataForm((short)DevIndex, MDIMainFrm.EInterfaceType.Interface_sCCD)) DataFormSendEvnet((short)DevIndex);
-                MDIMainFrm.m_SpectraData[DevIndex].Text = MDIMainFrm.m_properties[DevIndex].strModel.ToString() + " : " + MDIMainFrm.m_properties[DevIndex].strSerial.ToString();
                 MDIMainFrm.SelDevIndex = Convert.ToInt32(spTree.Name) + 10;
                 MDIMainFrm.m_PropertiesWindow.ChangeDevPropertiesNAnalList(MDIMainFrm.SelDevIndex);
             }
@@ -1287,7 +1285,6 @@ namespace ValteVio
                 if (MDIMainFrm.m_properties[DevIndex].strModel.ToString() != "SPEA400A")
                 {
                     if (MDIMainFrm.AddDataForm((short)DevIndex, MDIMainFrm.EInterfaceType.Interface_TCPTOOLBOX)) DataFormSendEvnet((short)DevIndex);
-                    MDIMainFrm.m_SpectraData[DevIndex].Text = MDIMainFrm.m_properties[DevIndex].strModel.ToString() + " : " + MDIMainFrm.m_properties[DevIndex].strSerial.ToString();
                     MDIMainFrm.SelDevIndex = spTree.Index + 20;
                     MDIMainFrm.m_PropertiesWindow.ChangeDevPropertiesNAnalList(MDIMainFrm.SelDevIndex);
                 }
@@ -1306,7 +1303,6 @@ namespace ValteVio
                 // Detector slots start at 25.
                 MDIMainFrm.m_SpectraData[DevIndex].changeXrange(DevIndex);
                 if (MDIMainFrm.AddDataForm((short)DevIndex, MDIMainFrm.EInterfaceType.Interface_Detector)) DataFormSendEvnet((short)DevIndex);
-                MDIMainFrm.m_SpectraData[DevIndex].Text = MDIMainFrm.m_properties[DevIndex].strModel.ToString() + " : " + MDIMainFrm.m_properties[DevIndex].strSerial.ToString();
 
             }
         }
