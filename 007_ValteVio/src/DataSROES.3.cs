@@ -91,7 +91,7 @@ namespace ValteVio
 
                                     if (retFlag == false)
                                     {
-                                        MessageBox.Show("2D Scanning Stage connection Error!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                        this.Invoke((MethodInvoker)(() => MessageBox.Show("2D Scanning Stage connection Error!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error)));
                                         // The break leaves the scan loop. PosCnt is then below the
                                         // total, so the 3D plot and the save menu steps are
                                         // skipped.
@@ -139,7 +139,7 @@ namespace ValteVio
                                     }
                                     if (retFlag == false)
                                     {
-                                        MessageBox.Show("2D Scanning Stage connection Error!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                        this.Invoke((MethodInvoker)(() => MessageBox.Show("2D Scanning Stage connection Error!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error)));
                                         break;
                                     }
                                 }
@@ -150,10 +150,9 @@ namespace ValteVio
                             // issue the next move.
                             if ((MDIMainFrm.m_MRStage.bmoveCompleteY && MDIMainFrm.m_MRStage.bmoveCompleteX) == true)
                             {
-                                this.DSTable.Rows[pDataProcessing.PosCnt].Selected = true;
-
                                 this.Invoke(new MethodInvoker(() =>
                                 {
+                                    this.DSTable.Rows[pDataProcessing.PosCnt].Selected = true;
                                     DSTable.FirstDisplayedScrollingRowIndex = pDataProcessing.PosCnt;
                                 }));
 
@@ -228,7 +227,7 @@ namespace ValteVio
 
                     if (PseudoATestScan) PseudoATestScan = false;
 
-                    MessageBox.Show("Test Complete", "Complete", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    this.Invoke((MethodInvoker)(() => MessageBox.Show("Test Complete", "Complete", MessageBoxButtons.OK, MessageBoxIcon.Information)));
                 }
                 else
                 {
@@ -239,7 +238,7 @@ namespace ValteVio
                             this.btnDSTestRun.Text = "Test Run";
                         }));
                     else this.btnDSTestRun.Text = "Test Run";
-                    MessageBox.Show("There is no Selected distance item", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    this.Invoke((MethodInvoker)(() => MessageBox.Show("There is no Selected distance item", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning)));
                 }
                 // The UI is restored through Invoke when this runs off the UI thread, and directly
                 // otherwise.

@@ -741,11 +741,14 @@ namespace DevExpress.XtraBars
             return t;
         }
 
+        /// <summary>An item set from another thread (a data window's worker) updates its links on their bar's thread.</summary>
         internal void UpdateLinks()
         {
             foreach (BarItemLink link in links)
             {
-                UpdateLink(link);
+                ToolStrip bar = link.ToolStripItem.Owner;
+                if (bar != null && bar.IsHandleCreated && bar.InvokeRequired) bar.BeginInvoke((MethodInvoker)(() => UpdateLink(link)));
+                else UpdateLink(link);
             }
         }
 

@@ -94,6 +94,8 @@ namespace ValteVio.Tests
             SelAnalCfg dlg = app.WaitForm<SelAnalCfg>();
             app.Ui(() => { dlg.cbAnalCfgfile.SelectedItem = file; Gui.Press(dlg, "btnOK"); });
             app.Wait(5000, () => step.IsCompleted);
+            Assert.True(step.IsCompleted);
+            Assert.Equal(file, app.Ui(() => MDIMainFrm.m_properties[Gui.Get<int>(MDIMainFrm.m_SpectrometerExplorer, "DevIndex")].SelAnalFile));
         }
 
         [Fact]
@@ -149,9 +151,11 @@ namespace ValteVio.Tests
             app.Ui(() => Gui.Press(explorer, "TsCfgCreat"));
             AnalCFGDlg cfg = app.Ui(() => explorer.m_AnalCFGWin);
             app.Ui(() => Gui.Get<TextEdit>(cfg, "CfgSaveName").Text = "GasTemp");
-            app.Post(() => Gui.Press(cfg, "gasTemperatureToolStripMenuItem"));
+            // the item is listed once the step that opened the dialog has returned
+            IAsyncResult added = app.Post(() => Gui.Press(cfg, "gasTemperatureToolStripMenuItem"));
             AnalTGCalDlg tg = app.WaitForm<AnalTGCalDlg>();
             app.Ui(() => { tg.strTGCalName.Text = "N2T"; tg.cbBandSelect.SelectedIndex = 1; Gui.Press(tg, "bOK"); });
+            app.Wait(5000, () => added.IsCompleted);
             app.Post(() => Gui.Press(cfg, "bAnalCfgOK"));
             Assert.Contains("created", app.AnswerMessageBox());
             DataWindowTests.Activate(app, "Simulation", 31);
@@ -169,7 +173,9 @@ namespace ValteVio.Tests
             Data sim = Load("GasTemp", wl, band(650, 30000), band(900, 100), band(1200, 30000));
 
             // The Advanced view shows the temperatures fitted while the recording loaded.
-            app.Ui(() => Gui.Press(sim, "barbtnAdvanced"));
+            IAsyncResult open = app.Post(() => Gui.Press(sim, "barbtnAdvanced"));
+            app.Wait(10000, () => open.IsCompleted);
+            if (!open.IsCompleted) Assert.Fail(app.AnswerMessageBox());
             AdvancedDetail adv = app.WaitForm<AdvancedDetail>();
             double[] t = app.Ui(() => adv.ResultPlot[0].GetYData());
             Assert.Equal(3, t.Length);

@@ -295,12 +295,15 @@ namespace ValteVio.Tests
             View3D view = app.WaitForm<View3D>();
             try
             {
-                RunUntil(data, () => Gui.Get<List<double[]>>(view, "m_Spectra").Count >= 3 && Gui.Get<List<double>>(view, "m_Times").Distinct().Count() >= 2);
-                List<double[]> spectra = app.Ui(() => Gui.Get<List<double[]>>(view, "m_Spectra"));
+                // A spectrum is drawn as the window shows it when its turn comes, so two queued
+                // together may be the same; the view gets new ones as they come.
+                Func<List<double[]>> held = () => Gui.Get<List<double[]>>(view, "m_Spectra");
+                RunUntil(data, () => held().Count >= 3 && held().Any(y => !y.SequenceEqual(held()[0])) && Gui.Get<List<double>>(view, "m_Times").Distinct().Count() >= 2);
+                List<double[]> spectra = app.Ui(held);
                 List<double> times = app.Ui(() => Gui.Get<List<double>>(view, "m_Times"));
                 Assert.True(spectra.Count >= 3);
                 Assert.All(spectra, y => Assert.Equal(2048, y.Length));
-                Assert.NotEqual(spectra[0], spectra[1]);
+                Assert.Contains(spectra, y => !y.SequenceEqual(spectra[0]));
                 // each spectrum carries the trend time it was taken at (Run restarts it, so a frame
                 // queued before may carry the time of the run before)
                 Assert.True(times.Max() > times.Min());

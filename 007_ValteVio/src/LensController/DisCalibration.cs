@@ -426,7 +426,7 @@ namespace ValteVio.LensController
                         {
                             boutOfRange = false;
                             // Distance out of range
-                            MessageBox.Show("Actuator Input value Error", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            this.Invoke((MethodInvoker)(() => MessageBox.Show("Actuator Input value Error", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning)));
                             break;
                         }
                     }
@@ -502,7 +502,7 @@ namespace ValteVio.LensController
                     FWHMAno.Caption = "Peak Distanced : " + Peakdis.ToString("F3") + "mm" + Environment.NewLine + "FWHM : " + TempFWHM.ToString("F3") + "m";
                     FWHMAno.Visible = true;
 
-                    MessageBox.Show("Test Complete", "Complete", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    this.Invoke((MethodInvoker)(() => MessageBox.Show("Test Complete", "Complete", MessageBoxButtons.OK, MessageBoxIcon.Asterisk)));
                 }
             }
         }
