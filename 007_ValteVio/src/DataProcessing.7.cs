@@ -143,14 +143,16 @@ namespace ValteVio
             TCPToolBoxDev.sSetupOESPayload.usTotalBinCount = 1;
         }
         /// <summary>
-        /// Only the index, interval, average and bin count are set here. Integration time and
-        /// RunMode keep whatever the payload last held.
+        /// The index, interval, average, integration time and bin count are set here. RunMode
+        /// keeps whatever the payload last held.
         /// </summary>
         public void updateSROESSetupPayload()
         {
             TCPToolBoxDev.sSetupOESPayload.usEqIndex = (ushort)(CurrentCh - 20);// 20~35까지 (16ch)
             TCPToolBoxDev.sSetupOESPayload.usTransmissionintervalinMSec = 0;
             TCPToolBoxDev.sSetupOESPayload.usTimeAverage = (ushort)MDIMainFrm.m_properties[CurrentCh].TimeAverage;
+            TCPToolBoxDev.sSetupOESPayload.usIntegrationTimeInMSec = (ushort)MDIMainFrm.m_properties[CurrentCh].IntegrationTime;
+            TCPToolBoxDev.sSetupOESPayload.usIntegrationTimeInMicroSec = (uint)(MDIMainFrm.m_properties[CurrentCh].IntegrationTime * (double)1000.0);
             TCPToolBoxDev.sSetupOESPayload.usTotalBinCount = 1;
         }
 

@@ -98,13 +98,14 @@ namespace CW3DGraph
             foreach (Plot3D plot in shown)
             {
                 float dot = Math.Max(4, (float)plot.PointSize * 2);
+                Func<double, Color> colorOf = plot.ColorMap();
                 for (int i = 0; i < plot.ZData.Length; i++)
                 {
                     double fx = x1 > x0 ? (plot.XData[i] - x0) / (x1 - x0) : 0.5;
                     double fy = y1 > y0 ? (plot.YData[i] - y0) / (y1 - y0) : 0.5;
                     if (plot.XAxis.Inverted) fx = 1 - fx;
                     if (plot.YAxis.Inverted) fy = 1 - fy;
-                    using (Brush brush = new SolidBrush(plot.ColorOf(plot.ZData[i])))
+                    using (Brush brush = new SolidBrush(colorOf(plot.ZData[i])))
                         g.FillEllipse(brush, (float)(area.Left + fx * area.Width) - dot / 2, (float)(area.Bottom - fy * area.Height) - dot / 2, dot, dot);
                 }
             }

@@ -157,12 +157,20 @@ namespace CW3DGraph
         }
 
         /// <summary>
-        /// The colour of value z: between the two colour-map entries around it, in proportion.
+        /// The colour map as it stands, worked out once for a drawing: the colour of each value.
         /// </summary>
-        internal Color ColorOf(double z)
+        internal Func<double, Color> ColorMap()
         {
             Color[] colors = ((Array)ColorMapColors).Cast<object>().Select(c => ColorTranslator.FromOle(Convert.ToInt32(c))).ToArray();
             double[] values = Vector(ColorMapValues);
+            return z => ColorOf(z, colors, values);
+        }
+
+        /// <summary>
+        /// The colour of value z: between the two colour-map entries around it, in proportion.
+        /// </summary>
+        private static Color ColorOf(double z, Color[] colors, double[] values)
+        {
             int n = Math.Min(colors.Length, values.Length);
             if (n == 0) return Color.SteelBlue;
             if (z <= values[0]) return colors[0];

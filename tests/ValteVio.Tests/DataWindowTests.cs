@@ -421,11 +421,14 @@ namespace ValteVio.Tests
                 double before = level();
 
                 // The dialog shows the device's gain and offset (an SM240 head's gain in raw units); a new offset goes to the device at once.
-                app.Post(() => Gui.Press(data, "barSetGainOffSet"));
+                IAsyncResult shown = app.Post(() => Gui.Press(data, "barSetGainOffSet"));
                 GainOffset dlg = app.WaitForm<GainOffset>();
                 Assert.Equal(18, app.Ui(() => Gui.Get<NumericUpDown>(dlg, "GainValue").Value));
                 Assert.Equal(100, app.Ui(() => Gui.Get<NumericUpDown>(dlg, "OffsetValue").Value));
                 app.Ui(() => { Gui.Get<NumericUpDown>(dlg, "OffsetValue").Value = 250; Gui.Get<Button>(dlg, "btnCancle").PerformClick(); });
+                // Close ends the dialog and gives the windows back their clicks.
+                app.Wait(5000, () => shown.IsCompleted);
+                Assert.True(app.Ui(() => app.Frame.Enabled && data.Enabled));
                 Assert.InRange(level() - before, 120, 180);
 
                 app.Post(() => Gui.Press(data, "barSetGainOffSet"));

@@ -149,6 +149,19 @@ namespace ValteVio.Tests
                 Assert.InRange(x[2047], 800, 900);
                 double line = y.Where((v, i) => Math.Abs(x[i] - 546.07) < 1).Max();
                 Assert.True(line > 3 * y.OrderBy(v => v).ElementAt(1024), "line " + line);
+
+                // The head takes the integration time entered in its properties: twice the time, twice the line.
+                PropertyGrid props = app.Ui(() => MDIMainFrm.m_PropertiesWindow.DevProperties_bb);
+                Func<double, double> lineAt = ms =>
+                {
+                    app.Ui(() => { Gui.SetGridValue(props, "Integration time(ms)", ms); window.RealPlot.ClearData(); Gui.Press(window, "bRun"); });
+                    app.Wait(3000);
+                    double[] counts = app.Ui(() => window.RealPlot.GetYData());
+                    app.Ui(() => Gui.Press(window, "bPause"));
+                    app.Wait(3000, () => window.pDataProcessing.ThreadData == null);
+                    return counts.Where((v, i) => Math.Abs(x[i] - 546.07) < 1).Max() - counts.Min();
+                };
+                Assert.InRange(lineAt(20) / lineAt(10), 1.8, 2.2);
                 app.Ui(() => window.Hide());
             }
             finally

@@ -6,6 +6,7 @@ namespace ValteVio.SP_Analisys
     using System;
     using System.ComponentModel;
     using System.Drawing;
+    using System.Linq;
     using System.Windows.Forms;
 
     /// <summary>
@@ -26,11 +27,11 @@ namespace ValteVio.SP_Analisys
         public MatWLListDlg()
         {
             this.InitializeComponent();
-            // Items are cloned because a ListViewItem can belong to only one ListView, so adding
+            // Items are copied because a ListViewItem can belong to only one ListView, so adding
             // the shared items directly would throw.
             foreach (ListViewItem item in MDIMainFrm.MatList.Items)
             {
-                this.listMatWL.Items.Add((ListViewItem) item.Clone());
+                this.listMatWL.Items.Add(new ListViewItem(item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).ToArray()));
             }
         }
 
@@ -46,7 +47,7 @@ namespace ValteVio.SP_Analisys
                     // matches "SiO2".
                     if (item.SubItems[0].Text.ToLower().Contains(this.strSerchKey.Text.ToLower()))
                     {
-                        this.listMatWL.Items.Add((ListViewItem) item.Clone());
+                        this.listMatWL.Items.Add(new ListViewItem(item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).ToArray()));
                     }
                 }
             }
@@ -197,7 +198,7 @@ namespace ValteVio.SP_Analisys
             }
             foreach (ListViewItem item in MDIMainFrm.MatList.Items)
             {
-                this.listMatWL.Items.Add((ListViewItem) item.Clone());
+                this.listMatWL.Items.Add(new ListViewItem(item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).ToArray()));
             }
         }
     }

@@ -128,7 +128,7 @@ namespace ValteVio.popup
 
         private void btnCancle_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
 
         }
     }
