@@ -212,7 +212,8 @@ namespace ValteVio
 
             Stream myStream;
             Stream myStreamRaw;
-            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            // Made only to be shown: a sequence step records from the worker thread, which makes no form.
+            SaveFileDialog saveFileDialog1 = filePath == null ? new SaveFileDialog() : null;
 
             StreamWriter streamWriter;
             StreamWriter streamWriterRaw;

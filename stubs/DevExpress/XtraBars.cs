@@ -646,6 +646,8 @@ namespace DevExpress.XtraBars
         private BarItemVisibility visibility = BarItemVisibility.Always;
         private Image glyph;
         private SuperToolTip superTip;
+        private readonly System.Threading.Thread ownThread = System.Threading.Thread.CurrentThread;
+        private readonly System.Threading.SynchronizationContext ownContext = System.Threading.SynchronizationContext.Current;
 
         public event ItemClickEventHandler ItemClick;
 
@@ -741,14 +743,20 @@ namespace DevExpress.XtraBars
             return t;
         }
 
-        /// <summary>An item set from another thread (a data window's worker) updates its links on their bar's thread.</summary>
+        /// <summary>
+        /// An item set from another thread (a data window's worker) updates its links on the thread
+        /// that made it, whether or not its bar is shown: a ToolStrip item measures its text.
+        /// </summary>
         internal void UpdateLinks()
         {
+            if (System.Threading.Thread.CurrentThread != ownThread && ownContext != null)
+            {
+                ownContext.Post(s => UpdateLinks(), null);
+                return;
+            }
             foreach (BarItemLink link in links)
             {
-                ToolStrip bar = link.ToolStripItem.Owner;
-                if (bar != null && bar.IsHandleCreated && bar.InvokeRequired) bar.BeginInvoke((MethodInvoker)(() => UpdateLink(link)));
-                else UpdateLink(link);
+                UpdateLink(link);
             }
         }
 

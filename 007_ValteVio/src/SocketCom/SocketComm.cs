@@ -285,8 +285,9 @@ namespace ValteVio.SocketCom
 								{
 									if (OldMode == 1)
 									{
-										MDIMainFrm.m_SpectraData[DevIndex].SetTrendProperty_Call();
-										MDIMainFrm.m_SpectraData[DevIndex].changeXrange(DevIndex);
+										// On the window's thread: the analysis list and the axes are controls.
+										MDIMainFrm.m_SpectraData[DevIndex].Invoke((MethodInvoker)(() => MDIMainFrm.m_SpectraData[DevIndex].SetTrendProperty_Call()));
+										MDIMainFrm.m_SpectraData[DevIndex].Invoke((MethodInvoker)(() => MDIMainFrm.m_SpectraData[DevIndex].changeXrange(DevIndex)));
 
 										for (int i = 0; i < MDIMainFrm.m_GroupDevList.Count; i++)
 										{
