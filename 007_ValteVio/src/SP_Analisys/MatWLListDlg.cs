@@ -31,8 +31,14 @@ namespace ValteVio.SP_Analisys
             // the shared items directly would throw.
             foreach (ListViewItem item in MDIMainFrm.MatList.Items)
             {
-                this.listMatWL.Items.Add(new ListViewItem(item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).ToArray()));
+                this.listMatWL.Items.Add(Copy(item));
             }
+        }
+
+        /// <summary>A row of the shared list made anew from its texts (Mono draws only the first column of a clone).</summary>
+        private static ListViewItem Copy(ListViewItem item)
+        {
+            return new ListViewItem(item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).ToArray());
         }
 
         private void bSearch_Click(object sender, EventArgs e)
@@ -47,7 +53,7 @@ namespace ValteVio.SP_Analisys
                     // matches "SiO2".
                     if (item.SubItems[0].Text.ToLower().Contains(this.strSerchKey.Text.ToLower()))
                     {
-                        this.listMatWL.Items.Add(new ListViewItem(item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).ToArray()));
+                        this.listMatWL.Items.Add(Copy(item));
                     }
                 }
             }
@@ -198,7 +204,7 @@ namespace ValteVio.SP_Analisys
             }
             foreach (ListViewItem item in MDIMainFrm.MatList.Items)
             {
-                this.listMatWL.Items.Add(new ListViewItem(item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).ToArray()));
+                this.listMatWL.Items.Add(Copy(item));
             }
         }
     }

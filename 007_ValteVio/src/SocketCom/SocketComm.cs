@@ -286,8 +286,7 @@ namespace ValteVio.SocketCom
 									if (OldMode == 1)
 									{
 										// On the window's thread: the analysis list and the axes are controls.
-										MDIMainFrm.m_SpectraData[DevIndex].Invoke((MethodInvoker)(() => MDIMainFrm.m_SpectraData[DevIndex].SetTrendProperty_Call()));
-										MDIMainFrm.m_SpectraData[DevIndex].Invoke((MethodInvoker)(() => MDIMainFrm.m_SpectraData[DevIndex].changeXrange(DevIndex)));
+										MDIMainFrm.m_SpectraData[DevIndex].Invoke((MethodInvoker)(() => { MDIMainFrm.m_SpectraData[DevIndex].SetTrendProperty_Call(); MDIMainFrm.m_SpectraData[DevIndex].changeXrange(DevIndex); }));
 
 										for (int i = 0; i < MDIMainFrm.m_GroupDevList.Count; i++)
 										{
