@@ -58,6 +58,8 @@ namespace ValteVio.Tests
         /// <summary>A dark or reference scan through its button; its window is closed with OK.</summary>
         private void Scan(Data data, string button, string view, Func<bool> done)
         {
+            // Pressed as a user can: once the scan before has enabled the button again.
+            app.Wait(20000, () => Gui.Get<BarItem>(data, button).Enabled);
             app.Ui(() => Gui.Press(data, button));
             app.Wait(20000, () => done() && Gui.Get<ViewDarkRef>(data, view).bOK.Enabled);
             Assert.True(app.Ui(done));

@@ -94,6 +94,10 @@ namespace ValteVio.Tests
 
                 Assert.NotNull(app.Ui(() => NodeOf("E24002077")));
                 Assert.True(app.Ui(() => MDIMainFrm.m_SpectraData[20].pDataProcessing.TCPToolBoxDev.SocketConnected));
+                // The connection ends with the device's wavelength table on the new window's axis;
+                // the server stays up until then.
+                app.Wait(10000, () => MDIMainFrm.m_SpectraData[20].RealPlot.GetXData().FirstOrDefault() > 200);
+                Assert.InRange(app.Ui(() => MDIMainFrm.m_SpectraData[20].RealPlot.GetXData())[0], 200, 201);
                 Assert.Contains("<TCPSerial>E24002077</TCPSerial>", File.ReadAllText(config));
 
                 // What a restart does with the file: the program's loader, then the tree built from it.
