@@ -693,6 +693,9 @@ namespace ValteVio
             if (InterfaceType != EInterfaceType.Interface_Simulation) data.Text = m_properties[DevIndex].strModel + " : " + m_properties[DevIndex].strSerial;
             data.MdiParent = m_MainFrm;
             m_SpectraData[DevIndex] = data;
+            // An Ethernet device's connect callback may have taken its wavelength table while the
+            // window was being made, and found no window to give it to; the axis takes it here.
+            if (InterfaceType == EInterfaceType.Interface_TCPTOOLBOX) data.changeXrange(DevIndex);
             return true;
         }
 
