@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
 using ValteVio.PropertiesClass;
@@ -102,6 +105,55 @@ namespace ValteVio.Tests
                     if (saved != null) File.WriteAllText(file, saved); else File.Delete(file);
                 }
             }
+        }
+
+        /// <summary>
+        /// The program's start, in a process of its own, with its Ethernet device serving: a second
+        /// Ethernet device listed after it holds the frame back until that device's window is made,
+        /// so the first one answers before the frame has a handle. It connects with no box (the
+        /// connect callback's Invoke found no handle, and its catch showed "not the registered
+        /// device"). Addresses of its own keep the tests' program off its server.
+        /// </summary>
+        [Fact]
+        public void EthernetDeviceAnsweringBeforeTheFrameIsUpShowsNoBox()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string folder = Path.Combine(Path.GetTempPath(), "ValteVio.Start." + Guid.NewGuid().ToString("N"));
+            foreach (string file in Directory.GetFiles(bin, "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(folder, file.Substring(bin.Length).TrimStart('/'));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            string conf = Path.Combine(folder, "Libraries", "devices.conf");
+            File.WriteAllText(conf, File.ReadAllText(conf).Replace("address = 127.0.0.1", "address = 127.0.0.3"));
+            File.WriteAllText(Path.Combine(folder, "TCPDev.config"), "<TCPDev><TCPDevNum>2</TCPDevNum>" +
+                "<Dev1><TCPModel>SM240</TCPModel><DetectorType>SM240</DetectorType><TCPSerial>E24002077</TCPSerial><TCPIP>127.0.0.3</TCPIP></Dev1>" +
+                "<Dev2><TCPModel>SPEA400A</TCPModel><DetectorType>SPEA400A</DetectorType><TCPSerial>S40055555</TCPSerial><TCPIP>127.0.0.4</TCPIP></Dev2></TCPDev>");
+
+            Process server = Process.Start(new ProcessStartInfo(Path.Combine(folder, "Libraries", "EthernetSpectrometer")) { UseShellExecute = false, RedirectStandardOutput = true });
+            Process program = Process.Start(new ProcessStartInfo("mono", "ValteVio.exe") { WorkingDirectory = folder, UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 40 && !TopWindows().Contains("\"Error\""); i++) Thread.Sleep(500);
+                Assert.DoesNotContain("\"Error\"", TopWindows());
+                Assert.False(program.HasExited);
+            }
+            finally
+            {
+                if (!program.HasExited) program.Kill();
+                server.Kill();
+                Directory.Delete(folder, true);
+            }
+            // The device was asked for its setup: the connection had begun.
+            Assert.Contains("setup:", server.StandardOutput.ReadToEnd());
+        }
+
+        /// <summary>The titles of the display's top-level windows, as xwininfo lists them.</summary>
+        private static string TopWindows()
+        {
+            using (Process list = Process.Start(new ProcessStartInfo("xwininfo", "-root -children") { UseShellExecute = false, RedirectStandardOutput = true }))
+                return list.StandardOutput.ReadToEnd();
         }
     }
 }

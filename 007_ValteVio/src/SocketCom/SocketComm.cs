@@ -37,6 +37,11 @@ namespace ValteVio.SocketCom
 
 		public Boolean SocketConnected = false;
 
+		// Made with a handle on the thread of the window that connects: the connect callback's boxes
+		// and its changes to the window are invoked through it, also at start, before the window has
+		// a handle of its own.
+		private Control windowThread;
+
 		public Double[] TCPDataArray;
 		public List<double[]> TCPBurstDataList;
 		public UInt16 BurstDataCnt;
@@ -134,6 +139,8 @@ namespace ValteVio.SocketCom
 			GetTCPDataDelegateInstance = new GetTCPDataDelegate(GetTCPData);
 
 			DevIndex = sChannel;
+			windowThread = new Control();
+			windowThread.CreateControl();
 			ClientIPAddress = IPAddress.Parse(MDIMainFrm.m_properties[sChannel].IPADDR.ToString());
 			PORT = 23;
 			recvBuffer = new byte[MAXSIZE];
@@ -286,7 +293,7 @@ namespace ValteVio.SocketCom
 									if (OldMode == 1)
 									{
 										// On the window's thread: the analysis list and the axes are controls.
-										MDIMainFrm.m_SpectraData[DevIndex].Invoke((MethodInvoker)(() => { MDIMainFrm.m_SpectraData[DevIndex].SetTrendProperty_Call(); MDIMainFrm.m_SpectraData[DevIndex].changeXrange(DevIndex); }));
+										windowThread.Invoke((MethodInvoker)(() => { MDIMainFrm.m_SpectraData[DevIndex].SetTrendProperty_Call(); MDIMainFrm.m_SpectraData[DevIndex].changeXrange(DevIndex); }));
 
 										for (int i = 0; i < MDIMainFrm.m_GroupDevList.Count; i++)
 										{
@@ -335,7 +342,7 @@ namespace ValteVio.SocketCom
 								msg += "Device information of ip address " + MDIMainFrm.m_properties[DevIndex].IPADDR.ToString() + Environment.NewLine;
 								msg += "Model : " + strModel.Replace("\0", string.Empty) + Environment.NewLine;
 								msg += "Serial : " + strSerial.Replace("\0", string.Empty);
-								MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+								windowThread.Invoke((MethodInvoker)(() => MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error)));
 
 								SocketConnected = false;
 							}
@@ -343,7 +350,7 @@ namespace ValteVio.SocketCom
 						catch
 						{
 							SocketConnected = false;
-							MessageBox.Show(Resources.incorrectedDev, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+							windowThread.Invoke((MethodInvoker)(() => MessageBox.Show(Resources.incorrectedDev, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error)));
 						}
 					}
 					else
