@@ -18,6 +18,7 @@ namespace CW3DGraphLib
         /// The custom marshaler converts the control's IEnumVARIANT into a .NET IEnumerator, so
         /// foreach works on the dispatch interface as well.
         /// </summary>
+        [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         IEnumerator GetEnumerator();
 		
