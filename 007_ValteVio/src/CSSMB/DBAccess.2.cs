@@ -315,14 +315,15 @@ namespace ValteVio.CSSMB
                 ele_byte[(i * 4) + 3] = ByteElap[3];
             }
             // Holds the info insert and the Auto_increment read together. Without the lock, two
-            // saves in this instance could interleave, and both raw rows would take the id of the
-            // later info row.
+            // saves in this instance could interleave their inserts.
             lock (objSaveEPDDataLock)
             {
                 #region SaveInfo
+                long lastId = 0;
                 try
                 {
-                    MySqlConnection sqlWrite = new MySqlConnection(strMySqlConn);
+                    using (MySqlConnection sqlWrite = new MySqlConnection(strMySqlConn))
+                    {
 
                     sqlWrite.Open();
                     if (sqlWrite.State != ConnectionState.Open)
@@ -359,14 +360,18 @@ namespace ValteVio.CSSMB
                     cmdEPDInfoWR.Parameters.AddWithValue("?d_interv", stEPDInfo.iInterval);
 
                     cmdEPDInfoWR.ExecuteNonQuery();
+                    lastId = cmdEPDInfoWR.LastInsertedId;
+                    }
                 }
                 catch (MySqlException me)
                 {
                     this.pParrent.m_Sec._logform.TraceError("Save EPD Data Info. " + me.Message);
+                    return;
                 }
                 catch (Exception ex)
                 {
                     this.pParrent.m_Sec._logform.TraceError("Save EPD Data Info. " + ex.Message);
+                    return;
                 }
                 #endregion
 
@@ -375,7 +380,8 @@ namespace ValteVio.CSSMB
                 {
                     // This connection does the writes. The separate sqlRead connection below is
                     // used only for the status query.
-                    MySqlConnection sqlWrite = new MySqlConnection(strMySqlConn);
+                    using (MySqlConnection sqlWrite = new MySqlConnection(strMySqlConn))
+                    {
 
                     sqlWrite.Open();
                     if (sqlWrite.State != ConnectionState.Open)
@@ -383,7 +389,8 @@ namespace ValteVio.CSSMB
                         throw new Exception("DB Open.");
                     }
 
-                    MySqlConnection sqlRead = new MySqlConnection(strMySqlConn);
+                    using (MySqlConnection sqlRead = new MySqlConnection(strMySqlConn))
+                    {
 
                     sqlRead.Open();
                     if (sqlRead.State != ConnectionState.Open)
@@ -397,8 +404,7 @@ namespace ValteVio.CSSMB
                     rs.Read();
 
                     // Column 10 of SHOW TABLE STATUS is Auto_increment, the id the next insert
-                    // would get. Minus one, it is the id just given to the info row above. With a
-                    // step of 1, if the next id is 58, the run is stored under id 57.
+                    // would get. The run itself is stored under the id returned by the info insert.
                     int Cnt = (int)((ulong)rs[10]);
 
                     rs.Close();
@@ -407,7 +413,7 @@ namespace ValteVio.CSSMB
                            "values(?d_id, ?d_count, ?d_pixelnum, ?d_wltable, ?d_elapsed, ?d_rawdata, ?d_date)";
                     MySqlCommand cmdEPDDataRaw = new MySqlCommand(sqls, sqlWrite);
 
-                    cmdEPDDataRaw.Parameters.AddWithValue("?d_id", Cnt-1);
+                    cmdEPDDataRaw.Parameters.AddWithValue("?d_id", (int)lastId);
                     cmdEPDDataRaw.Parameters.AddWithValue("?d_count", Data_cnt);
                     cmdEPDDataRaw.Parameters.AddWithValue("?d_pixelnum", pixelNum);
                     cmdEPDDataRaw.Parameters.AddWithValue("?d_wltable", wl_byte);
@@ -423,11 +429,13 @@ namespace ValteVio.CSSMB
                     sqls = "insert into EPDTraceData (id, tracedata, date, recipe) " +
                            "values(?d_id, ?d_tracedata, ?d_date, ?d_recipe)";
                     MySqlCommand cmdEPDDataTrace = new MySqlCommand(sqls, sqlWrite);
-                    cmdEPDDataTrace.Parameters.AddWithValue("?d_id", Cnt-1);
-                    cmdEPDDataTrace.Parameters.AddWithValue("?d_tracedata", jobj);
+                    cmdEPDDataTrace.Parameters.AddWithValue("?d_id", (int)lastId);
+                    cmdEPDDataTrace.Parameters.AddWithValue("?d_tracedata", jobj.ToString());
                     cmdEPDDataTrace.Parameters.AddWithValue("?d_date", stEPDInfo.dtStartTime);
                     cmdEPDDataTrace.Parameters.AddWithValue("?d_recipe", "");
                     cmdEPDDataTrace.ExecuteNonQuery();
+                    }
+                    }
                 }
                 catch (MySqlException me)
                 {
