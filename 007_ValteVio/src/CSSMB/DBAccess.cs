@@ -308,10 +308,12 @@ namespace ValteVio.CSSMB
             // other run's info row.
             lock (objSaveEPDDataLock)
             {
+                long lastInfoId = 0;
                 #region [ Save EPD Data Information ]
                 try
                 {
-                    MySqlConnection conn = new MySqlConnection(strMySqlConn);
+                    using (MySqlConnection conn = new MySqlConnection(strMySqlConn))
+                    {
                     conn.Open();
 
                     if (conn.State != ConnectionState.Open)
@@ -347,28 +349,34 @@ namespace ValteVio.CSSMB
                     Cmd.Parameters.AddWithValue("?d_inttime", stEPDInfo.iIntTime);
                     Cmd.Parameters.AddWithValue("?d_interv", stEPDInfo.iInterval);
                     Cmd.ExecuteNonQuery();
+                    lastInfoId = Cmd.LastInsertedId;
+                    }
                 }
                 catch (MySqlException ex)
                 {
                     pParrent.m_Sec._logform.TraceError("Save EPD Data Info. " + ex.Message);
+                    return;
                 }
                 catch (System.Exception ex)
                 {
                     pParrent.m_Sec._logform.TraceError("Save EPD Data Info. " + ex.Message);
+                    return;
                 }
                 #endregion [ Save EPD Data Information ]
 
                 #region [ Save EPD Data ]
                 try
                 {
-                    MySqlConnection conn = new MySqlConnection(strMySqlConn);
+                    using (MySqlConnection conn = new MySqlConnection(strMySqlConn))
+                    {
                     conn.Open();
                     if (conn.State != ConnectionState.Open)
                     {
                         throw new Exception("DB Open.");
                     }
 
-                    MySqlConnection conn2 = new MySqlConnection(strMySqlConn);
+                    using (MySqlConnection conn2 = new MySqlConnection(strMySqlConn))
+                    {
                     conn2.Open();
                     if (conn2.State != ConnectionState.Open)
                     {
@@ -379,19 +387,16 @@ namespace ValteVio.CSSMB
                     MySqlCommand Cmd = new MySqlCommand(SqlSt, conn2);
                     MySqlDataReader reader = Cmd.ExecuteReader();
 
-                    // If the status query returns no row, reader[10] throws. That is logged below
-                    // and no raw or trace row is written.
+                    // The status row is read and the reader closed before the inserts below.
                     bool read = reader.Read();
-                    // Column 10 of SHOW TABLE STATUS is Auto_increment, the id the next
-                    // EPDDataInfo row will get. Minus one, it is the id of the info row inserted
-                    // just above, so the raw and trace rows share that id. This holds only while
-                    // that insert was the latest one into EPDDataInfo.
-                    int infoid = Convert.ToInt32(reader[10]);
+                    // The id of the info row inserted just above comes from that insert's own
+                    // command, so the raw and trace rows share that id.
+                    int infoid = (int)lastInfoId;
                     reader.Close();
 
                     SqlSt = "insert into EPDDataRaw (id, count, pixelnum, wltable, elapsed, rawdata, date)" + " values(?d_id, ?d_count, ?d_pixelnum, ?d_wltable, ?d_elapsed, ?d_rawdata, ?d_date)";
                     MySqlCommand cmd = new MySqlCommand(SqlSt, conn);
-                    cmd.Parameters.AddWithValue("?d_id", infoid - 1);
+                    cmd.Parameters.AddWithValue("?d_id", infoid);
                     cmd.Parameters.AddWithValue("?d_count", count);
                     cmd.Parameters.AddWithValue("?d_pixelnum", pixelnum);
                     cmd.Parameters.AddWithValue("?d_wltable", wlData);
@@ -405,11 +410,13 @@ namespace ValteVio.CSSMB
                     JObject data = JObject.FromObject(TraceData);
                     SqlSt = "insert into EPDTraceData (id, tracedata, date, recipe)" + " values(?d_id, ?d_tracedata, ?d_date, ?d_recipe)";
                     MySqlCommand Cmd2 = new MySqlCommand(SqlSt, conn);
-                    Cmd2.Parameters.AddWithValue("?d_id", infoid - 1);
+                    Cmd2.Parameters.AddWithValue("?d_id", infoid);
                     Cmd2.Parameters.AddWithValue("?d_tracedata", data);
                     Cmd2.Parameters.AddWithValue("?d_date", stEPDInfo.dtStartTime);
                     Cmd2.Parameters.AddWithValue("?d_recipe", "");
                     Cmd2.ExecuteNonQuery();
+                    }
+                    }
                 }
                 catch (MySqlException ex)
                 {
@@ -703,11 +710,11 @@ namespace ValteVio.CSSMB
 
         -- 2. EPDDATARAW에서 관련 데이터 먼저 삭제
         DELETE FROM EPDDATARAW 
-        WHERE infoid IN (SELECT id FROM tmp_EPDDATAINFO);
+        WHERE id IN (SELECT id FROM tmp_EPDDATAINFO);
         
         -- 3. EPDTRACEDATA에서 관련 데이터 먼저 삭제
         DELETE FROM EPDTRACEDATA
-        WHERE infoid IN (SELECT id FROM tmp_EPDDATAINFO);
+        WHERE id IN (SELECT id FROM tmp_EPDDATAINFO);
 
         -- 4. OESDATAINFO에서 데이터 삭제
         DELETE FROM EPDDATAINFO 
