@@ -118,7 +118,7 @@ namespace ValteVio.CSSMB
             //トラップしたバイト列を、リストに変換しながら集める
             foreach (ArraySegment<Byte> segment in buffer)
             {
-                receiveList.AddRange(segment.Array);
+                for (int i = segment.Offset; i < segment.Offset + segment.Count; i++) receiveList.Add(segment.Array[i]);
             }
 
             //先頭行のトラップは捨てる
