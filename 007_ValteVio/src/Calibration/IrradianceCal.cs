@@ -349,6 +349,8 @@ namespace ValteVio.Calibration
                     LampxAxis.Range = new Range(IrradWL[0], IrradWL[RpixelNum-1]);
 
                     bCalcCoeff.Enabled = true;
+                    bCorrectionData.Enabled = false;
+                    bRTimeCorrection.Enabled = false;
                     arrow1.Visible = true;
                 }
             }
@@ -499,10 +501,11 @@ namespace ValteVio.Calibration
                     SpGenData[i] = ptParamData.pDataProcessing.genDataArray[dummypixel + i];
                 else   // black daray subtraction 선택 안된 경우
                     SpGenData[i] = ptParamData.pDataProcessing.genDataArray[dummypixel + i] - ptParamData.pDataProcessing.darkArray[dummypixel + i];
+                SpGenData[i] = SpGenData[i] / MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].IntegrationTime;
             }
 
             for (int i = 0; i < RpixelNum; i++)
-                tmpCorrection[i] = (SpGenData[i] / MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].IntegrationTime) * IrradianceData[i];
+                tmpCorrection[i] = SpGenData[i] * IrradianceData[i];
 
             tmpdatamax = 0;
             for (int i = 0; i < RpixelNum; i++)
