@@ -215,6 +215,7 @@ namespace ValteVio
                         {
                             MDIMainFrm.m_properties[ChannelNum].pViewMode = MDIMainFrm.CViewMode.Pixel;
                             changeXrange(CurrentCh);
+                            return;
                         }
                         // XRangeMax becomes the last wavelength in the leading run of values not
                         // below WLTable[0]. A drop, or a NaN (every comparison with NaN is false),
@@ -286,12 +287,12 @@ namespace ValteVio
                     #region Wavenumber mode
                     this.xAxis1.Caption = "Wavenumber(cm-1)";
                     this.xyCursor1.LabelXFormat = new NationalInstruments.UI.FormatString(NationalInstruments.UI.FormatStringMode.General, "Wavenumber 0");
+                    for (int iPixel = 0; iPixel < pDataProcessing.RpixelNum; iPixel++) pDataProcessing.plotXArray[iPixel] = 1e7 / DeviceInit.m_CurrentData[ChannelNum].WLTable[iPixel];
                     if (!bmanalScaleMode)
                     {
                         // Wavenumber falls as wavelength rises, so entry 0 is the largest. 400 nm
                         // gives 25000 and 800 nm gives 12500, and the loop walks down the falling
                         // run to find the minimum.
-                        for (int iPixel = 0; iPixel < pDataProcessing.RpixelNum; iPixel++) pDataProcessing.plotXArray[iPixel] = 1e7 / DeviceInit.m_CurrentData[ChannelNum].WLTable[iPixel];
                         XRangeMax = pDataProcessing.plotXArray[0];
                         foreach (double wl in pDataProcessing.plotXArray)
                         {
@@ -323,6 +324,11 @@ namespace ValteVio
                                 XRangeMin = PlotX[0];
                             if (XRangeMax < PlotX[PlotData.Len - 1])
                                 XRangeMax = PlotX[PlotData.Len - 1];
+                            if (PlotData.LoadAbsPlot != null)
+                            {
+                                PlotData.LoadAbsPlot.ClearData();
+                                PlotData.LoadAbsPlot.PlotXY(PlotX, PlotData.TRAbsDataArray.ToArray(), 0, PlotData.Len);
+                            }
                         }
                     }
                     if (PreviousViewMode == MDIMainFrm.CViewMode.Pixel)
@@ -475,7 +481,7 @@ namespace ValteVio
                     else
                     {
                         // A pixel cursor outside 1 to RpixelNum reads the middle pixel instead.
-                        int xindex = ((int)xyCursor1.XPosition <= pDataProcessing.RpixelNum && (int)xyCursor1.XPosition > 0) ? (int)xyCursor1.XPosition : pDataProcessing.RpixelNum / 2;
+                        int xindex = ((int)xyCursor1.XPosition <= pDataProcessing.RpixelNum && (int)xyCursor1.XPosition > 0) ? (int)xyCursor1.XPosition - 1 : pDataProcessing.RpixelNum / 2;
                         xyCursor1.YPosition = pDataProcessing.plotYArray[xindex];
                     }
                 }
