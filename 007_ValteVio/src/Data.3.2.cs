@@ -534,7 +534,7 @@ namespace ValteVio
 
                 if (MDIMainFrm.loadSimDataCnt > 0)
                 {
-                    int capacity = TrendGraph.Plots[0].HistoryCount;
+                    int capacity = TrendGraph.Plots[0].HistoryCapacity;
                     if (MDIMainFrm.loadSimDataCnt > capacity)
                     {
                         MessageBox.Show("선택한 파일의 데이터 개수가 Plot History Capacity의 설정 값보다 큽니다. Plot History Capacity를 다시 설정해주십시오.", "WARNING");
