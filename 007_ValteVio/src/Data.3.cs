@@ -54,6 +54,7 @@ namespace ValteVio
                 }
                 else
                 {
+                    this.pDataProcessing.stDark = false;
                     this.bardarkstatus.ItemAppearance.Normal.BackColor = Color.Transparent;
                     this.bardarkstatus.ItemAppearance.Normal.ForeColor = Color.Black;
                     this.bardarkstatus.Caption = "DARK OFF";
@@ -445,7 +446,10 @@ namespace ValteVio
         /// </summary>
         private void TM_PlotAreaMouMoveCalc_Tick(object sender, EventArgs e)
         {
-            this.bSpectraGraphClick = MouseButtons.None;
+            if (Control.MouseButtons == MouseButtons.None)
+            {
+                this.bSpectraGraphClick = MouseButtons.None;
+            }
             ScatterGraph sg;
             XYCursor xyCursor;
             if (MDIMainFrm.m_properties[this.CurrentCh].eUIMode == MDIMainFrm.UIMode.Raman)
