@@ -371,6 +371,8 @@ namespace ValteVio
 						LoadDataPlot.Wavelenth = new List<double>();
 						LoadDataPlot.DataArray = new List<double>();
 						LoadDataPlot.TRAbsDataArray = new List<double>();
+						try
+						{
 						while (!sr.EndOfStream)
 						{
 							iLine++;
@@ -432,6 +434,13 @@ namespace ValteVio
 									LoadDataPlot.DataArray.Add(double.Parse(lineArray[lineArray.Length - 1].ToString()));
 								}
 							}
+						}
+						}
+						catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+						{
+							sr.Close();
+							MessageBox.Show("The selected file could not be loaded.", openFileDialog1.FileName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							continue;
 						}
 						sr.Close();
 						importLen = iLine - iStart;
