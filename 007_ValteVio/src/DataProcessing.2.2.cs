@@ -724,6 +724,7 @@ namespace ValteVio
                         TotSimTrTime = 0;
                         for (int n = 0; n < MDIMainFrm.m_SimulData.Count; n++)
                         {
+                            if (MDIMainFrm.m_SimulData[n].DataCount == 0) continue;
                             DateTime tSimTime = MDIMainFrm.m_SimulData[n].RawDataInfo[0].getTime;
                             DateTime tmpEndSimTime = MDIMainFrm.m_SimulData[n].RawDataInfo[MDIMainFrm.m_SimulData[n].DataCount - 1].getTime;
                             TotSimTrTime += tmpEndSimTime.Ticks - tSimTime.Ticks + 10000000;
@@ -898,9 +899,9 @@ namespace ValteVio
                         for (MonoNScan = 0; MonoNScan < pixelNum; MonoNScan++)
                         {
                             // The monochromator position is in tenths of the wavelength unit. For
-                            // example, start 400 and interval 0.5 at scan 3 give 401.5, which
-                            // becomes 401 after the cast, then ×10 = 4010.
-                            int sMonoPos = (int)(MDIMainFrm.m_properties[CurrentCh].DETStartWL + MDIMainFrm.m_properties[CurrentCh].DETInterval * MonoNScan) * 10;
+                            // example, start 400 and interval 0.5 at scan 3 give 401.5, then
+                            // ×10 = 4015.
+                            int sMonoPos = (int)Math.Round((MDIMainFrm.m_properties[CurrentCh].DETStartWL + MDIMainFrm.m_properties[CurrentCh].DETInterval * MonoNScan) * 10);
                             DeviceInit.m_KSPLibCM.spCMGoto(sMonoPos, 1000);
 
                             System.Threading.Thread.Sleep(MDIMainFrm.m_properties[CurrentCh].MONODelayBL);
@@ -930,7 +931,7 @@ namespace ValteVio
                     MonoNScan = 0;
                     for (MonoNScan = 0; MonoNScan < pixelNum; MonoNScan++)
                     {
-                        int sMonoPos = (int)(MDIMainFrm.m_properties[CurrentCh].DETStartWL + MDIMainFrm.m_properties[CurrentCh].DETInterval * MonoNScan) * 10;
+                        int sMonoPos = (int)Math.Round((MDIMainFrm.m_properties[CurrentCh].DETStartWL + MDIMainFrm.m_properties[CurrentCh].DETInterval * MonoNScan) * 10);
                         DeviceInit.m_KSPLibCM.spCMGoto(sMonoPos, 1000);
 
 
@@ -953,14 +954,19 @@ namespace ValteVio
 
             SyncFlag = true;
             // A bad pixel index counts from after the dummy pixels and is replaced by the mean of
-            // its two neighbours. The range check does not cover the neighbours at either end of
-            // the array.
+            // its two neighbours. At either end of the array the single available neighbour is
+            // used.
             if (MDIMainFrm.m_properties[CurrentCh].BadPixelArray != null)
             {
                 foreach (int badpixel in MDIMainFrm.m_properties[CurrentCh].BadPixelArray)
                 {
                     if (badpixel >= 0 && badpixel < RpixelNum)
-                        dDataArray[badpixel + dummyPixel] = (dDataArray[badpixel + dummyPixel + 1] + dDataArray[badpixel + dummyPixel - 1]) / 2;
+                    {
+                        int badIdx = badpixel + dummyPixel;
+                        int loIdx = (badIdx > 0) ? badIdx - 1 : badIdx + 1;
+                        int hiIdx = (badIdx + 1 < dDataArray.Length) ? badIdx + 1 : badIdx - 1;
+                        dDataArray[badIdx] = (dDataArray[hiIdx] + dDataArray[loIdx]) / 2;
+                    }
                 }
             }
 
