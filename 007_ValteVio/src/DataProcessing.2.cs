@@ -350,11 +350,11 @@ namespace ValteVio
                     nodeTime.InnerText = saveTime.ToString("yyyyMMdd'_'HH':'mm':'ss'.'fff");
                     string[] tmDatac = new string[RpixelNum];
 
-                    // If the lowest raw sample is negative, its magnitude (truncated to int) is
+                    // If the lowest raw sample is negative, its magnitude (rounded to int) is
                     // added to every sample so the data fit an unsigned 16-bit value, and the
                     // offset is stored in DataFit. For example, a minimum of -12.4 gives DataFit
                     // 12, so a raw 100.0 is stored as 112.
-                    int DataRangeFit = (System.Linq.Enumerable.Min(RawdataArray) < 0) ? (int)Math.Abs(System.Linq.Enumerable.Min(RawdataArray)) : 0;
+                    int DataRangeFit = (System.Linq.Enumerable.Min(RawdataArray) < 0) ? (int)Math.Round(Math.Abs(System.Linq.Enumerable.Min(RawdataArray)), MidpointRounding.AwayFromZero) : 0;
                     XmlNode nodeDataFit = XmlDoc.CreateNode("element", "DataFit", "");
                     nodeDataFit.InnerText = DataRangeFit.ToString();
 
@@ -432,9 +432,9 @@ namespace ValteVio
                     int SaveParamNum;
                     int RecordedItemCnt = distance.Count;
 
-                    // Manual saves take the current analysis parameter count. Otherwise the count
-                    // comes from the stored 3D tags.
-                    if (manualSave) SaveParamNum = pAnalParam.TrendCnt + pAnalParam.EquationCnt;
+                    // Manual saves take the count from the stored 3D tags. Otherwise the current
+                    // analysis parameter count is used.
+                    if (!manualSave) SaveParamNum = pAnalParam.TrendCnt + pAnalParam.EquationCnt;
                     else SaveParamNum = MDIMainFrm.m_SROESData[0].ParamTagForDistanceFor3D.Length;
 
                     string SeparatorStr = ",";
@@ -673,7 +673,7 @@ namespace ValteVio
                     CurSimReadDataCnt = 1;
                     CurSimReadPerTot = 0;
                 }
-                if(MDIMainFrm.m_SimulData.Count>0)
+                if(MDIMainFrm.m_SimulData != null && MDIMainFrm.m_SimulData.Count>0)
                 {
                     // A running worker blocks a restart. Cursors are created only when a new
                     // worker will start.
