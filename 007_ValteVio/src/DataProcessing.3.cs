@@ -160,9 +160,9 @@ namespace ValteVio
                 {
                     if (MDIMainFrm.m_properties[CurrentCh].eAPPType != MDIMainFrm.APPType.SP_SPEA)
                     {
-                        // Only this branch checks pFormData for null and accessibility before
+                        // Only this branch checks pFormData for null and disposal before
                         // invoking.
-                        if (pFormData != null && pFormData.IsAccessible)
+                        if (pFormData != null && !pFormData.IsDisposed)
                             pFormData.Invoke((MethodInvoker)delegate {
                                 pFormData.RunState.Enabled = true;
                             });
@@ -319,9 +319,10 @@ namespace ValteVio
                                 double udata2 = refArray[i + dummyPixel] - darkArray[i + dummyPixel];
                                 if (udata2 < TRANSLIMIT)
                                 {
-                                    // When the reference is below TRANSLIMIT, RPixelData[i] is not
-                                    // written and keeps its value from the previous frame.
+                                    // When the reference is below TRANSLIMIT, RPixelData[i] is set
+                                    // to 0 for this frame.
                                     dDataArray[i + dummyPixel] = 0;
+                                    RPixelData[i] = 0;
                                 }
                                 else
                                 {
