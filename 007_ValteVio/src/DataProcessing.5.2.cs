@@ -63,8 +63,10 @@ namespace ValteVio
                 }
 
                 // The index lookup below works in wavelength, so a wavenumber position is
-                // converted back first; in pixel mode the position is used as it stands.
-                var testX = MDIMainFrm.m_properties[CurrentCh].pViewMode == MDIMainFrm.CViewMode.Wavenumber ? 10000000.0 / pAnalParam.TrendsCursor[tmpI].XPosition : pAnalParam.TrendsCursor[tmpI].XPosition;
+                // converted back first; in pixel mode the wavelength from the trend list is used.
+                var testX = MDIMainFrm.m_properties[CurrentCh].pViewMode == MDIMainFrm.CViewMode.Wavenumber ? 10000000.0 / pAnalParam.TrendsCursor[tmpI].XPosition
+                    : MDIMainFrm.m_properties[CurrentCh].pViewMode == MDIMainFrm.CViewMode.Wavelength ? pAnalParam.TrendsCursor[tmpI].XPosition
+                    : double.Parse(MDIMainFrm.m_deviceAnalList[CurrentCh].WLData.Items[tmpI].SubItems[3].Text.ToString());
 
                 // Starts at 1 so that j-1 is always a valid left neighbour. If the value lies
                 // above the last table entry, the index and coefficient stay unchanged.
