@@ -215,6 +215,7 @@ namespace ValteVio
 
             int k = 0;   // General equation index Count 
             int cnt = 0;
+            int lastCnt = -1;   // cnt at the end of the previous full pass
             double[] Genvalue = new double[1];
             int[] CalArrayPos = new int[pAnalParam.EquationCnt];   // General equation index 저장
             // A working copy of the positions is taken because each entry is overwritten with -1
@@ -228,8 +229,9 @@ namespace ValteVio
 
             // General equations can refer to each other's results through _Parameters, so they are
             // evaluated round-robin. An equation whose Calculate fails stays pending and is
-            // retried on the next pass, after others have filled their parameters. The loop only
-            // ends once every one of the GenEqCnt equations has succeeded.
+            // retried on the next pass, after others have filled their parameters. The loop ends
+            // once every one of the GenEqCnt equations has succeeded, or after a full pass that
+            // computes none.
             while (pAnalParam.GenEqCnt > 0)
             {
                 if (CalArrayPos[k] != -1)      // equation calculation
@@ -257,7 +259,12 @@ namespace ValteVio
                 // k wraps at GenEqCnt, so only the first GenEqCnt entries of CalArrayPos take part
                 // in the round-robin.
                 if (k == pAnalParam.GenEqCnt)
+                {
                     k = 0;
+                    if (cnt == lastCnt)
+                        break;
+                    lastCnt = cnt;
+                }
 
                 if (cnt == pAnalParam.GenEqCnt)
                     break;
@@ -1200,6 +1207,7 @@ namespace ValteVio
                                                 SeqElapsedTime = ElapsedTime;
                                                 SeqElapsedCnt = ThreadDataCnt;
                                                 CurSequenceCnt++;
+                                                break;
                                             }
                                         }
 
@@ -1222,7 +1230,7 @@ namespace ValteVio
                                             SetLensPositionY = SqList.seq_SeqPosSequence.SeqDistance.sStageAbsVal[PosCnt].radians;
                                             SetLensPositionX = SqList.seq_SeqPosSequence.SeqDistance.sStageAbsVal[PosCnt].theta;
 
-                                            SetPseudoACorrFactor = SqList.seq_SeqPosSequence.SeqPseudoA.m_PseudoAData.CorectionFactor[PosCnt];
+                                            SetPseudoACorrFactor = SqList.seq_SeqPosSequence.SeqPseudoA.m_PseudoAData.CorectionFactor == null ? 1 : SqList.seq_SeqPosSequence.SeqPseudoA.m_PseudoAData.CorectionFactor[PosCnt];
                                             iSeqCnt = SqList.seq_SeqPosSequence.SeqDistance.HoldingTime;
 
                                             WorkingDistance = SetLensPositionY;
@@ -1409,7 +1417,7 @@ namespace ValteVio
                                         SetLensPositionY = SqList.seq_SeqPosSequence.SeqDistance.sStageAbsVal[PosCnt].radians;
                                         SetLensPositionX = SqList.seq_SeqPosSequence.SeqDistance.sStageAbsVal[PosCnt].theta;
 
-                                        SetPseudoACorrFactor = SqList.seq_SeqPosSequence.SeqPseudoA.m_PseudoAData.CorectionFactor[PosCnt];
+                                        SetPseudoACorrFactor = SqList.seq_SeqPosSequence.SeqPseudoA.m_PseudoAData.CorectionFactor == null ? 1 : SqList.seq_SeqPosSequence.SeqPseudoA.m_PseudoAData.CorectionFactor[PosCnt];
                                         iSeqCnt = SqList.seq_SeqPosSequence.SeqDistance.HoldingTime;
 
                                         m_MRStage.YMoveManualPos(SetLensPositionY, out double setTargetValue);
