@@ -67,9 +67,7 @@ namespace ValteVio
                             // entries. With entries 500 and 502 and a target of 501, this gives j
                             // + 0.5. If no entry reaches the target, the cursor keeps its previous
                             // position.
-                            d_fAxisTempX = j + (1 / ((d_wl - d_wl_tmp) / (d_fAxisTempX - d_wl_tmp)));
-
-                            pAnalParam.TrendsCursor[i].XPosition = d_fAxisTempX;
+                            pAnalParam.TrendsCursor[i].XPosition = j + (1 / ((d_wl - d_wl_tmp) / (d_fAxisTempX - d_wl_tmp)));
                             break;
                         }
                     }
@@ -77,7 +75,9 @@ namespace ValteVio
 
                 // Interpolation works in nm, so a wavenumber position is converted back first.
                 double find_wl = MDIMainFrm.m_properties[CurrentCh].pViewMode == MDIMainFrm.CViewMode.Wavenumber ?
-                        10000000 / pAnalParam.TrendsCursor[i].XPosition : pAnalParam.TrendsCursor[i].XPosition;// wavelength
+                        10000000 / pAnalParam.TrendsCursor[i].XPosition :
+                        MDIMainFrm.m_properties[CurrentCh].pViewMode == MDIMainFrm.CViewMode.Wavelength ?
+                        pAnalParam.TrendsCursor[i].XPosition : d_fAxisTempX;// wavelength
 
                 for (int j = 1; j < RpixelNum; j++)
                 {
