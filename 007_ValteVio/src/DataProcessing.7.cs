@@ -307,8 +307,8 @@ namespace ValteVio
             dPeakValue = -5000;
 
             // 파장 +- 0.5 값의 범위 내에  peak값을 구하고 이 peak를 nomalize에서 사용
-            pkPosMinFromBH = pkPosBH - (int)(0.5 / Devided_WL);
-            pkPosMaxCount = pkPosBH + (int)(0.5 / Devided_WL);
+            pkPosMinFromBH = Math.Max(0, pkPosBH - (int)(0.5 / Devided_WL));
+            pkPosMaxCount = Math.Min(iTGCalCount, pkPosBH + (int)(0.5 / Devided_WL));
 
             // 범위값이 한픽셀 단위인 경우는 초기 pkpos를 peakvalue로 설정
             if (pkPosMinFromBH == pkPosMaxCount)
@@ -317,7 +317,7 @@ namespace ValteVio
             }
             else
             {
-                if (pkPosMinFromBH > 0)
+                if (pkPosMinFromBH >= 0)
                 {
                     for (int c = (int)pkPosMinFromBH; c < pkPosMaxCount; c++)
                     {
