@@ -731,9 +731,9 @@ namespace ValteVio
                     {
                         // The offset is an integer and the minimum is truncated toward zero, so a
                         // minimum such as -12.4 still ends at -0.4. Convert.ToUInt16 rounds that
-                        // to zero, but a value below -0.5, or any shifted value above 65535, makes
-                        // Convert.ToUInt16 throw an OverflowException.
-                        double[] dataFit = Array.ConvertAll<double, double>(this.RawdataArray, arr => arr + DataRangeFit);
+                        // to zero, and shifted values outside the unsigned 16-bit range are clamped
+                        // to that range before conversion.
+                        double[] dataFit = Array.ConvertAll<double, double>(this.RawdataArray, arr => Math.Min(Math.Max(arr + DataRangeFit, 0), ushort.MaxValue));
                         ushort[] dataUshort = Array.ConvertAll<double, ushort>(dataFit, Convert.ToUInt16);
                         // BitConverter uses the machine byte order, which is little-endian on
                         // Windows, so each pixel becomes two bytes with the low byte first. The
