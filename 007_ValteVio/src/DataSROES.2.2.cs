@@ -65,7 +65,7 @@ namespace ValteVio
             Stream LoadStrm;
             OpenFileDialog LoadDlg = new OpenFileDialog();
             StreamReader sr;
-            // At most 1000 u,v lines can be read. A longer file overflows these arrays and throws.
+            // The arrays start with room for 1000 u,v lines and grow when a longer file is read.
             double[] dArrayX = new double[1000];
             double[] dArrayY = new double[1000];
             double[] dCCTmaster;
@@ -92,6 +92,11 @@ namespace ValteVio
                         // Each line must hold u in the first column and v in the second. The file
                         // has no header row, and a non-numeric line makes Double.Parse throw.
                         Split = str.Split(',');
+                        if (index == dArrayX.Length)
+                        {
+                            Array.Resize(ref dArrayX, index * 2);
+                            Array.Resize(ref dArrayY, index * 2);
+                        }
                         dArrayX[index] = Double.Parse(Split[0].ToString());
                         dArrayY[index] = Double.Parse(Split[1].ToString());
                         index = index + 1;
@@ -241,7 +246,7 @@ namespace ValteVio
         {
             // Balancing is only requested while the acquisition worker is busy. The worker is
             // expected to pick up the flag.
-            if (pDataProcessing.ThreadData.IsBusy)
+            if (pDataProcessing.ThreadData != null && pDataProcessing.ThreadData.IsBusy)
                 pDataProcessing.balanceOK = true;
         }
 
@@ -293,8 +298,13 @@ namespace ValteVio
                     curWavelength = DeviceInit.m_CurrentData[CurrentCh].WLTable[i];
                     if (curWavelength >= Position)
                     {
-                        // If the very first table entry already reaches Position, i is 0 and this
-                        // reads index -1, which throws. Nothing here catches that exception.
+                        // If the very first table entry already reaches Position, the cursor is
+                        // placed on the first pixel.
+                        if (i == 0)
+                        {
+                            xyCursor1.XPosition = 0;
+                            break;
+                        }
                         lastWaveLength = DeviceInit.m_CurrentData[CurrentCh].WLTable[i - 1];
                         // Maps a wavelength to a fractional pixel index by linear interpolation
                         // between the two table entries that bracket it. For example, entries
