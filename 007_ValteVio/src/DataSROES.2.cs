@@ -257,7 +257,7 @@ namespace ValteVio
         private void btBalance_ButtonClick(object sender, EventArgs e)
         {
 
-            if (pDataProcessing.ThreadData.IsBusy )
+            if (pDataProcessing.ThreadData != null && pDataProcessing.ThreadData.IsBusy )
             {
                 // balanceOK is a request flag for the measurement thread. Nothing happens when it
                 // is idle.
@@ -317,6 +317,11 @@ namespace ValteVio
                     nPosition = DeviceInit.m_CurrentData[CurrentCh].WLTable[i];
                     if (nPosition >= Position)
                     {
+                        if (i == 0)
+                        {
+                            xyCursor1.XPosition = 0;
+                            break;
+                        }
                         nOld = DeviceInit.m_CurrentData[CurrentCh].WLTable[i - 1];
                         // This inverts the interpolation in bMAT_Click: the fraction is (Position
                         // - nOld) / (nPosition - nOld). With WLTable[i-1] 500, WLTable[i] 502 and
