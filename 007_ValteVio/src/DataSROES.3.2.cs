@@ -473,11 +473,11 @@ namespace ValteVio
                     if (DistanceItemFor3D.sStageAbsVal[i].inclusion)
                     {
                         PositionX[SelM] = DistanceItemFor3D.sStageAbsVal[i].DistY;
-                        PositionX[SelM + MapSizeY] = DistanceItemFor3D.sStageAbsVal[i].DistY;
-                        PositionX[SelM + MapSizeY * 2] = DistanceItemFor3D.sStageAbsVal[i].DistY;
+                        PositionX[SelM + SettingMapSize] = DistanceItemFor3D.sStageAbsVal[i].DistY;
+                        PositionX[SelM + SettingMapSize * 2] = DistanceItemFor3D.sStageAbsVal[i].DistY;
                         PositionY[SelM] = -1;
-                        PositionY[SelM + MapSizeY] = 0;
-                        PositionY[SelM + MapSizeY * 2] = 1;
+                        PositionY[SelM + SettingMapSize] = 0;
+                        PositionY[SelM + SettingMapSize * 2] = 1;
                         SelM++;
                     }
                 }
@@ -518,8 +518,8 @@ namespace ValteVio
                         if (DistanceItemFor3D.sStageAbsVal[i].inclusion)
                         {
                             DataZ[SelM] = DistanceParamDataArrayFor3D[i][j];
-                            DataZ[SelM + MapSizeY] = DistanceParamDataArrayFor3D[i][j];
-                            DataZ[SelM + MapSizeY * 2] = DistanceParamDataArrayFor3D[i][j];
+                            DataZ[SelM + SettingMapSize] = DistanceParamDataArrayFor3D[i][j];
+                            DataZ[SelM + SettingMapSize * 2] = DistanceParamDataArrayFor3D[i][j];
                             SelM++;
 
                         }
@@ -558,8 +558,8 @@ namespace ValteVio
                     if (DistanceItemFor3D.sStageAbsVal[i].inclusion)
                     {
                         DistPlot[SelM] = DistanceParamDataArrayFor3D[i][0];
-                        DistPlot[SelM + MapSizeY] = DistanceParamDataArrayFor3D[i][0];
-                        DistPlot[SelM + MapSizeY * 2] = DistanceParamDataArrayFor3D[i][0];
+                        DistPlot[SelM + SettingMapSize] = DistanceParamDataArrayFor3D[i][0];
+                        DistPlot[SelM + SettingMapSize * 2] = DistanceParamDataArrayFor3D[i][0];
                         SelM++;
                     }
                 }
