@@ -483,6 +483,7 @@ namespace ValteVio
         {
             int sizeX = 0, sizeY = 0;
             int nCnt = 0;
+            int nIncl = 0;
             double[] dOuputX;
             double[] dOuputY;
             double[] dOuputZ;
@@ -514,6 +515,7 @@ namespace ValteVio
                 // X = -1, 0 and 1, so the mesh gets a width and can be drawn as a surface. For
                 // example, sizeY = 4 with all points included gives 12 entries: indices 0..3 at X
                 // = -1, 4..7 at X = 0 and 8..11 at X = 1.
+                nIncl = nCnt;
                 nCnt *= 3;
                 dOuputX = new double[nCnt];
                 dOuputY = new double[nCnt];
@@ -537,13 +539,13 @@ namespace ValteVio
                     if (DistanceItemFor3D.sStageAbsVal[nCount].inclusion == true)
                     {
                         dOuputY[nCnt] = DistanceItemFor3D.sStageAbsVal[nCount].DistY;
-                        // The copies are placed at offsets of sizeY and 2*sizeY, so this layout
-                        // relies on every one of the sizeY points having inclusion set.
-                        dOuputY[nCnt + sizeY] = DistanceItemFor3D.sStageAbsVal[nCount].DistY;
-                        dOuputY[nCnt + sizeY * 2] = DistanceItemFor3D.sStageAbsVal[nCount].DistY;
+                        // The copies are placed at offsets of the included count and twice that,
+                        // so the three columns stay contiguous when points are excluded.
+                        dOuputY[nCnt + nIncl] = DistanceItemFor3D.sStageAbsVal[nCount].DistY;
+                        dOuputY[nCnt + nIncl * 2] = DistanceItemFor3D.sStageAbsVal[nCount].DistY;
                         dOuputX[nCnt] = -1;
-                        dOuputX[nCnt + sizeY] = 0;
-                        dOuputX[nCnt + sizeY * 2] = 1;
+                        dOuputX[nCnt + nIncl] = 0;
+                        dOuputX[nCnt + nIncl * 2] = 1;
                         nCnt++;
                     }
                 }
@@ -581,8 +583,8 @@ namespace ValteVio
                         if (DistanceItemFor3D.sStageAbsVal[nCount].inclusion == true)
                         {
                             dOuputZ[nCnt] = DistanceParamDataArrayFor3D[nCount][i];
-                            dOuputZ[nCnt + sizeY] = DistanceParamDataArrayFor3D[nCount][i];
-                            dOuputZ[nCnt + sizeY * 2] = DistanceParamDataArrayFor3D[nCount][i];
+                            dOuputZ[nCnt + nIncl] = DistanceParamDataArrayFor3D[nCount][i];
+                            dOuputZ[nCnt + nIncl * 2] = DistanceParamDataArrayFor3D[nCount][i];
                             nCnt++;
                         }
                     }
@@ -617,8 +619,8 @@ namespace ValteVio
                         if (DistanceItemFor3D.sStageAbsVal[nCount].inclusion == true)
                         {
                             specific_data[nCnt] = DistanceParamDataArrayFor3D[nCount][0];
-                            specific_data[nCnt + sizeY] = DistanceParamDataArrayFor3D[nCount][0];
-                            specific_data[nCnt + sizeY * 2] = DistanceParamDataArrayFor3D[nCount][0];
+                            specific_data[nCnt + nIncl] = DistanceParamDataArrayFor3D[nCount][0];
+                            specific_data[nCnt + nIncl * 2] = DistanceParamDataArrayFor3D[nCount][0];
                             nCnt++;
                         }
                     }
