@@ -387,6 +387,7 @@ namespace ValteVio
                     double pValue = DeviceInit.m_CurrentData[CurrentCh].WLTable[i];
                     if (pValue >= xyCursor1.XPosition)
                     {
+                        if (i == 0) { xyCursor1.XPosition = 1; break; }
                         double pOldValue = DeviceInit.m_CurrentData[CurrentCh].WLTable[i - 1];
                         // Precedence makes this i + (cursor - WL[i-1]) / (WL[i] - WL[i-1]), giving
                         // a 1-based pixel. For example, WL[9]=500, WL[10]=502 and a cursor at 501
