@@ -125,7 +125,7 @@ namespace ValteVio.Device_sCCD
                 // is called.
                 _tlCamera.OperationMode = OperationMode.SoftwareTriggered; //在软件出发的条件下
                 _tlCamera.Arm();                                     //允许相机捕获图像
-                // Only one trigger is issued here; no other trigger call appears in this class.
+                // One trigger is issued here; getData issues another for each later read.
                 _tlCamera.IssueSoftwareTrigger();
 
                 // The x axis is pixel numbers starting at 1, so with 2048 pixels it runs from 1 to
@@ -163,15 +163,15 @@ namespace ValteVio.Device_sCCD
         public int getData(int[] dataArray)   //获取数据
         {
             int getstatus = -1;
+            manualEvent.Reset();
+            if (_tlCamera != null && _tlCamera.IsArmed) _tlCamera.IssueSoftwareTrigger();
             // One tick is 100 ns, so 10000 ticks is 1 ms; for 20 ms this is 100 ms, five times the
             // integration time.
             TimeSpan timeout = new TimeSpan(10000 * (int)(MDIMainFrm.m_properties[getChID].IntegrationTime * 5));
-            // The test is on the Milliseconds component (0 to 999), so it is always below 1000000
-            // and the wait is always 1000000 ticks, 100 ms; a timeout is not reported, and the
-            // last frame is read again.
-            manualEvent.WaitOne(timeout.Milliseconds < 1000000 ? new TimeSpan(1000000) : timeout);
+            // The wait is at least 1000000 ticks, 100 ms; a timeout is reported by returning -1.
+            bool frameArrived = manualEvent.WaitOne(timeout.Ticks < 1000000 ? new TimeSpan(1000000) : timeout);
             manualEvent.Reset();        //设置事件为非终止状态
-            if (_tlCamera != null)
+            if (_tlCamera != null && frameArrived && _lockableSharedData.LatestImageData != null)
             {
                 // The bitmap is built from the latest frame; LatestImageData is null until a frame
                 // has arrived.
@@ -186,7 +186,7 @@ namespace ValteVio.Device_sCCD
                     // The sum is capped at 65535, so nine rows at 8000 each (72000) give 65535.
                     dataArray[k] = TempDataArray[k] > 65535 ? 65535 : TempDataArray[k];
                 }
-                // Returns 1 even if no new frame came during the wait.
+                // Returns 1 only when a new frame came during the wait.
                 getstatus = 1;
             }
             return getstatus;
