@@ -32,7 +32,7 @@ namespace ValteVio
         {
             try
             {
-                bReceived = false;
+                bReceived = false; strRecData = "";
                 sPort.Write("type?\r\n");
             }
             catch { return false; }
@@ -81,6 +81,7 @@ namespace ValteVio
                 // Closes any earlier port before probing again.
                 if (sPort != null)	// if it's already created, close the port
                     fsClose();
+                bCheckConnect = false;
 
                 for (int i = 0; i < name.Count<string>(); i++)
                 {
@@ -96,7 +97,8 @@ namespace ValteVio
                     sPort.WriteTimeout = 500;
 
                     sPort.PortName = name[i];            
-                    sPort.Open();    // 시리얼포트 열기
+                    try { sPort.Open(); }    // 시리얼포트 열기
+                    catch { continue; }
 
                     if (sPort.IsOpen)		// 시리얼포트 열림 체크
                     {
@@ -108,8 +110,8 @@ namespace ValteVio
                         fsClose();
                     }
                 }
-                // If no port answered, this returns OPEN_ERROR. Any exception from opening a port
-                // also ends the whole search with OPEN_ERROR.
+                // If no port answered, this returns OPEN_ERROR. A port that fails to open is
+                // skipped and the search goes on.
                 if (!bCheckConnect)
                     return (short)ErrorCode.OPEN_ERROR;
             }
@@ -127,13 +129,13 @@ namespace ValteVio
         }
 
         /// <summary>
-        /// Runs on a serial-port worker thread. Each event replaces strRecData, so a reply that
-        /// arrives in two chunks keeps only the last chunk.
+        /// Runs on a serial-port worker thread. Chunks are joined in strRecData until the reply
+        /// ends with LF, and only then is bReceived set.
         /// </summary>
         private void sPort_DataReceived(object sender, EventArgs s)	// 이벤트 핸들러: 시리얼포트 수신 이벤트 처리
         {
             int Len = sPort.BytesToRead;	// 길이
-            strRecData = "";		// 리턴 문자열
+            if (strRecData.EndsWith("\n")) strRecData = "";		// 리턴 문자열
 
             if (Len != 0)				// 수신 받은 문자열이 있다면
             {
@@ -145,7 +147,7 @@ namespace ValteVio
                 {
                     strRecData += Convert.ToChar(Buf[i]).ToString();
                 }
-                bReceived = true;
+                bReceived = strRecData.EndsWith("\n");
             }
         }
 
@@ -174,7 +176,7 @@ namespace ValteVio
         public short fsGetPosition(ref int iPos, int iTimeOut)
         { 
             try
-            {   bReceived = false;
+            {   bReceived = false; strRecData = "";
                 sPort.Write("ch?\r\n");
             }
             catch { return (short)ErrorCode.SEND_ERROR; }
@@ -202,7 +204,7 @@ namespace ValteVio
         {           
             try
             {
-                bReceived = false;
+                bReceived = false; strRecData = "";
                 sPort.Write("firmware?\r\n");
             }
             catch { return (short)ErrorCode.SEND_ERROR; }
