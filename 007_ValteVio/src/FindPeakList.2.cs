@@ -74,9 +74,8 @@ namespace ValteVio
                 // A TCP/IP device's index starts at 20, so DevIndex - 20 is its slot in
                 // m_TCPSROESData; any other device uses slot 0.
                 DataSROES m_currentData_R2 = (MDIMainFrm.m_properties[DevIndex].strDeviceType == "TCP/IP") ? MDIMainFrm.m_TCPSROESData[DevIndex - 20] : MDIMainFrm.m_SROESData[0];
-                // The loop bound comes from m_SROESData[0]'s graph even when the TCP/IP data is
-                // chosen, so both graphs need the same annotation count.
-                for (int i = 0; i < MDIMainFrm.m_SROESData[0].SpectraGraph.Annotations.Count; i++)
+                // The loop bound comes from the chosen data's own graph.
+                for (int i = 0; i < m_currentData_R2.SpectraGraph.Annotations.Count; i++)
                 {
                     m_currentData_R2.PeakAnnotation[i].ShapeFillColor = Color.YellowGreen;     // Color PeakAnnotation Initialize.
                     m_currentData_R2.PeakAnnotation[i].CaptionAlignment = new AnnotationCaptionAlignment(BoundsAlignment.None, -30, -30);
@@ -122,9 +121,10 @@ namespace ValteVio
             }
             else
             {
-                // Every non-spectrometer type reads from m_SROESData[0], whatever DevIndex is.
-                peakData = MDIMainFrm.m_SROESData[0].m_PEAKDATA[PeakView.SelectedItems[0].Index];
-                Buffer.BlockCopy(MDIMainFrm.m_SROESData[0].pDataProcessing.plotYArray, 0, plotY, 0, sizeof(double) * DeviceInit.PixelCnt[DevIndex]);   //plotYArray위치값을 0번지부터, plotY변수 0번지부터
+                // A TCP/IP device reads from its m_TCPSROESData slot; any other device uses m_SROESData[0].
+                DataSROES currentData_R2 = (MDIMainFrm.m_properties[DevIndex].strDeviceType == "TCP/IP") ? MDIMainFrm.m_TCPSROESData[DevIndex - 20] : MDIMainFrm.m_SROESData[0];
+                peakData = currentData_R2.m_PEAKDATA[PeakView.SelectedItems[0].Index];
+                Buffer.BlockCopy(currentData_R2.pDataProcessing.plotYArray, 0, plotY, 0, sizeof(double) * DeviceInit.PixelCnt[DevIndex]);   //plotYArray위치값을 0번지부터, plotY변수 0번지부터
             }
             
             if (e.Button == MouseButtons.Left)
