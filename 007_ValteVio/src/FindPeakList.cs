@@ -99,7 +99,7 @@ namespace ValteVio
                 else
                     TsroesData = MDIMainFrm.m_SROESData[0];
 
-                for (int i = 0; i < ((XYGraph)MDIMainFrm.m_SROESData[0].SpectraGraph).Annotations.Count; i++)
+                for (int i = 0; i < ((XYGraph)TsroesData.SpectraGraph).Annotations.Count; i++)
                 {
                     TsroesData.PeakAnnotation[i].ShapeFillColor = Color.YellowGreen;
                     TsroesData.PeakAnnotation[i].CaptionAlignment = new AnnotationCaptionAlignment(BoundsAlignment.None, -30f, -30f);
@@ -155,10 +155,11 @@ namespace ValteVio
             }
             else
             {
-                // Apart from the spectrometer path, peaks and spectrum always come from slot 0,
-                // whatever DevIndex is.
-                thisPeakdata = MDIMainFrm.m_SROESData[0].m_PEAKDATA[this.PeakView.SelectedItems[0].Index];
-                Buffer.BlockCopy(MDIMainFrm.m_SROESData[0].pDataProcessing.plotYArray, 0, Spectra, 0, sizeof(double) * DeviceInit.PixelCnt[DevIndex]);
+                // Apart from the spectrometer path, TCP/IP devices read their TCP slot and every
+                // other device reads slot 0.
+                DataSROES sroesData = MDIMainFrm.m_properties[DevIndex].strDeviceType == "TCP/IP" ? MDIMainFrm.m_TCPSROESData[DevIndex - 20] : MDIMainFrm.m_SROESData[0];
+                thisPeakdata = sroesData.m_PEAKDATA[this.PeakView.SelectedItems[0].Index];
+                Buffer.BlockCopy(sroesData.pDataProcessing.plotYArray, 0, Spectra, 0, sizeof(double) * DeviceInit.PixelCnt[DevIndex]);
             }
 
             if (e.Button == MouseButtons.Left)
