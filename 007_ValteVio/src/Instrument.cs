@@ -28,8 +28,7 @@ namespace ValteVio
             }
             else
             {
-                // Any serializer failure is swallowed and a default-constructed T is returned, so
-                // callers cannot tell a failed copy from an empty object.
+                // Any serializer failure is rethrown to the caller.
                 try
                 {
                     object retval = null;
@@ -48,7 +47,7 @@ namespace ValteVio
                 }
                 catch (Exception ex)
                 {
-                    return new T();
+                    throw;
                 }
             }
         }
