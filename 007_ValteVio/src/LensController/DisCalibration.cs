@@ -135,7 +135,7 @@ namespace ValteVio.LensController
                     pDataSROES.pDataProcessing.DataProcess();
                     LensPos_update();
 
-                    Y1 = pDataSROES.pDataProcessing.plotYArray[PixSelWavelength] + (pDataSROES.pDataProcessing.plotYArray[PixSelWavelength] - pDataSROES.pDataProcessing.plotYArray[PixSelWavelength]) * solution;
+                    Y1 = pDataSROES.pDataProcessing.plotYArray[PixSelWavelength] + (pDataSROES.pDataProcessing.plotYArray[PixSelWavelength + 1] - pDataSROES.pDataProcessing.plotYArray[PixSelWavelength]) * solution;
 
                     DistancePlot.PlotXYAppend(LensPosition, Y1);
                     LensPosition += (double)dMDSInterval.Value;
@@ -391,7 +391,7 @@ namespace ValteVio.LensController
                                 DisplayDistance.Text = WorkingDistance.ToString("F0");
                             });
 
-                            Y1 = pDataSROES.pDataProcessing.plotYArray[PixSelWavelength] + (pDataSROES.pDataProcessing.plotYArray[PixSelWavelength] - pDataSROES.pDataProcessing.plotYArray[PixSelWavelength]) * solution;
+                            Y1 = pDataSROES.pDataProcessing.plotYArray[PixSelWavelength] + (pDataSROES.pDataProcessing.plotYArray[PixSelWavelength + 1] - pDataSROES.pDataProcessing.plotYArray[PixSelWavelength]) * solution;
 
                             DistancePlot2.PlotXYAppend(WorkingDistance, Y1);
 
@@ -441,8 +441,11 @@ namespace ValteVio.LensController
                         {
                             pDataSROES.pDataProcessing.DataProcess();
                             LensPos_update();
-                            DisplayDistance.Text = WorkingDistance.ToString("F0");
-                            Y1 = pDataSROES.pDataProcessing.plotYArray[PixSelWavelength] + (pDataSROES.pDataProcessing.plotYArray[PixSelWavelength] - pDataSROES.pDataProcessing.plotYArray[PixSelWavelength]) * solution;
+                            this.Invoke((MethodInvoker)delegate
+                            {
+                                DisplayDistance.Text = WorkingDistance.ToString("F0");
+                            });
+                            Y1 = pDataSROES.pDataProcessing.plotYArray[PixSelWavelength] + (pDataSROES.pDataProcessing.plotYArray[PixSelWavelength + 1] - pDataSROES.pDataProcessing.plotYArray[PixSelWavelength]) * solution;
 
                             DistancePlot2.PlotXYAppend(WorkingDistance, Y1);
 
@@ -458,7 +461,10 @@ namespace ValteVio.LensController
 
                             if (WorkingDistance > (double)dDisEnd.Value || btnDScan.Enabled)
                             {
-                                btnDScan.Enabled = true;
+                                this.Invoke((MethodInvoker)delegate
+                                {
+                                    btnDScan.Enabled = true;
+                                });
                                 break;
                             }
                             WorkingDistance += (double)dDisInterval.Value;
@@ -485,7 +491,7 @@ namespace ValteVio.LensController
                         Peakdis = IpeakLensPos;
                         strfindPeakMode = "Max Peak";
                     }
-                    else if (cbPeakFindMode.SelectedIndex == 1)
+                    else if (PeakMode == 1)
                     {
                         Peakdis = cal_Centroid(PointByPointDis, PointByPointData, PointNum);
                         strfindPeakMode = "Centroid";
@@ -493,6 +499,7 @@ namespace ValteVio.LensController
 
 
                     double TempFWHM = cal_FWHM(PointByPointDis, PointByPointData, PointNum);
+                    DistanceFWHM = TempFWHM;
 
 
                     // The annotation is placed at the chosen peak distance, at the maximum
@@ -596,9 +603,8 @@ namespace ValteVio.LensController
             if (TempCurrentPoint > 0 && TempCurrentPoint < Count - 1)
             {
                 // Walks left from the peak to the first sample at or below half height and
-                // interpolates toward i+1. Index 0 is never tested, and if no sample qualifies X1
-                // stays 0.
-                for (int i = TempCurrentPoint; i > 0; i--)
+                // interpolates toward i+1. If no sample qualifies X1 stays 0.
+                for (int i = TempCurrentPoint; i >= 0; i--)
                 {
                     if (ArrayVal[i] <= (Ymax / 2))
                     {
