@@ -140,9 +140,8 @@ namespace ValteVio.Obtavio
                 pParrent.bDaemonStatus.Value = false;
                 collectionNonActive();
 
-                // A synchronous connect failure retries at once with no delay, so a host that
-                // keeps refusing keeps this loop spinning.
-                DoInit();
+                // A synchronous connect failure stops the link, and the user can connect again.
+                SocketStop();
             }
         }
 
@@ -305,8 +304,15 @@ namespace ValteVio.Obtavio
                 Socket socket = (Socket)IAR.AsyncState;
                 Socket remoteSocket = socket;
                 int received = remoteSocket.EndReceive(IAR);
-                // A zero-byte read usually means the peer closed the connection, yet the code here
-                // simply issues another receive. Single-byte reads are logged but never parsed.
+                // A zero-byte read means the peer closed the connection, so the link is closed and
+                // rebuilt. Single-byte reads are logged but never parsed.
+                if (received == 0)
+                {
+                    SocketConnected = false;
+                    SocketClose();
+                    DoInit();
+                    return;
+                }
                 if (received != 0)
                 {
                     byte[] packet = recvBuffer.Take(received).ToArray();
