@@ -14,6 +14,8 @@ namespace ValteVio.Obtavio
 
         public double TC { get; set; }
 
+        private static readonly Random SharedRnd = new System.Random();
+
         public RV_SVIDData(string name)
         {
             SVID = name;            
@@ -21,7 +23,7 @@ namespace ValteVio.Obtavio
 
         public void Update()
         {
-            Random Rnd = new System.Random();
+            Random Rnd = SharedRnd;
             // Value falls in 0 to 2000 and TC in 0 to 1000, each rounded to one decimal, e.g.
             // 0.4567 * 2000 gives 913.4.
             Value = Math.Round((Rnd.NextDouble() * 2000),1);
