@@ -33,10 +33,9 @@ namespace ValteVio
             DataPlot.ClearData();
             DataPlot.PlotXY(DeviceInit.m_CurrentData[DevIndex].WLTable, DataArray);
 
-            // One sample beyond each edge is shown, so start must be at least 1 and end at most
-            // the last index minus 1.
-            double start = DeviceInit.m_CurrentData[DevIndex].WLTable[CurrentPeakInfo.start - 1];
-            double end = DeviceInit.m_CurrentData[DevIndex].WLTable[CurrentPeakInfo.end + 1];
+            // One sample beyond each edge is shown, kept within the bounds of the wavelength table.
+            double start = DeviceInit.m_CurrentData[DevIndex].WLTable[Math.Max(CurrentPeakInfo.start - 1, 0)];
+            double end = DeviceInit.m_CurrentData[DevIndex].WLTable[Math.Min(CurrentPeakInfo.end + 1, DeviceInit.m_CurrentData[DevIndex].WLTable.Length - 1)];
             xAxis1.Range = new NationalInstruments.UI.Range(start * 0.99, end * 1.01);
 
             // find min and max
@@ -84,6 +83,7 @@ namespace ValteVio
                 }
             }
 
+            getMaxInfo.end = DeviceInit.PixelCnt[SelDevIndex] - 1;
             for (int i = 0; i < DeviceInit.PixelCnt[SelDevIndex]; i++)
             {
                 if (EndCursor.XPosition <= DeviceInit.m_CurrentData[SelDevIndex].WLTable[i])
