@@ -86,9 +86,9 @@ namespace ValteVio.PropertiesClass
         public bool MonoMode
         {
             // This getter also pushes the stored scan mode into the bDetMode bar item, so simply
-            // displaying the grid re-syncs that control. Unlike the setter, it does not check that
-            // the spectrum window exists.
-            get { MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].bDetMode.EditValue = MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].DETScanMode; return MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].DETScanMode; }
+            // displaying the grid re-syncs that control. Like the setter, it touches the control
+            // only when the spectrum window exists.
+            get { if (MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex] != null) MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].bDetMode.EditValue = MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].DETScanMode; return MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].DETScanMode; }
             set
             {
 				// The range and mode setters do nothing until the spectrum window for this device
@@ -604,6 +604,8 @@ namespace ValteVio.PropertiesClass
             set
             {
                 MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pLabelFormat = value;
+                if (MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex] == null)
+                    return;
                 // A Numeric format shows the Y axis with G5, five significant digits, so 12345.678
                 // appears as 12346. Any other format uses E4, so the same value appears as
                 // 1.2346E+004. Both the edit-range format and the major-division labels are set so
@@ -627,11 +629,12 @@ namespace ValteVio.PropertiesClass
             set
             {
                 // The maximum must be at least 1000. Reset is clicked so the graph is redrawn with
-                // the new limit. This setter does not check that the spectrum window exists.
+                // the new limit, when the spectrum window exists.
                 if (value >= 1000)
                 {
                     MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].YAxisMaxValue = value;
-                    MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].Reset.PerformClick();
+                    if (MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex] != null)
+                        MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].Reset.PerformClick();
                 }
                 else
                     MessageBox.Show("The value is greater than or equal 10000", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
