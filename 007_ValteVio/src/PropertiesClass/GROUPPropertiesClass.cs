@@ -168,7 +168,6 @@ namespace ValteVio.PropertiesClass
             get { return MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].OffsetVal; }
             set
             {
-                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].OffsetVal = value;
                 // Accepted range is 0 to 10000 inclusive; outside it a warning is shown.
                 if (value >= 0.0 && value <= 10000.0){
                     MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].OffsetVal = value;
@@ -305,22 +304,22 @@ namespace ValteVio.PropertiesClass
                 // labels.
                 if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pLabelFormat == MDIMainFrm.CLabelFormat.Numeric)
                 {
-                    MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex - 32].yAxis1.ScaleType = ScaleType.Linear;
+                    MDIMainFrm.m_GroupDataControl[MDIMainFrm.SelDevIndex - 32].yAxis1.ScaleType = ScaleType.Linear;
                     MDIMainFrm.m_GroupDataControl[MDIMainFrm.SelDevIndex - 32].yAxis1.EditRangeNumericFormatMode = NumericFormatMode.CreateGenericMode("G5");
                     MDIMainFrm.m_GroupDataControl[MDIMainFrm.SelDevIndex - 32].yAxis1.MajorDivisions.LabelFormat = new FormatString(FormatStringMode.Numeric, "G5");
                 }
                 else if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pLabelFormat == MDIMainFrm.CLabelFormat.Scientific)
                 {
-                    MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex - 32].yAxis1.ScaleType = ScaleType.Linear;
-                    MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex - 32].yAxis1.EditRangeNumericFormatMode = NumericFormatMode.CreateGenericMode("E4");
-                    MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex - 32].yAxis1.MajorDivisions.LabelFormat = new FormatString(FormatStringMode.Numeric, "E4");
+                    MDIMainFrm.m_GroupDataControl[MDIMainFrm.SelDevIndex - 32].yAxis1.ScaleType = ScaleType.Linear;
+                    MDIMainFrm.m_GroupDataControl[MDIMainFrm.SelDevIndex - 32].yAxis1.EditRangeNumericFormatMode = NumericFormatMode.CreateGenericMode("E4");
+                    MDIMainFrm.m_GroupDataControl[MDIMainFrm.SelDevIndex - 32].yAxis1.MajorDivisions.LabelFormat = new FormatString(FormatStringMode.Numeric, "E4");
                 }
                 else if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pLabelFormat == MDIMainFrm.CLabelFormat.LogScale)
                 {
-                    MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex - 32].yAxis1.ScaleType = ScaleType.Logarithmic;
-                    MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex - 32].yAxis1.LogBase = 10;
-                    MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex - 32].yAxis1.EditRangeNumericFormatMode = NumericFormatMode.CreateGenericMode("E4");
-                    MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex - 32].yAxis1.MajorDivisions.LabelFormat = new FormatString(FormatStringMode.Numeric, "E4");
+                    MDIMainFrm.m_GroupDataControl[MDIMainFrm.SelDevIndex - 32].yAxis1.ScaleType = ScaleType.Logarithmic;
+                    MDIMainFrm.m_GroupDataControl[MDIMainFrm.SelDevIndex - 32].yAxis1.LogBase = 10;
+                    MDIMainFrm.m_GroupDataControl[MDIMainFrm.SelDevIndex - 32].yAxis1.EditRangeNumericFormatMode = NumericFormatMode.CreateGenericMode("E4");
+                    MDIMainFrm.m_GroupDataControl[MDIMainFrm.SelDevIndex - 32].yAxis1.MajorDivisions.LabelFormat = new FormatString(FormatStringMode.Numeric, "E4");
                 }
             }
         }
@@ -446,7 +445,6 @@ namespace ValteVio.PropertiesClass
                 }
                 else
                 {
-                    MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].iOverlayViewCnt = 0;
                     if (MDIMainFrm.m_SpectraData.ContainsKey(MDIMainFrm.SelDevIndex))
                     {
                         // The overlay view counter is zeroed along with the new count, so overlay
