@@ -231,6 +231,7 @@ namespace ValteVio.PropertiesClass
                 // major-division labels of yAxis1 so the two stay consistent. For example,
                 // 1234.5678 shows as "1234.6" under G5 and "1.2346E+003" under E4.
                 MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pLabelFormat = value;
+                if (MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex] == null) return;
                 // Any value other than Numeric selects the exponential E4 format.
                 if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pLabelFormat == MDIMainFrm.CLabelFormat.Numeric)
                 {
@@ -262,7 +263,8 @@ namespace ValteVio.PropertiesClass
                 {
 
                     MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].YAxisMaxValue = value;
-                    MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].Reset.PerformClick();
+                    if (MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex] != null)
+                        MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].Reset.PerformClick();
                 }
                 else
                 {
@@ -676,10 +678,9 @@ namespace ValteVio.PropertiesClass
                     if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].strDeviceType == "TCP/IP") dataSROES = MDIMainFrm.m_TCPSROESData[MDIMainFrm.SelDevIndex - 20];
                     else dataSROES = MDIMainFrm.m_SROESData[0];
 
-                    // The pixel count is always read from m_SROESData[0], whichever view was
-                    // selected above.
+                    // The pixel count is read from the view selected above.
                     if (dataSROES != null)
-                        dataSROES.pDataProcessing.spColorCtl.reSetColor(DeviceInit.m_CurrentData[MDIMainFrm.SelDevIndex].WLTable, MDIMainFrm.m_SROESData[0].pDataProcessing.RpixelNum);
+                        dataSROES.pDataProcessing.spColorCtl.reSetColor(DeviceInit.m_CurrentData[MDIMainFrm.SelDevIndex].WLTable, dataSROES.pDataProcessing.RpixelNum);
                 }
             }
         }
