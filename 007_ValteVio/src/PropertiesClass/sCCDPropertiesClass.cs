@@ -197,14 +197,19 @@ namespace ValteVio.PropertiesClass
                     {
                         if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].eAPPType == MDIMainFrm.APPType.SP_SPEA)
                         {
-                            MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.updateSROESSetupPayload();
-                            MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.TCPToolBoxDev.SetupOES((short)MDIMainFrm.SelDevIndex);
+                            DataSROES tempSROES = MDIMainFrm.m_TCPSROESData[MDIMainFrm.SelDevIndex - 20];
+                            if (tempSROES != null)
+                            {
+                                tempSROES.pDataProcessing.updateSROESSetupPayload();
+                                tempSROES.pDataProcessing.TCPToolBoxDev.SetupOES((short)MDIMainFrm.SelDevIndex);
+                            }
                         }
 
                     }
-                    // The open window is asked to apply the new configuration. This expects a
-                    // spectrometer window to exist for this index.
-                    MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].InvokeProgressState(MDIMainFrm.EnumProgressState.setConfig);
+                    // The open window is asked to apply the new configuration, when a
+                    // spectrometer window exists for this index.
+                    if (MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex] != null)
+                        MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].InvokeProgressState(MDIMainFrm.EnumProgressState.setConfig);
 
                 }
 
@@ -224,7 +229,8 @@ namespace ValteVio.PropertiesClass
                 {
 
                     MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].AcqInterval = value;
-                    MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].InvokeProgressState(MDIMainFrm.EnumProgressState.setConfig);
+                    if (MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex] != null)
+                        MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].InvokeProgressState(MDIMainFrm.EnumProgressState.setConfig);
                 }
                 else
                     System.Windows.Forms.MessageBox.Show("The acquisition interval time value must be set between 0 - 10000ms", "ERROR", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
@@ -314,10 +320,11 @@ namespace ValteVio.PropertiesClass
             set
             {
                 MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].OffsetACorr = value;
-                // For a SPEA device a missing window is not checked here before AutoDarkCor is
-                // called.
+                // AutoDarkCor is called only when the device's window is open.
                 if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].eAPPType == MDIMainFrm.APPType.SP_SPECTROMETER)
                 {
+                    if (MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex] == null)
+                        return;
                     if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].OffsetACorr == true)
                         MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].AutoDarkCor(true);
                     else
@@ -331,6 +338,8 @@ namespace ValteVio.PropertiesClass
                     else
                         tempSROES = MDIMainFrm.m_SROESData[0];
 
+                    if (tempSROES == null)
+                        return;
                     if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].OffsetACorr == true)
                         tempSROES.AutoDarkCor(true);
                     else
@@ -467,6 +476,8 @@ namespace ValteVio.PropertiesClass
                 // Numeric mode uses general format with 5 significant digits, for example 12345.
                 // Any other mode uses scientific notation with 4 decimals, for example
                 // 1.2345E+004. The same format applies to range editing and to the axis labels.
+                if (MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex] == null)
+                    return;
                 if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pLabelFormat == MDIMainFrm.CLabelFormat.Numeric)
                 {
                     MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].yAxis1.EditRangeNumericFormatMode = NumericFormatMode.CreateGenericMode("G5");
@@ -491,7 +502,8 @@ namespace ValteVio.PropertiesClass
                 if (value >= 1000)
                 {
                     MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].YAxisMaxValue = value;
-                    MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].Reset.PerformClick();
+                    if (MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex] != null)
+                        MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].Reset.PerformClick();
 
                 }
                 else
