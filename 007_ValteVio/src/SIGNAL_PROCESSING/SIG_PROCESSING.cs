@@ -71,9 +71,9 @@ namespace ValteVio.SIGNAL_PROCESSING
                 // last sample. That value fills the padding.
                 double incnm = (DataArray[i - 1] + DataArray[iFqCo - 1]) / 2;
 
-                for (i = 1; i < LN; i++)
+                for (i = 1; i <= LN; i++)
                 {
-                    if (i < iFqCo)
+                    if (i <= iFqCo)
                     {
                         FR[i] = DataArray[i - 1];
                         FI[i] = 0;
@@ -231,7 +231,7 @@ namespace ValteVio.SIGNAL_PROCESSING
                 j = j + 2;
             }
 
-            j = 2;
+            j = 2 + nl - nr;
             for (i = (nl + 2); i <= (nl + nr + 1); i++)
             {
                 IX[i] = (i - j);
