@@ -1046,7 +1046,7 @@ namespace ValteVio.SP_Analisys
           }
           m_FilterWheelDlg.Dispose();
         }
-        else if (TabAnal.SelectedIndex == 4)     // TIBCO Setting
+        else if (TabAnal.SelectedIndex == 4 && SVIDList.SelectedItems.Count > 0)     // TIBCO Setting
         {
             m_TIBCOSVIDDDlg = new TIBCOSVIDDlg(WLList, SVIDList, EquationList, SVIDList.SelectedItems[0].Index);
           DialogResult dret = m_TIBCOSVIDDDlg.ShowDialog();
@@ -1179,9 +1179,12 @@ namespace ValteVio.SP_Analisys
         // Stop, Balance, Dark, Ref and the shutter steps have only two subitems and name no
         // parameter. Without this skip, SubItems[2] would throw on them.
         if (item.SubItems.Count < 3) continue;
-        // Every sequence editor that reads a parameter stores its name at index 2, so only that
-        // slot is checked here.
-        if (item.SubItems[2].Text == ParamName)
+        // Most sequence editors that read a parameter store its name at index 2. IntTime keeps
+        // it at index 4, used with auto integration time ([2]), and Threshold keeps its second
+        // parameter at index 10, used when the second condition ([8]) is on.
+        if (item.SubItems[2].Text == ParamName
+            || (item.SubItems[0].Text == "IntTime" && item.SubItems.Count > 4 && item.SubItems[2].Text == bool.TrueString && item.SubItems[4].Text == ParamName)
+            || (item.SubItems[0].Text == "Threshold" && item.SubItems.Count > 10 && item.SubItems[8].Text == bool.TrueString && item.SubItems[10].Text == ParamName))
         {
           bRet = false;
           strDescription += "\n'" + item.SubItems[0].Text + "'";
