@@ -149,10 +149,10 @@ namespace ValteVio.SP_Analisys
 					}
 					catch 
 					{
-						// Duplicates are checked only for a new entry (-1); an edited entry keeps
-						// its read-only name. The match is exact and case-sensitive against the
-						// first column of all four lists.
-						if(m_DlgMode == -1)
+						// Duplicates are checked only for a new entry (-1) when parent lists were
+						// given; an edited entry keeps its read-only name. The match is exact and
+						// case-sensitive against the first column of all four lists.
+						if(m_DlgMode == -1 && m_WLParentList != null)
 						{
 							for(int i = 0; i < m_WLParentList.Items.Count; i++)
 							{
