@@ -189,7 +189,7 @@ namespace ValteVio.SP_Analisys
 
             if (AnalysisList.SeqEnable == 0)
             {
-                this.SequenceListView.Enabled = false;
+                this.SequenceListView.Enabled = true;
                 labelSeqEnable.Caption = "Sequence enable";
                 labelSeqEnable.Glyph = ValteVio.Properties.Resources.active;
             }
