@@ -71,11 +71,6 @@ namespace ValteVio.SP_Analisys
 
             for (int j = 0; j < EquationLis.Items.Count; j++)
             {
-                // The sequence index is reused to skip that row of the equation list, so an
-                // editing step cannot pick the equation at its own position.
-                if (j == index)
-                    continue;
-
                 // Only rows whose fourth column is "0" or "1" are offered; any other value is left
                 // out.
                 if (EquationLis.Items[j].SubItems[3].Text == "0")
