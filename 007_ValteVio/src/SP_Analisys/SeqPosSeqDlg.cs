@@ -53,7 +53,7 @@ namespace ValteVio.SP_Analisys
                 String PSeudoName = SeqList.Items[index].SubItems[6].Text;
 
                 // IndexOf returns -1 when the stored name is not in the current list.
-                // ElementAt(-1) then throws.
+                // No sequence points are loaded then.
                 int itemidx = cbPosSeqList.Items.IndexOf(SeqName);
 
                 cbPosSeqList.SelectedIndex = itemidx;
@@ -64,7 +64,8 @@ namespace ValteVio.SP_Analisys
                 cbPosPseudoList.Items.Add(PSeudoName);
 
                 seqDistanceName = new MDIMainFrm.DistanceItemList();
-                seqDistanceName = MDIMainFrm.m_DistanceItemList.ElementAt(itemidx);
+                if (itemidx >= 0)
+                    seqDistanceName = MDIMainFrm.m_DistanceItemList.ElementAt(itemidx);
 
 
                 
@@ -84,7 +85,7 @@ namespace ValteVio.SP_Analisys
                 if (refidx >= 0)
                     seqPseudoName = MDIMainFrm.m_PseudoActItemList.ElementAt(refidx);
 
-                for (int i = 0; i < seqDistanceName.Count; i++)
+                for (int i = 0; itemidx >= 0 && i < seqDistanceName.Count; i++)
                 {
                     dataRow = sqdata.NewRow();
                     dataRow["No."] = i + 1;
@@ -226,22 +227,24 @@ namespace ValteVio.SP_Analisys
 
         private void btnImport_Click(object sender, EventArgs e)
         {
+            if (cbPosSeqList.SelectedIndex < 0)
+                return;
+
             // The grid stays bound to sqdata, so clearing the rows empties the display before it
             // is rebuilt.
             sqdata.Rows.Clear();
 
             seqDistanceName = new MDIMainFrm.DistanceItemList();
-            // SelectedIndex is -1 when no sequence is chosen, and ElementAt then throws.
+            // SelectedIndex is not -1 here, since the case with no sequence chosen returned above.
             seqDistanceName = MDIMainFrm.m_DistanceItemList.ElementAt(cbPosSeqList.SelectedIndex);
 
             int refidx = -1;
             seqPseudoName = new MDIMainFrm.DistanceItemList();
             for (int i = 0; i < MDIMainFrm.m_PseudoActItemList.Count; i++)
             {
-                // SelectedItem is an object, so == compares references, not string contents. A
-                // match depends on the item being the same string instance as the stored Name.
+                // SelectedItem is read as a string, so == compares string contents.
                 // When nothing matches, every factor falls back to 1.
-                if (cbPosPseudoList.SelectedItem == MDIMainFrm.m_PseudoActItemList[i].m_PseudoAData.Name)
+                if ((cbPosPseudoList.SelectedItem as string) == MDIMainFrm.m_PseudoActItemList[i].m_PseudoAData.Name)
                 {
                     refidx = i;
                     break;
@@ -286,10 +289,8 @@ namespace ValteVio.SP_Analisys
 
                     dataRow["X(mm)"] = (int)sqdata.Rows[e.RowIndex - 1][1];
                     dataRow["Y(mm)"] = (int)sqdata.Rows[e.RowIndex - 1][2];
-                    // The column reads as Double, so casting a boxed double to int throws
-                    // InvalidCastException here. A fractional factor entered by hand is also
-                    // forced to an int before it is stored.
-                    dataRow["PseudoA"] = (int)sqdata.Rows[e.RowIndex - 1][3];
+                    // The factor column is Double, so the factor of the row above is copied as a double.
+                    dataRow["PseudoA"] = (double)sqdata.Rows[e.RowIndex - 1][3];
                     dataRow["Hold(ms)"] = (int)sqdata.Rows[e.RowIndex - 1][4];
 
                     if (DSTable.Rows[e.RowIndex].Cells[1].Value.ToString() != "")
@@ -297,7 +298,7 @@ namespace ValteVio.SP_Analisys
                     if (DSTable.Rows[e.RowIndex].Cells[2].Value.ToString() != "")
                         dataRow["Y(mm)"] = (int)DSTable.Rows[e.RowIndex].Cells[2].Value;
                     if (DSTable.Rows[e.RowIndex].Cells[3].Value.ToString() != "")
-                        dataRow["PseudoA"] = (int)DSTable.Rows[e.RowIndex].Cells[3].Value;
+                        dataRow["PseudoA"] = (double)DSTable.Rows[e.RowIndex].Cells[3].Value;
                     if (DSTable.Rows[e.RowIndex].Cells[4].Value.ToString() != "")
                         dataRow["Hold(ms)"] = (int)DSTable.Rows[e.RowIndex].Cells[4].Value;
 
@@ -322,7 +323,7 @@ namespace ValteVio.SP_Analisys
                     if (DSTable.Rows[e.RowIndex].Cells[2].Value.ToString() != "")
                         dataRow["Y(mm)"] = (int)DSTable.Rows[e.RowIndex].Cells[2].Value;
                     if (DSTable.Rows[e.RowIndex].Cells[3].Value.ToString() != "")
-                        dataRow["PseudoA"] = (int)DSTable.Rows[e.RowIndex].Cells[3].Value;
+                        dataRow["PseudoA"] = (double)DSTable.Rows[e.RowIndex].Cells[3].Value;
                     if (DSTable.Rows[e.RowIndex].Cells[4].Value.ToString() != "")
                         dataRow["Hold(ms)"] = (int)DSTable.Rows[e.RowIndex].Cells[4].Value;
 
@@ -357,19 +358,19 @@ namespace ValteVio.SP_Analisys
                     }
                 }
 
-                else if (e.ColumnIndex == 3)
+                else if (e.ColumnIndex == 4)
                 {
-                    Int32 valchk = (int)DSTable.Rows[e.RowIndex].Cells[3].Value;
+                    Int32 valchk = (int)DSTable.Rows[e.RowIndex].Cells[4].Value;
 
                     if (valchk < 0)
                     {
                         MessageBox.Show("Minimum value error!!  Minimum : 0 ms", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        DSTable.Rows[e.RowIndex].Cells[3].Value = 0;
+                        DSTable.Rows[e.RowIndex].Cells[4].Value = 0;
                     }
                     else if (valchk > 60000)
                     {
                         MessageBox.Show("Maximum value error!!  Maximum : 60000 ms", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        DSTable.Rows[e.RowIndex].Cells[3].Value = 60000;
+                        DSTable.Rows[e.RowIndex].Cells[4].Value = 60000;
                     }
                 }
             }
