@@ -172,6 +172,8 @@ namespace ValteVio.SP_manager
             }
             else
             {
+                btnstate(true);
+                Linear_progressBar.Visible = false;
                 MessageBox.Show("Please enter a value of more than 10ms", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
@@ -286,6 +288,8 @@ namespace ValteVio.SP_manager
                 // The grid columns are not sortable, so the grid row index matches the table row
                 // index. These rows were never accepted, so Delete removes them at once and Count
                 // drops.
+                if (SqIntTimeTable.CurrentCell == null || SqIntTimeTable.CurrentCell.RowIndex >= RowCount)
+                    return;
                 IntTable.Rows[SqIntTimeTable.CurrentCell.RowIndex].Delete();
                 // ReadOnly is lifted only long enough to renumber rows 1 to Count.
                 IntTable.Columns[0].ReadOnly = false;
