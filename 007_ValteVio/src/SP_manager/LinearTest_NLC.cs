@@ -377,6 +377,8 @@ namespace ValteVio.SP_manager
 			}
 			else
 			{
+				btnstate(true);
+				Linear_progressBar.Visible = false;
 				MessageBox.Show("Please enter a value of more than 10ms", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
@@ -388,6 +390,10 @@ namespace ValteVio.SP_manager
 		private void bResult_Click(object sender, EventArgs e)
 		{
 			// Result is computed using XYCursor and calculates linearity and draws a graph.
+			if (IntensityCount == 0)
+			{
+				return;
+			}
 			int position = 0;
 			double[] uncorrArray = new double[IntensityCount];
 			double[] corrArray = new double[IntensityCount];
