@@ -16,6 +16,7 @@ namespace ValteVio.SP_manager
         /// Per-pixel gain from the last photoelectron run; it is computed but not plotted here.
         /// </summary>
         public double[] GainArray;
+        private bool isMeasuring;
 
         public NoiseAnalize()
         {
@@ -55,6 +56,8 @@ namespace ValteVio.SP_manager
                 MessageBox.Show("Device is not activation", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            if (isMeasuring)
+                return;
             int pixelNum = MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.RpixelNum;
             double[] ReadArrayTemp = new double[pixelNum];
             double[] ReadArrayTemp2 = new double[pixelNum];
@@ -73,6 +76,7 @@ namespace ValteVio.SP_manager
             bool CommadValueErr = true;
             if (CommadValueErr)
             {
+                isMeasuring = true;
                 this.xAxis1.Range = MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].xAxis1.Range;
 
                 // The extra 10 is filled by the final Increment(10) once results are plotted, so
@@ -141,6 +145,7 @@ namespace ValteVio.SP_manager
                 this.PlotReadRMS.PlotXY(MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.plotXArray, ReadOutRMS);
                 Linear_progressBar.Increment(10);
                 Linear_progressBar.Visible = false;
+                isMeasuring = false;
                 TestPhotoelectron.Enabled = true;
                 TestDarkNoise.Enabled = true;
             }
@@ -155,6 +160,8 @@ namespace ValteVio.SP_manager
                 MessageBox.Show("Device is not activation", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            if (isMeasuring)
+                return;
             int pixelNum = MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.RpixelNum;
             // Every read is kept as a row so the deviations from the mean can be taken after the
             // mean is known. Memory is ReadNCnt × pixelNum doubles, and ReadNCnt can be up to
@@ -186,6 +193,7 @@ namespace ValteVio.SP_manager
             bool CommadValueErr = true;
             if (CommadValueErr)
             {
+                isMeasuring = true;
                 this.Linear_progressBar.Maximum = (int)ReadNCnt.Value + 10;
                 this.Linear_progressBar.Step = 1;
 
@@ -223,10 +231,9 @@ namespace ValteVio.SP_manager
                 }
                 for (int m = 0; m < pixelNum; m++)
                 {
-                    // The sum of squares is not divided by N before the root, so this value grows
-                    // with ReadNCnt. Example: 100 reads of spread 2 each give sqrt(400) = 20, not
-                    // 2. Gain and SNR inherit that scaling.
-                    ReadOutRMSTemp2[m] = Math.Sqrt(ReadOutRMSTemp2[m]);
+                    // The sum of squares is divided by N before the root, giving the spread of the
+                    // reads independent of ReadNCnt. Gain and SNR use this value.
+                    ReadOutRMSTemp2[m] = Math.Sqrt(ReadOutRMSTemp2[m] / (double)ReadNCnt.Value);
                 }
                 for (int m = 0; m < pixelNum; m++)
                     GainArray[m] = ReadArrayTemp2[m] / (Math.Pow(ReadOutRMSTemp2[m], 2) - Math.Pow(ReadOutRMS[m], 2));
@@ -239,6 +246,7 @@ namespace ValteVio.SP_manager
                 this.PlotSNR.PlotXY(MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.plotXArray, SNRTemp);
                 Linear_progressBar.Increment(10);
                 Linear_progressBar.Visible = false;
+                isMeasuring = false;
 
             }
             else
