@@ -369,7 +369,7 @@ namespace ValteVio.SocketCom
                     // The reply is split on '-'; text before the first dash is the model and text
                     // after it is the serial. A reply with no dash makes modelstr[1] throw, and
                     // the catch then returns false with empty strings.
-                    String recvData = System.Text.Encoding.Default.GetString(recvBuffer);
+                    String recvData = System.Text.Encoding.Default.GetString(recvBuffer, 0, recvCnt);
                     string[] modelstr = recvData.Split(new char[] { '-' });
 
                     Model = modelstr[0];
