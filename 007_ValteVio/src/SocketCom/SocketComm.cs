@@ -179,7 +179,14 @@ namespace ValteVio.SocketCom
 					{
 						while (!forcestop)
 						{
-							recvCnt = ChkSocket.Receive(recvBuffer);
+							try
+							{
+								recvCnt = ChkSocket.Receive(recvBuffer);
+							}
+							catch
+							{
+								return;
+							}
 							_waitchk.Set();
 							return;
 						}
@@ -192,6 +199,7 @@ namespace ValteVio.SocketCom
 						Model = "";
 						Serial = "";
 						forcestop = true;
+						ChkSocket.Close();
 						return false;
 					}
 					else
@@ -206,6 +214,7 @@ namespace ValteVio.SocketCom
 				}
 				catch
 				{
+					ChkSocket.Close();
 					Model = "";
 					Serial = "";
 					return false;
