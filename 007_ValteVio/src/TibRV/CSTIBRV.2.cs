@@ -182,6 +182,21 @@ namespace ValteVio.TibRV
         }
 
 
+        private void TibrvRelease()
+        {
+            try { if (this.dispatcher != null) this.dispatcher.Destroy(); } catch { }
+            try { if (this.CMlistener != null) this.CMlistener.Destroy(); } catch { }
+            try { if (this.CMtransport != null) this.CMtransport.Destroy(); } catch { }
+            try { if (this.queue != null) this.queue.Destroy(); } catch { }
+            try { if (this.Nettransport != null) this.Nettransport.Destroy(); } catch { }
+            try { TIBCO.Rendezvous.Environment.Close(); } catch { }
+            this.dispatcher = null;
+            this.CMlistener = null;
+            this.CMtransport = null;
+            this.queue = null;
+            this.Nettransport = null;
+        }
+
         /// <summary>
         /// The outer loop makes one connect attempt per pass while m_bRun holds. In the inner loop,
         /// Dispatcher.Join blocks until dispatching ends or throws. Either way the pass ends and a
@@ -223,8 +238,10 @@ namespace ValteVio.TibRV
                 }
                 // Keeps the listener reachable until dispatching has finished.
                 GC.KeepAlive(this.CMlistener);
+                TibrvRelease();
                 // After a disconnect every sensor row is marked unlinked (TC = -1). ResetItem
                 // tells bound views that the row changed.
+                MethodInvoker resetRows = () => {
                 int nIndex = 0;
                 foreach (RV_SVIDData m_SVID in this.pParrent.OESDatacollection)
                 {
@@ -232,6 +249,9 @@ namespace ValteVio.TibRV
                     this.pParrent.OESDatacollection.ResetItem(nIndex);
                     nIndex++;
                 }
+                };
+                if (this.pParrent.InvokeRequired) { try { this.pParrent.Invoke(resetRows); } catch { } }
+                else resetRows();
             }
             TibRVStop();
         }
@@ -399,6 +419,7 @@ namespace ValteVio.TibRV
                         this.pParrent.m_EESSensorInform.SENSOR_LIST[m] = SENSOR_Info;
                         
                     }
+                    MethodInvoker linkRows = () => {
                     // Every collection row is first marked unlinked, so sensors missing from the
                     // new list stay at -1.
                     for (int m = 0; m < this.pParrent.OESDatacollection.Count; m++)
@@ -434,6 +455,10 @@ namespace ValteVio.TibRV
 
                         }
                     }
+
+                    };
+                    if (this.pParrent.InvokeRequired) this.pParrent.Invoke(linkRows);
+                    else linkRows();
 
                     if (this.pParrent.InvokeRequired) this.pParrent.Invoke(new MethodInvoker(() => {
                         this.pParrent.ScanRateEdit.Text = this.pParrent.m_EESSensorInform.SCAN_RATE.ToString();
