@@ -82,7 +82,7 @@ namespace ValteVio.WaitForm
                 }
                 // The flag is read after the update, so the last count is drawn before the loop
                 // ends.
-                if (!MDIMainFrm.m_SpectraData[31].pDataProcessing.bSimLoad)
+                if (this.Visible && !MDIMainFrm.m_SpectraData[31].pDataProcessing.bSimLoad)
                 {
                     break;
                 }
