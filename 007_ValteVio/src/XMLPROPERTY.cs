@@ -602,7 +602,7 @@ namespace ValteVio
                 {
                     elementsInfo = doc.GetElementsByTagName("ReferenceLab");
                     if (elementsInfo[0].InnerXml == "PreviousValue") MDIMainFrm.m_properties[dev].pREFERENCELab = MDIMainFrm.REFERENCELab.PreviousValue;
-                    else if (elementsInfo[0].InnerXml == "InputValue") MDIMainFrm.m_properties[dev].pREFERENCELab = MDIMainFrm.REFERENCELab.SetValue;
+                    else if (elementsInfo[0].InnerXml == "InputValue" || elementsInfo[0].InnerXml == "SetValue") MDIMainFrm.m_properties[dev].pREFERENCELab = MDIMainFrm.REFERENCELab.SetValue;
                 }
                 catch
                 {
@@ -954,9 +954,9 @@ namespace ValteVio
                 try
                 {
                     elementsInfo = doc.GetElementsByTagName("RamanBaselineFitMethod");
-                    // Expects the numeric value of the enum; a name or any other text gives
-                    // airPLS. An integer outside the enum is cast without a check.
-                    MDIMainFrm.m_properties[dev].RamanSetValue.BaseFittingMethod = (MDIMainFrm.BaselineMethod)Int32.Parse(elementsInfo[0].InnerXml);
+                    // Accepts the enum name or its numeric value; any other text gives airPLS. An
+                    // integer outside the enum is taken without a check.
+                    MDIMainFrm.m_properties[dev].RamanSetValue.BaseFittingMethod = (MDIMainFrm.BaselineMethod)Enum.Parse(typeof(MDIMainFrm.BaselineMethod), elementsInfo[0].InnerXml);
                 }
                 catch
                 {
@@ -1901,8 +1901,8 @@ namespace ValteVio
                         xwriter.WriteElementString("SatisfactionSecond2", SeqList.Items[i].SubItems[6].Text.ToString());
                         xwriter.WriteElementString("ExceptionCount2", SeqList.Items[i].SubItems[7].Text.ToString());
                     }
-                    xwriter.WriteElementString("OverEtch", SeqList.Items[i].SubItems[16].Text.ToString());
-                    xwriter.WriteElementString("OverEtch2", SeqList.Items[i].SubItems[17].Text.ToString());
+                    xwriter.WriteElementString("OverEtch", SeqList.Items[i].SubItems.Count > 16 ? SeqList.Items[i].SubItems[16].Text : bool.FalseString);
+                    xwriter.WriteElementString("OverEtch2", SeqList.Items[i].SubItems.Count > 17 ? SeqList.Items[i].SubItems[17].Text : bool.FalseString);
                     xwriter.WriteEndElement();
                 }
                 else if (SeqList.Items[i].SubItems[0].Text == "DeltaYDectection")
