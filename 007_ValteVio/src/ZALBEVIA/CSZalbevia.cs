@@ -134,14 +134,19 @@ namespace ValteVio.ZALBEVIA
             }
             catch (System.Net.Sockets.SocketException)
             {
-                // A synchronous connect failure marks the link down and retries at once through
-                // DoInit, which builds a new socket, so a daemon that keeps refusing loops with no
-                // delay.
+                // A synchronous connect failure marks the link down and, while still running,
+                // retries through DoInit on a pool thread after a pause of queueTimeout seconds;
+                // DoInit builds a new socket.
                 SocketConnected = false;
                 m_bToolIO = false;
                 this.pParrent.bDaemonStatus.Value = false;
                 collectionNonActive();
-                DoInit();
+                System.Threading.ThreadPool.QueueUserWorkItem(state =>
+                {
+                    System.Threading.Thread.Sleep(queueTimeout * 1000);
+                    if (m_bRun)
+                        DoInit();
+                });
             }
         }
 
