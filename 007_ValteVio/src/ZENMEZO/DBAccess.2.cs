@@ -304,9 +304,12 @@ namespace ValteVio.ZENMEZO
             // inserts of one save do not interleave with another save on this instance.
             lock (this.objSaveEPDDataLock)
             {
+                long lInfoId = -1;
+                MySqlConnection SSConnect = null;
+                MySqlConnection SQL = null;
                 try
                 {
-                    MySqlConnection SSConnect = new MySqlConnection(strMySqlConn);
+                    SSConnect = new MySqlConnection(strMySqlConn);
                     SSConnect.Open();
 
                     if (SSConnect.State != System.Data.ConnectionState.Open)
@@ -341,6 +344,7 @@ namespace ValteVio.ZENMEZO
                     dbCmd.Parameters.AddWithValue("?d_interv", stEPDInfo.iInterval);
 
                     dbCmd.ExecuteNonQuery();
+                    lInfoId = dbCmd.LastInsertedId;
                 }
                 catch (MySqlException e1)
                 {
@@ -350,13 +354,17 @@ namespace ValteVio.ZENMEZO
                 {
                     pParrent._tracer.TraceError("Save EPD Data Info. " + e2.Message);
                 }
+                finally
+                {
+                    if (SSConnect != null)
+                        SSConnect.Dispose();
+                }
 
                 // This second block runs even when the info insert above failed and was only
-                // logged, so the raw and trace rows are then keyed to whatever id the
-                // auto-increment counter implies at this point.
+                // logged, but then stops before the raw and trace rows are written.
                 try
                 {
-                    MySqlConnection SSConnect = new MySqlConnection(strMySqlConn);
+                    SSConnect = new MySqlConnection(strMySqlConn);
                     SSConnect.Open();
 
                     if (SSConnect.State != System.Data.ConnectionState.Open)
@@ -365,7 +373,7 @@ namespace ValteVio.ZENMEZO
                     }
 
                     string qSQL = "";
-                    MySqlConnection SQL = new MySqlConnection(strMySqlConn);
+                    SQL = new MySqlConnection(strMySqlConn);
                     SQL.Open();
 
                     if (SQL.State != System.Data.ConnectionState.Open)
@@ -385,13 +393,14 @@ namespace ValteVio.ZENMEZO
                     int iPrimatyKey = (int)(UInt64)rdr[10];
                     rdr.Close();
 
+                    if (lInfoId < 0)
+                        throw new Exception("DB Insert.");
+
                     qSQL = "insert into EPDDataRaw (id, count, pixelnum, wltable, elapsed, rawdata, date) values(?d_id, ?d_count, ?d_pixelnum, ?d_wltable, ?d_elapsed, ?d_rawdata, ?d_date)";
                     MySqlCommand dbCmd = new MySqlCommand(qSQL, SSConnect);
-                    // The raw row reuses the id of the info row inserted just before it, taken as
-                    // next AUTO_INCREMENT minus one; this holds only while no other insert into
-                    // EPDDataInfo happens between the two steps. Example: if the status reports
-                    // 101, the raw and trace rows are stored with id 100.
-                    dbCmd.Parameters.AddWithValue("?d_id", (iPrimatyKey - 1));
+                    // The raw row reuses the id of the info row inserted just before it, as
+                    // reported by that insert itself.
+                    dbCmd.Parameters.AddWithValue("?d_id", (int)lInfoId);
                     dbCmd.Parameters.AddWithValue("?d_count", Count);
                     dbCmd.Parameters.AddWithValue("?d_pixelnum", PixelNum);
                     dbCmd.Parameters.AddWithValue("?d_wltable", PixelTableArray);
@@ -407,8 +416,8 @@ namespace ValteVio.ZENMEZO
 
                     qSQL = "insert into EPDTraceData (id, tracedata, date, recipe) values(?d_id, ?d_tracedata, ?d_date, ?d_recipe)";
                     MySqlCommand dbCmd2 = new MySqlCommand(qSQL, SSConnect);
-                    dbCmd2.Parameters.AddWithValue("?d_id", (iPrimatyKey - 1));
-                    dbCmd2.Parameters.AddWithValue("?d_tracedata", json);
+                    dbCmd2.Parameters.AddWithValue("?d_id", (int)lInfoId);
+                    dbCmd2.Parameters.AddWithValue("?d_tracedata", json.ToString());
                     dbCmd2.Parameters.AddWithValue("?d_date", stEPDInfo.dtStartTime);
                     dbCmd2.Parameters.AddWithValue("?d_recipe", "");
 
@@ -421,6 +430,13 @@ namespace ValteVio.ZENMEZO
                 catch (Exception e1)
                 {
                     pParrent._tracer.TraceError("Save EPD Data. " + e1.Message);
+                }
+                finally
+                {
+                    if (SSConnect != null)
+                        SSConnect.Dispose();
+                    if (SQL != null)
+                        SQL.Dispose();
                 }
             }
         }
@@ -512,6 +528,10 @@ namespace ValteVio.ZENMEZO
             catch (Exception e1)
             {
                 pParrent._tracer.TraceError("Save OES Config " + e1.Message);
+            }
+            finally
+            {
+                SConnect.Dispose();
             }
         }
 
@@ -643,6 +663,10 @@ namespace ValteVio.ZENMEZO
             {
                 pParrent._tracer.TraceError("Event Enable. " + e1.Message);
             }
+            finally
+            {
+                SConnect.Dispose();
+            }
         }
 
         public void CreateEventAutoDel_DB(int iMonth)
@@ -706,6 +730,10 @@ namespace ValteVio.ZENMEZO
                     pParrent._tracer.TraceError("Create Event Del DataInfo. " + e2.Message);
                 }
             }
+            finally
+            {
+                SConnect.Dispose();
+            }
         }
 
         /// <summary>
@@ -753,6 +781,10 @@ namespace ValteVio.ZENMEZO
             catch (Exception e1)
             {
                 pParrent._tracer.TraceError("Load DB Size. " + e1.Message);
+            }
+            finally
+            {
+                SConnect.Dispose();
             }
 
             return strPath;
