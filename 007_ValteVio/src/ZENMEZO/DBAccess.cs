@@ -311,9 +311,11 @@ namespace ValteVio.ZENMEZO
             // own info insert and not with another thread's.
             lock (objSaveEPDDataLock)
             {
+                MySqlConnection sqlConnEPDInfo = null;
+                long lInfoID = 0;
                 try
                 {
-                    MySqlConnection sqlConnEPDInfo = new MySqlConnection(strMySqlConn);
+                    sqlConnEPDInfo = new MySqlConnection(strMySqlConn);
                     sqlConnEPDInfo.Open();
                     if (sqlConnEPDInfo.State != ConnectionState.Open)
                     {
@@ -351,6 +353,7 @@ namespace ValteVio.ZENMEZO
                     sqlCmdWriteEPDInfo.Parameters.AddWithValue("?d_interv", stEPDInfo.iInterval);
 
                     sqlCmdWriteEPDInfo.ExecuteNonQuery();
+                    lInfoID = sqlCmdWriteEPDInfo.LastInsertedId;
 
                 }
                 catch (MySqlException e)
@@ -361,19 +364,30 @@ namespace ValteVio.ZENMEZO
                 {
                     pParrent._tracer.TraceError("Save EPD Data Info. " + ex.Message);
                 }
+                finally
+                {
+                    sqlConnEPDInfo?.Close();
+                }
 
-                // Runs even when the info insert above failed; both blocks log errors through
+                if (lInfoID <= 0)
+                {
+                    return;
+                }
+
+                // Runs only when the info insert above succeeded; both blocks log errors through
                 // pParrent and never rethrow, so pParrent must be set.
+                MySqlConnection sqlConnEPDData = null;
+                MySqlConnection sqlConnChkEPDInfo = null;
                 try
                 {
-                    MySqlConnection sqlConnEPDData = new MySqlConnection(strMySqlConn);
+                    sqlConnEPDData = new MySqlConnection(strMySqlConn);
                     sqlConnEPDData.Open();
                     if (sqlConnEPDData.State != ConnectionState.Open)
                     {
                         throw new Exception("DB Open.");
                     }
 
-                    MySqlConnection sqlConnChkEPDInfo = new MySqlConnection(strMySqlConn);
+                    sqlConnChkEPDInfo = new MySqlConnection(strMySqlConn);
                     sqlConnChkEPDInfo.Open();
                     if (sqlConnChkEPDInfo.State != ConnectionState.Open)
                     {
@@ -389,7 +403,7 @@ namespace ValteVio.ZENMEZO
                     readerEPDInfo.Read();
 
                     // Last Insert Row Count .
-                    int lastID = (int)(ulong)readerEPDInfo[10];
+                    int lastID = (int)lInfoID + 1;
                     readerEPDInfo.Close();
 
                     strTable = "insert into EPDDataRaw (id, count, pixelnum, wltable, elapsed, rawdata, date) values(?d_id, ?d_count, ?d_pixelnum, ?d_wltable, ?d_elapsed, ?d_rawdata, ?d_date)";
@@ -426,6 +440,11 @@ namespace ValteVio.ZENMEZO
                 catch (System.Exception ex)
                 {
                     pParrent._tracer.TraceError("Save EPD Data. " + ex.Message);
+                }
+                finally
+                {
+                    sqlConnChkEPDInfo?.Close();
+                    sqlConnEPDData?.Close();
                 }
             }
 
@@ -708,18 +727,23 @@ namespace ValteVio.ZENMEZO
     FROM information_schema.TABLES
     WHERE table_schema = DATABASE();
 
-    WHILE size_gb > threshold DO
+    del_loop: WHILE size_gb > threshold DO
         -- 1. EPDDATAINFO에서 가장 오래된 데이터 삭제 (50000개씩)
        CREATE TEMPORARY TABLE tmp_EPDDATAINFO AS
         SELECT id FROM EPDDATAINFO ORDER BY date ASC LIMIT 100;
 
+        IF (SELECT COUNT(*) FROM tmp_EPDDATAINFO) = 0 THEN
+            DROP TEMPORARY TABLE tmp_EPDDATAINFO;
+            LEAVE del_loop;
+        END IF;
+
         -- 2. EPDDATARAW에서 관련 데이터 먼저 삭제
         DELETE FROM EPDDATARAW 
-        WHERE infoid IN (SELECT id FROM tmp_EPDDATAINFO);
+        WHERE id IN (SELECT id FROM tmp_EPDDATAINFO);
         
         -- 3. EPDTRACEDATA에서 관련 데이터 먼저 삭제
         DELETE FROM EPDTRACEDATA
-        WHERE infoid IN (SELECT id FROM tmp_EPDDATAINFO);
+        WHERE id IN (SELECT id FROM tmp_EPDDATAINFO);
 
         -- 4. OESDATAINFO에서 데이터 삭제
         DELETE FROM EPDDATAINFO 
