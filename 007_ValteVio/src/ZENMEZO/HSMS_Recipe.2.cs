@@ -202,6 +202,8 @@ namespace ValteVio.ZENMEZO
             }
             catch
             {
+                DGVPPID.Rows.Clear();
+                listPPID.Clear();
                 GroupRecipe = new HSMS_Recipe.DevRecipe[cnt];
                 for (int i = 0; i < cnt; i++)
                 {
@@ -319,8 +321,12 @@ namespace ValteVio.ZENMEZO
 
                         // Keeps the selection inside the shorter grid; deleting the last of 3 rows
                         // while it is selected moves SelPPIDIndex from 2 to 1.
-                        if (SelPPIDIndex >= DGVPPID.Rows.Count)
+                        if (index < SelPPIDIndex)
+                            SelPPIDIndex--;
+                        else if (SelPPIDIndex >= DGVPPID.Rows.Count)
                             SelPPIDIndex = DGVPPID.Rows.Count - 1;
+                        DGVPPID.Rows[SelPPIDIndex].Selected = true;
+                        SVIDValueChange(GroupDevIndex, SelPPIDIndex);
                         break;
                     }
                 }
