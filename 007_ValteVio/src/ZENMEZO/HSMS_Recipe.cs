@@ -312,8 +312,11 @@ namespace ValteVio.ZENMEZO
                             GroupRecipe[iRemove].recipeState = m_rcpPage[iRemove].setSVID();
                         }
                         SaveRecipe(GroupRecipe);
+                        if (index < SelPPIDIndex)
+                            SelPPIDIndex--;
                           if (SelPPIDIndex >= DGVPPID.Rows.Count)
                             SelPPIDIndex = DGVPPID.Rows.Count - 1;
+                        SVIDValueChange(GroupDevIndex, SelPPIDIndex);
 
                         break;
                     }
