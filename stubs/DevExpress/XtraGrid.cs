@@ -388,6 +388,24 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetRowCellValue(rowHandle, column.FieldName);
         }
 
+        /// <summary>The handle of the row that shows the data source's row at that index, or -1.</summary>
+        public int GetRowHandle(int dataSourceIndex)
+        {
+            DataGridView grid = Grid;
+            if (grid != null && list != null && dataSourceIndex >= 0 && dataSourceIndex < list.Count)
+            {
+                object key = RowKey(list[dataSourceIndex]);
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    if (Equals(row.Tag, key))
+                    {
+                        return row.Index;
+                    }
+                }
+            }
+            return -1;
+        }
+
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
             object item = GetRowItem(rowHandle);

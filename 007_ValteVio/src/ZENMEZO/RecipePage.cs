@@ -194,8 +194,7 @@ namespace ValteVio.ZENMEZO
         public GridCell CurrentCell { get; set; }
 
         /// <summary>
-        /// The value is written to the row recorded on mouse down; any exception, including a null
-        /// CurrentCell, is swallowed.
+        /// The value is written to the focused row; any exception is swallowed.
         /// </summary>
         private void rcpCombo_SelectedIndexChanged(Object sender, EventArgs e)
         {
@@ -208,9 +207,9 @@ namespace ValteVio.ZENMEZO
                     // Picking the placeholder stores an empty string, which setSVID treats as an
                     // unmapped row.
                     if (selectedItem != (object)"Not Select")
-                        gridRcpView.SetRowCellValue(CurrentCell.RowHandle, "Select Parameter", selectedItem);
+                        gridRcpView.SetRowCellValue(gridRcpView.FocusedRowHandle, "Select Parameter", selectedItem);
                     else
-                        gridRcpView.SetRowCellValue(CurrentCell.RowHandle, "Select Parameter", "");
+                        gridRcpView.SetRowCellValue(gridRcpView.FocusedRowHandle, "Select Parameter", "");
                 }
             }
             catch { }
@@ -245,8 +244,8 @@ namespace ValteVio.ZENMEZO
             structPPID.lastModify = DateTime.Now;
             for (int i = 0; i < DTRCP.Rows.Count; i++)
             {
-                structPPID.SVID_WL[i] = gridRcpView.GetRowCellValue(i, "Select Parameter").ToString();
-                structPPID.SVIDDescription[i] = gridRcpView.GetRowCellValue(i, "Description").ToString();
+                structPPID.SVID_WL[i] = gridRcpView.GetRowCellValue(gridRcpView.GetRowHandle(i), "Select Parameter").ToString();
+                structPPID.SVIDDescription[i] = gridRcpView.GetRowCellValue(gridRcpView.GetRowHandle(i), "Description").ToString();
             }
             structPPID.PPIDDesciption = DGV.Rows[pParent.SelPPIDIndex].Cells[2].Value?.ToString();//null 이면 PPIDDescription에 null 처리
             DGV.Rows[pParent.SelPPIDIndex].Cells[3].Value = structPPID.lastModify;//최종 수정일
@@ -276,7 +275,7 @@ namespace ValteVio.ZENMEZO
                 MDIMainFrm.m_SpectraData[DevChannel].pDataProcessing.pAnalParam.PPIDCnt = PPIDCnt;
                 // SVIDCnt comes from the first entry, so every entry is indexed as if its arrays
                 // had that length.
-                int SVIDCnt = MDIMainFrm.m_SpectraData[DevChannel].pDataProcessing.pAnalParam.SVIDCnt = pParent.GroupRecipe[GroupDevindex].PPIDRecipe[0].SVID_ID.Length;
+                int SVIDCnt = MDIMainFrm.m_SpectraData[DevChannel].pDataProcessing.pAnalParam.SVIDCnt = PPIDCnt > 0 ? pParent.GroupRecipe[GroupDevindex].PPIDRecipe[0].SVID_ID.Length : 0;
                 if (PPIDCnt > 0)
                 {
                     ListView WLData = MDIMainFrm.m_deviceAnalList[DevChannel].WLData;
