@@ -142,14 +142,14 @@ namespace ValteVio.Zenrilin
             catch (SocketException)
             {
                 // A SocketException here, such as the port still being bound, marks the link down,
-                // clears the TC values and retries DoInit at once. If the failure persists, each
-                // retry calls DoInit again on the same thread with no delay.
+                // clears the TC values and stops the link through SocketStop, so it can be started
+                // again from the button.
                 SocketConnected = false;
                 pParrent.ZenrilinUIGetMsg("Zenrilin_Status_Req");
                 m_bToolIO = false;
                 this.pParrent.bDaemonStatus.Value = false;
                 collectionNonActive();
-                DoInit();
+                SocketStop();
             }
         }
         /// <summary>
@@ -294,14 +294,17 @@ namespace ValteVio.Zenrilin
                     DoInit();
                 }
             }
+            catch (ObjectDisposedException)
+            {
+            }
         }
         public void Receive()
         {
             SocketCallback.BeginReceive(recvBuffer, 0, recvBuffer.Length, SocketFlags.None, new AsyncCallback(OnReceiveCallBack), SocketCallback);
         }
         /// <summary>
-        /// Each completed receive posts the next one on the same buffer. Receiving zero bytes does
-        /// not close the socket; it only skips processing before re-posting.
+        /// Each completed receive posts the next one on the same buffer. Receiving zero bytes means
+        /// the host closed the link, so both sockets are closed and a fresh listener is opened.
         /// </summary>
         private void OnReceiveCallBack(IAsyncResult IAR)
         {
@@ -310,6 +313,16 @@ namespace ValteVio.Zenrilin
                 Socket Handler = (Socket)IAR.AsyncState;
                 Socket ReceiveSocke = Handler;
                 int UsrBytes = ReceiveSocke.EndReceive(IAR);
+
+                if (UsrBytes == 0)
+                {
+                    SocketConnected = false;
+                    pParrent.ZenrilinUIGetMsg("Zenrilin_Status_Req");
+                    SocketClose();
+
+                    DoInit();
+                    return;
+                }
 
                 /* Packet 수신 및 로그 기록 */
                 if (UsrBytes != 0)
