@@ -179,10 +179,8 @@ namespace ValteVio.popup
                     iParamListIndex[iCyc] = iPCnt;
                     iPCnt++;
 
-                    if (iCyc == 0)
-                        iListToParamIndex[iCyc] = iInitPCnt;
-                    else
-                        iListToParamIndex[iCyc] = iInitPCnt+6; //TG는 기본 6개
+                    iListToParamIndex[iCyc] = iInitPCnt;
+                    iInitPCnt += 6; //TG는 기본 6개
                 }
 
                 else if (item.SubItems[item.SubItems.Count - 1].Text == "TE")
@@ -196,10 +194,8 @@ namespace ValteVio.popup
                     iParamListIndex[iCyc] = iECnt;
                     iECnt++;
 
-                    if (iCyc == 0)
-                        iListToParamIndex[iCyc] = iInitPCnt;
-                    else
-                        iListToParamIndex[iCyc] = iInitPCnt + 6; //TG는 기본 6개
+                    iListToParamIndex[iCyc] = iInitPCnt;
+                    iInitPCnt += 1; // TE has no child rows
                 }
 
                 node_AdvancedList.Nodes.Add(node_AdvParam[iCyc]);
@@ -513,9 +509,8 @@ namespace ValteVio.popup
             scatterPlot1.ClearData();
             scatterPlot2.ClearData();
             // ResultPlot is only created by ChangeParamUIUpdate for a TG parameter. If that has
-            // never run, ResultPlot is still null and this null check throws. The check only
-            // covers an array whose first slot is unset.
-            if (ResultPlot[0] != null)
+            // never run, ResultPlot is still null and clearing is skipped.
+            if (ResultPlot != null && ResultPlot[0] != null)
             {
                 ResultPlot[0].ClearData();
                 ResultPlot[1].ClearData();
