@@ -358,9 +358,9 @@ namespace ValteVio.popup
                     WLlistview.Items.Add((ListViewItem)tempAnalList.EquationData.Items[i].Clone());
                     // Equation items follow the wavelength items, so their index is offset by the
                     // WLData count.
-                    WLlistview.Items[tempAnalList.WLData.Items.Count + i].SubItems[1] = WLlistview.Items[tempAnalList.WLData.Items.Count + i].SubItems[2];
+                    WLlistview.Items[(tempAnalList.WLData?.Items.Count ?? 0) + i].SubItems[1] = WLlistview.Items[(tempAnalList.WLData?.Items.Count ?? 0) + i].SubItems[2];
                     // Image 2 marks equation rows in the list.
-                    WLlistview.Items[tempAnalList.WLData.Items.Count + i].ImageIndex = 2;
+                    WLlistview.Items[(tempAnalList.WLData?.Items.Count ?? 0) + i].ImageIndex = 2;
                 }
             }
         }
@@ -450,6 +450,11 @@ namespace ValteVio.popup
         private void TrendClipcopy_Click(object sender, EventArgs e)
         {
             // Clipboard text is always tab separated and is built without a progress window.
+            if (this.parentForm.pDataProcessing.pAnalParam.TimeTrendPlot.Length == 0)
+            {
+                System.Windows.Forms.MessageBox.Show("Trend data is null", "Message", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                return;
+            }
             System.Windows.Forms.Clipboard.SetText(trendFileToTextData(this.parentForm.pDataProcessing.pAnalParam.TimeTrendPlot[0].GetXData(), 2, false));
             System.Windows.Forms.MessageBox.Show("Copy to clipboard", "Data Copy", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
         }
@@ -527,8 +532,8 @@ namespace ValteVio.popup
             }
 
             temp += Environment.NewLine;
-            // There is one row per entry of TrendArray. Column j is point i of plot j, so every
-            // plot is read at the row's index.
+            // There is one row per entry of TrendArray. Column j is point i of plot j, left
+            // empty when plot j has fewer points.
             for (int i = 0; i < dataCount; i++)
             {
                 string temp2 = "";
@@ -536,8 +541,13 @@ namespace ValteVio.popup
                 {
                     for (int j = 0; j < DataFileCnt; j++)
                     {
-                        this.TrendGraph.Plots[j].GetDataPoint(i, out xData, out yData);
-                        temp2 = temp2 + separator + yData.ToString();
+                        if (i < this.TrendGraph.Plots[j].HistoryCount)
+                        {
+                            this.TrendGraph.Plots[j].GetDataPoint(i, out xData, out yData);
+                            temp2 = temp2 + separator + yData.ToString();
+                        }
+                        else
+                            temp2 += separator;
 
                         if (ShowProgress)
                         {
