@@ -66,11 +66,12 @@ namespace ValteVio.popup
                 dGain = getGain;
             }
 
-            // Raw values of zero or above MaxValue leave the control at its default, since
-            // assigning outside Minimum/Maximum would throw.
+            // Raw values of zero or above the limit (MaxValue for the gain, the control's Maximum
+            // for the offset) leave the control at its default, since assigning outside
+            // Minimum/Maximum would throw.
             if (getGain > 0 && getGain <= MaxValue)
                 GainValue.Value = (decimal)dGain;
-            if (getOffset > 0 && getOffset <= MaxValue)
+            if (getOffset > 0 && getOffset <= OffsetValue.Maximum)
                 OffsetValue.Value = getOffset;
 
             // Handlers are attached only after the initial values are set, so loading does not
@@ -88,9 +89,9 @@ namespace ValteVio.popup
                 pParent.pDataProcessing.tCCDType == MDIMainFrm.CCDType.SP_CCD_S7031 ||                
                 pParent.pDataProcessing.tCCDType == MDIMainFrm.CCDType.SP_CCD_S10141)                
             {
-                // Inverse of the display formula with a slightly different slope: 4.99 gives (4.99
-                // − 0.11) / 0.048923 ≈ 99.75, sent as 100.
-                nGainValue = (int)Math.Round(((double)GainValue.Value - 0.11) / 0.048923);  // 0.109951(new 계산) 대신 0.11(old 계산) 사용
+                // Inverse of the display formula: 4.99 gives (4.99
+                // − 0.11) / 0.0487683 ≈ 100.07, sent as 100.
+                nGainValue = (int)Math.Round(((double)GainValue.Value - 0.11) / 0.0487683);  // 0.109951(new 계산) 대신 0.11(old 계산) 사용
             }
             else
             {
@@ -114,7 +115,7 @@ namespace ValteVio.popup
                 pParent.pDataProcessing.tCCDType == MDIMainFrm.CCDType.SP_CCD_S7031 ||                
                 pParent.pDataProcessing.tCCDType == MDIMainFrm.CCDType.SP_CCD_S10141)                
             {
-                nGainValue = (int)Math.Round(((double)GainValue.Value - 0.11) / 0.048923);  // 0.109951(new 계산) 대신 0.11(old 계산) 사용
+                nGainValue = (int)Math.Round(((double)GainValue.Value - 0.11) / 0.0487683);  // 0.109951(new 계산) 대신 0.11(old 계산) 사용
             }
             else
             {
