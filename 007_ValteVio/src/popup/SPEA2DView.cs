@@ -195,9 +195,9 @@ namespace ValteVio.popup
                 s_SpatialDataSet[fi].ParameterList = new List<double[]>();
                 s_SpatialDataSet[fi].IntensityArray = new List<double[]>();
 
-                StreamReader sr = new StreamReader(s_SpatialDataSet[fi].SPEADatafiles);
                 List<SPEAProperties.StageAbsVal> _AbsVal = new List<SPEAProperties.StageAbsVal>();
 
+                using (StreamReader sr = new StreamReader(s_SpatialDataSet[fi].SPEADatafiles))
                 while (!sr.EndOfStream)
                 {
                     strRead = sr.ReadLine();
@@ -313,6 +313,7 @@ namespace ValteVio.popup
                         // differ. If bMatch ends true, the block below replaces it with the new
                         // group's index.
                         s_SpatialDataSet[fi].GroupIndex = item.Index;
+                        if (!bMatch) break;
                     }
                 }
                 if (bMatch)
@@ -451,11 +452,11 @@ namespace ValteVio.popup
 
         void Plot3DGraph(int index)
         {
-            // This indexes s_SpatialDataSet by group index, not by file. After sorting, it takes
-            // whichever file sits at that position as the mesh source for the group.
-            int MapSizeX = s_SpatialDataSet[index].ImportDistanceList.sScanMapSet.MapSizeX;
-            int MapSizeY = s_SpatialDataSet[index].ImportDistanceList.sScanMapSet.MapSizeY;
-            int dataCount = s_SpatialDataSet[index].ImportDistanceList.sStageAbsVal.Length;
+            // The earliest file of the group, after sorting, is the mesh source for the group.
+            int fileIndex = Array.FindIndex(s_SpatialDataSet, d => d.GroupIndex == index);
+            int MapSizeX = s_SpatialDataSet[fileIndex].ImportDistanceList.sScanMapSet.MapSizeX;
+            int MapSizeY = s_SpatialDataSet[fileIndex].ImportDistanceList.sScanMapSet.MapSizeY;
+            int dataCount = s_SpatialDataSet[fileIndex].ImportDistanceList.sStageAbsVal.Length;
 
             double[] arrX, arrY, arrZ;
             // A single-column map (MapSizeX 1) has no second axis, so the line is copied three
@@ -476,22 +477,22 @@ namespace ValteVio.popup
                 arrZ = new double[dataCount * 3];
             }
 
-            int pramcount = s_SpatialDataSet[index].ParameterName.Length;
+            int pramcount = s_SpatialDataSet[fileIndex].ParameterName.Length;
 
             for (int i = 0; i < dataCount; i++)
             {
                 if (MapSizeX != 1)
                 {
-                    arrX[i] = s_SpatialDataSet[index].ImportDistanceList.sStageAbsVal[i].DistY;
-                    arrY[i] = s_SpatialDataSet[index].ImportDistanceList.sStageAbsVal[i].DistX;
+                    arrX[i] = s_SpatialDataSet[fileIndex].ImportDistanceList.sStageAbsVal[i].DistY;
+                    arrY[i] = s_SpatialDataSet[fileIndex].ImportDistanceList.sStageAbsVal[i].DistX;
                 }
                 else
                 {
-                    arrX[i] = s_SpatialDataSet[index].ImportDistanceList.sStageAbsVal[i].DistY;
+                    arrX[i] = s_SpatialDataSet[fileIndex].ImportDistanceList.sStageAbsVal[i].DistY;
                     // The copies are offset by MapSizeY, which relies on dataCount equaling
                     // MapSizeY when MapSizeX is 1.
-                    arrX[i + MapSizeY] = s_SpatialDataSet[index].ImportDistanceList.sStageAbsVal[i].DistY;
-                    arrX[i + MapSizeY * 2] = s_SpatialDataSet[index].ImportDistanceList.sStageAbsVal[i].DistY;
+                    arrX[i + MapSizeY] = s_SpatialDataSet[fileIndex].ImportDistanceList.sStageAbsVal[i].DistY;
+                    arrX[i + MapSizeY * 2] = s_SpatialDataSet[fileIndex].ImportDistanceList.sStageAbsVal[i].DistY;
 
                     arrY[i] = -1;
                     arrY[i + MapSizeY] = 0;
@@ -514,13 +515,13 @@ namespace ValteVio.popup
                 {
                     if (MapSizeX != 1)
                     {
-                        arrZ[j] = s_SpatialDataSet[index].ParameterList[j][i];
+                        arrZ[j] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
                     }
                     else
                     {
-                        arrZ[j] = s_SpatialDataSet[index].ParameterList[j][i];
-                        arrZ[j + MapSizeY] = s_SpatialDataSet[index].ParameterList[j][i];
-                        arrZ[j + MapSizeY * 2] = s_SpatialDataSet[index].ParameterList[j][i];
+                        arrZ[j] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
+                        arrZ[j + MapSizeY] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
+                        arrZ[j + MapSizeY * 2] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
                     }
                 }
                 m_SPEA2DForm[index].axCWGraph3D1.Plots.Item(i + 1).Plot3DMesh(arrX, arrY, arrZ);
@@ -535,13 +536,13 @@ namespace ValteVio.popup
                 {
                     if (MapSizeX != 1)
                     {
-                        tempArray[j] = s_SpatialDataSet[index].ParameterList[j][i];
+                        tempArray[j] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
                     }
                     else
                     {
-                        tempArray[j] = s_SpatialDataSet[index].ParameterList[j][i];
-                        tempArray[j + MapSizeY] = s_SpatialDataSet[index].ParameterList[j][i];
-                        tempArray[j + MapSizeY * 2] = s_SpatialDataSet[index].ParameterList[j][i];
+                        tempArray[j] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
+                        tempArray[j + MapSizeY] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
+                        tempArray[j + MapSizeY * 2] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
                     }
                 }
 
@@ -616,10 +617,11 @@ namespace ValteVio.popup
 
         public void getSelectedDataInfo(int SelParan, int SelPlotStyle, int SelColorStyle)
         {
-            lbDataName.Text = s_SpatialDataSet[SelectedForm].ImportDistanceList.Name;
+            int fileIndex = Array.FindIndex(s_SpatialDataSet, d => d.GroupIndex == SelectedForm);
+            lbDataName.Text = s_SpatialDataSet[fileIndex].ImportDistanceList.Name;
 
             cbSelParam.Properties.Items.Clear();
-            foreach (var item in s_SpatialDataSet[SelectedForm].ParameterName)
+            foreach (var item in s_SpatialDataSet[fileIndex].ParameterName)
             {
                 cbSelParam.Properties.Items.Add(item);
             }
