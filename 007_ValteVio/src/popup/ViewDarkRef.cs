@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
+using System.Globalization;
 
 namespace ValteVio.popup
 {
@@ -161,6 +162,12 @@ namespace ValteVio.popup
             }
             else
             {
+                // Time dependent needs no row; a chosen spectrum needs a selected one.
+                if (ListSimul.SelectedIndex < 0)
+                {
+                    if (rbTimedepend.Checked) DialogResult = DialogResult.OK;
+                    return;
+                }
                 if(darkloadfile)
                 {
                     // A selected row is required, because SelectedIndex is used directly as the
@@ -185,7 +192,7 @@ namespace ValteVio.popup
             // latest spectrum was drawn. Closeprogress.Maximum is 5000, so the bar fills in step
             // with the five-second auto close.
             ElepseTime = double.Parse(Acqsw.ElapsedMilliseconds.ToString());
-            Closeprogress.Value = (int)ElepseTime;
+            Closeprogress.Value = (int)Math.Min(ElepseTime, Closeprogress.Maximum);
             if (ElepseTime > 5000) this.Dispose();
         }
 
@@ -296,7 +303,7 @@ namespace ValteVio.popup
                 tw.WriteElementString("Name", strSaveName.Text);
                 // Only the Y values are stored. Loading pairs them with the channel's current
                 // wavelength table.
-                tw.WriteElementString("value", string.Join(",", darkplot.GetYData()));
+                tw.WriteElementString("value", string.Join(",", darkplot.GetYData().Select(v => v.ToString(CultureInfo.InvariantCulture))));
                 tw.WriteEndElement();
                 tw.WriteEndElement();
                 tw.Flush(); tw.Close();
@@ -315,7 +322,7 @@ namespace ValteVio.popup
 
                 date.InnerText = System.DateTime.Now.ToString("yyyyMMdd-HHmmss");
                 name.InnerText = strSaveName.Text;
-                value.InnerText = string.Join(",", darkplot.GetYData());
+                value.InnerText = string.Join(",", darkplot.GetYData().Select(v => v.ToString(CultureInfo.InvariantCulture)));
                 data.AppendChild(date);
                 data.AppendChild(name);
                 data.AppendChild(value);
@@ -342,7 +349,7 @@ namespace ValteVio.popup
                     // Row i, DataList[i] and the i-th Data element stay aligned, because all three
                     // are filled in document order.
                     ListSimul.Items.Add(datacheckNodeList[i].ChildNodes[0].InnerText+"_"+datacheckNodeList[i].ChildNodes[1].InnerText);
-                    DataList.Add(Array.ConvertAll(datacheckNodeList[i].ChildNodes[2].InnerText.Split(','), double.Parse));
+                    DataList.Add(Array.ConvertAll(datacheckNodeList[i].ChildNodes[2].InnerText.Split(','), s => double.Parse(s, CultureInfo.InvariantCulture)));
                 }
                 // Nothing is plotted until the user picks a row, since the handler is attached
                 // afterwards.
