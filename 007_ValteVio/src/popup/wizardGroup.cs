@@ -1004,7 +1004,7 @@ namespace ValteVio.popup
             switch (e.KeyChar)
             {
                 case (char)27:
-                    CbforList.Text = lvItem.Text;
+                    CbforList.Text = CbforList.Tag.ToString();
                     CbforList.Visible = false;
                     return;
                 case (char)13:
