@@ -619,9 +619,9 @@ namespace ValteVio
                 }
                 else
                 {
-                    // In pixel view the cursor X is a pixel index. The cast truncates it, so no
-                    // interpolation is done.
-                    this.xyCursor1.YPosition = this.pDataProcessing.plotYArray[(int) this.xyCursor1.XPosition];
+                    // In pixel view the cursor X is a pixel number counted from 1. The cast
+                    // truncates it, so no interpolation is done.
+                    this.xyCursor1.YPosition = this.pDataProcessing.plotYArray[Math.Max((int) this.xyCursor1.XPosition - 1, 0)];
                 }
             }
         }

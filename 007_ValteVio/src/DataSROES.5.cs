@@ -46,7 +46,7 @@ namespace ValteVio
                     // IntpXindex + 1 must stay inside plotYArray.
                     xyCursor1.YPosition = pDataProcessing.plotYArray[m_xyCursorPos.IntpXindex] + ((pDataProcessing.plotYArray[m_xyCursorPos.IntpXindex + 1] - pDataProcessing.plotYArray[m_xyCursorPos.IntpXindex]) * m_xyCursorPos.CoeffY);
                 }
-                else xyCursor1.YPosition = pDataProcessing.plotYArray[(int)xyCursor1.XPosition];
+                else xyCursor1.YPosition = pDataProcessing.plotYArray[Math.Max((int)xyCursor1.XPosition - 1, 0)];
             }
 
             // BeginInvoke queues the 3D update and returns without waiting. The arrays are passed
@@ -243,6 +243,7 @@ namespace ValteVio
                 }
                 else
                 {
+                    this.stDark = false;
                     MDIMainFrm.m_properties[CurrentCh].stdarkCorrection = false;
                     darkstatus.BackColor = Color.Transparent;
                     darkstatus.ForeColor = Color.Black;
@@ -523,7 +524,7 @@ namespace ValteVio
                     {
                         xyCursor1.YPosition = pDataProcessing.plotYArray[m_xyCursorPos.IntpXindex] + ((pDataProcessing.plotYArray[m_xyCursorPos.IntpXindex + 1] - pDataProcessing.plotYArray[m_xyCursorPos.IntpXindex]) * m_xyCursorPos.CoeffY);
                     }
-                    else xyCursor1.YPosition = pDataProcessing.plotYArray[(int)xyCursor1.XPosition];
+                    else xyCursor1.YPosition = pDataProcessing.plotYArray[Math.Max((int)xyCursor1.XPosition - 1, 0)];
                 }
             }
         }
