@@ -257,6 +257,8 @@ namespace ValteVio
                         PlotMember.TRAbsDataArray = new List<double>();
 
 
+                        try
+                        {
                         while (!sr.EndOfStream)
                         {
                             // The counter is not reset between files. It keeps counting across
@@ -294,8 +296,7 @@ namespace ValteVio
                                 if (!bTRAbsFormat)
                                 {
                                     // Values are taken from the right-hand end of each row, so
-                                    // extra leading columns are ignored. A non-numeric field
-                                    // throws out of the handler.
+                                    // extra leading columns are ignored.
                                     PlotMember.Wavelenth.Add(double.Parse(sAryLine[sAryLine.Length - 2].ToString()));
                                     PlotMember.DataArray.Add(double.Parse(sAryLine[sAryLine.Length - 1].ToString()));
                                 }
@@ -306,6 +307,13 @@ namespace ValteVio
                                     PlotMember.TRAbsDataArray.Add(double.Parse(sAryLine[sAryLine.Length - 1].ToString()));
                                 }
                             }
+                        }
+                        }
+                        catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                        {
+                            sr.Close();
+                            MessageBox.Show("The selected file could not be loaded.", open_file.FileName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            continue;
                         }
 
                         // Number of data rows read: lines after the header row.
