@@ -746,9 +746,9 @@ namespace ValteVio.popup
         {
             switch (e.KeyChar)
             {
-                // lvItem is the row under the last mouse-up, and its Text is column 0.
+                // Tag holds the cell's value from before the edit.
                 case (char)(Keys.Escape):
-                    CbforList.Text = lvItem.Text;
+                    CbforList.Text = CbforList.Tag.ToString();
                     CbforList.Visible = false;
                     return;
                 case (char)(Keys.Enter):
