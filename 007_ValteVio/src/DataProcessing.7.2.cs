@@ -278,8 +278,8 @@ namespace ValteVio
             // The search window is ±0.5 nm around peakloc, counted in pixels. With a step of 0.2
             // nm, (int)(0.5/0.2) = 2, so the window runs from peakloc-2 up to but not including
             // peakloc+2.
-            leftext = peakloc - (int)(0.5 / dWLCal);
-            rightext = peakloc + (int)(0.5 / dWLCal);
+            leftext = Math.Max(0, peakloc - (int)(0.5 / dWLCal));
+            rightext = Math.Min(iTGCalCount, peakloc + (int)(0.5 / dWLCal));
 
             // When the step is over 0.5 nm the offset truncates to 0, so the window collapses and
             // the pixel at peakloc is used directly.
@@ -287,9 +287,8 @@ namespace ValteVio
                 peak = dInputData[peakloc];
             else
             {
-                // If the window starts at or before pixel 0, the loop is skipped and peak stays
-                // -5000. Every output value is then divided by -5000.
-                if (leftext > 0)
+                // The window is kept within the data, so a peak near either end is still found.
+                if (leftext >= 0)
                 {
                     for (int j = leftext; j < rightext; j++)
                     {
