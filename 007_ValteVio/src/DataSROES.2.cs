@@ -67,8 +67,9 @@ namespace ValteVio
             System.IO.Stream str;
             OpenFileDialog fdlg = new OpenFileDialog();
             StreamReader sr;
-            // Holds at most 1000 u,v pairs. Every line must be two numbers separated by a comma,
-            // parsed with the current culture, so a header or blank line throws.
+            // Starts with room for 1000 u,v pairs and grows when a longer file is read. Every line
+            // must be two numbers separated by a comma, parsed with the current culture, so a
+            // header or blank line throws.
             double[] uvValX = new double[1000];
             double[] uvValY = new double[1000];
             double[] cctVal;
@@ -92,6 +93,11 @@ namespace ValteVio
                     {
                         str1 = sr.ReadLine();
                         str2 = str1.Split(',');
+                        if (uvIdx == uvValX.Length)
+                        {
+                            Array.Resize(ref uvValX, uvIdx * 2);
+                            Array.Resize(ref uvValY, uvIdx * 2);
+                        }
                         uvValX[uvIdx] = Double.Parse(str2[0].ToString());
                         uvValY[uvIdx] = Double.Parse(str2[1].ToString());
                         uvIdx++;
