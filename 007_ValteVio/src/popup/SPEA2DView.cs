@@ -489,14 +489,13 @@ namespace ValteVio.popup
                 else
                 {
                     arrX[i] = s_SpatialDataSet[fileIndex].ImportDistanceList.sStageAbsVal[i].DistY;
-                    // The copies are offset by MapSizeY, which relies on dataCount equaling
-                    // MapSizeY when MapSizeX is 1.
-                    arrX[i + MapSizeY] = s_SpatialDataSet[fileIndex].ImportDistanceList.sStageAbsVal[i].DistY;
-                    arrX[i + MapSizeY * 2] = s_SpatialDataSet[fileIndex].ImportDistanceList.sStageAbsVal[i].DistY;
+                    // The copies are offset by dataCount, the number of rows read.
+                    arrX[i + dataCount] = s_SpatialDataSet[fileIndex].ImportDistanceList.sStageAbsVal[i].DistY;
+                    arrX[i + dataCount * 2] = s_SpatialDataSet[fileIndex].ImportDistanceList.sStageAbsVal[i].DistY;
 
                     arrY[i] = -1;
-                    arrY[i + MapSizeY] = 0;
-                    arrY[i + MapSizeY * 2] = 1;
+                    arrY[i + dataCount] = 0;
+                    arrY[i + dataCount * 2] = 1;
                 }
             }
             m_SPEA2DForm[index].axCWGraph3D1.Plots.RemoveAll();
@@ -520,8 +519,8 @@ namespace ValteVio.popup
                     else
                     {
                         arrZ[j] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
-                        arrZ[j + MapSizeY] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
-                        arrZ[j + MapSizeY * 2] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
+                        arrZ[j + dataCount] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
+                        arrZ[j + dataCount * 2] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
                     }
                 }
                 m_SPEA2DForm[index].axCWGraph3D1.Plots.Item(i + 1).Plot3DMesh(arrX, arrY, arrZ);
@@ -541,8 +540,8 @@ namespace ValteVio.popup
                     else
                     {
                         tempArray[j] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
-                        tempArray[j + MapSizeY] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
-                        tempArray[j + MapSizeY * 2] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
+                        tempArray[j + dataCount] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
+                        tempArray[j + dataCount * 2] = s_SpatialDataSet[fileIndex].ParameterList[j][i];
                     }
                 }
 
