@@ -314,7 +314,7 @@ namespace ValteVio.CSSMB
                 ele_byte[(i * 4) + 2] = ByteElap[2];
                 ele_byte[(i * 4) + 3] = ByteElap[3];
             }
-            // Holds the info insert and the Auto_increment read together. Without the lock, two
+            // Holds the info insert and the raw and trace inserts together. Without the lock, two
             // saves in this instance could interleave their inserts.
             lock (objSaveEPDDataLock)
             {

@@ -303,9 +303,8 @@ namespace ValteVio.CSSMB
                 elapsedData[i * 4 + 2] = value[2];
                 elapsedData[i * 4 + 3] = value[3];
             }
-            // Holds the lock across both the info insert and the auto-increment lookup, so two
-            // saves from different threads cannot interleave and pair their raw data with the
-            // other run's info row.
+            // Holds the lock across both the info insert and the raw and trace inserts, so two
+            // saves from different threads cannot interleave.
             lock (objSaveEPDDataLock)
             {
                 long lastInfoId = 0;
@@ -411,7 +410,7 @@ namespace ValteVio.CSSMB
                     SqlSt = "insert into EPDTraceData (id, tracedata, date, recipe)" + " values(?d_id, ?d_tracedata, ?d_date, ?d_recipe)";
                     MySqlCommand Cmd2 = new MySqlCommand(SqlSt, conn);
                     Cmd2.Parameters.AddWithValue("?d_id", infoid);
-                    Cmd2.Parameters.AddWithValue("?d_tracedata", data);
+                    Cmd2.Parameters.AddWithValue("?d_tracedata", data.ToString());
                     Cmd2.Parameters.AddWithValue("?d_date", stEPDInfo.dtStartTime);
                     Cmd2.Parameters.AddWithValue("?d_recipe", "");
                     Cmd2.ExecuteNonQuery();
@@ -703,10 +702,15 @@ namespace ValteVio.CSSMB
     FROM information_schema.TABLES
     WHERE table_schema = DATABASE();
 
-    WHILE size_gb > threshold DO
+    del_loop: WHILE size_gb > threshold DO
         -- 1. EPDDATAINFO에서 가장 오래된 데이터 삭제 (50000개씩)
        CREATE TEMPORARY TABLE tmp_EPDDATAINFO AS
         SELECT id FROM EPDDATAINFO ORDER BY date ASC LIMIT 100;
+
+        IF (SELECT COUNT(*) FROM tmp_EPDDATAINFO) = 0 THEN
+            DROP TEMPORARY TABLE tmp_EPDDATAINFO;
+            LEAVE del_loop;
+        END IF;
 
         -- 2. EPDDATARAW에서 관련 데이터 먼저 삭제
         DELETE FROM EPDDATARAW 

@@ -300,8 +300,8 @@ namespace ValteVio.ZENMEZO
                 btElapsed[(eCnt * 4) + 3] = btTimeStamp[3];
             }
 
-            // Serializes saves so the read of the next auto-increment value and the dependent
-            // inserts of one save do not interleave with another save on this instance.
+            // Serializes saves so the info insert and the dependent inserts of one save do not
+            // interleave with another save on this instance.
             lock (this.objSaveEPDDataLock)
             {
                 long lInfoId = -1;

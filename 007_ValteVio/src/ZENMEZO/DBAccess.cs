@@ -307,8 +307,8 @@ namespace ValteVio.ZENMEZO
                 btElapsedData[(i * sizeof(Int32))+3] = btBuffer[3];
             }
 
-            // Serializes the whole save so the auto-increment read below pairs with this call's
-            // own info insert and not with another thread's.
+            // Serializes the whole save so this call's info, raw and trace inserts do not
+            // interleave with another thread's.
             lock (objSaveEPDDataLock)
             {
                 MySqlConnection sqlConnEPDInfo = null;
@@ -403,13 +403,13 @@ namespace ValteVio.ZENMEZO
                     readerEPDInfo.Read();
 
                     // Last Insert Row Count .
-                    int lastID = (int)lInfoID + 1;
+                    int lastID = (int)lInfoID;
                     readerEPDInfo.Close();
 
                     strTable = "insert into EPDDataRaw (id, count, pixelnum, wltable, elapsed, rawdata, date) values(?d_id, ?d_count, ?d_pixelnum, ?d_wltable, ?d_elapsed, ?d_rawdata, ?d_date)";
                     MySqlCommand sqlCmdEPDData = new MySqlCommand(strTable, sqlConnEPDData);
 
-                    sqlCmdEPDData.Parameters.AddWithValue("?d_id", (lastID - 1));
+                    sqlCmdEPDData.Parameters.AddWithValue("?d_id", lastID);
                     sqlCmdEPDData.Parameters.AddWithValue("?d_count", iDataCount);
                     sqlCmdEPDData.Parameters.AddWithValue("?d_pixelnum", iPixelNum);
                     sqlCmdEPDData.Parameters.AddWithValue("?d_wltable", btWLTable);
@@ -426,8 +426,8 @@ namespace ValteVio.ZENMEZO
                     strTable = "insert into EPDTraceData (id, tracedata, date, recipe) values(?d_id, ?d_tracedata, ?d_date, ?d_recipe)";
                     MySqlCommand sqlCmdTrace = new MySqlCommand(strTable, sqlConnEPDData);
 
-                    sqlCmdTrace.Parameters.AddWithValue("?d_id", (lastID - 1));
-                    sqlCmdTrace.Parameters.AddWithValue("?d_tracedata", jsonTraceData);
+                    sqlCmdTrace.Parameters.AddWithValue("?d_id", lastID);
+                    sqlCmdTrace.Parameters.AddWithValue("?d_tracedata", jsonTraceData.ToString());
                     sqlCmdTrace.Parameters.AddWithValue("?d_date", stEPDInfo.dtStartTime);
                     sqlCmdTrace.Parameters.AddWithValue("?d_recipe", "");
 
@@ -721,7 +721,7 @@ namespace ValteVio.ZENMEZO
                 // compares them with threshold. It removes the 100 oldest info rows and their
                 // EPDDATARAW and EPDTRACEDATA rows each pass, then rebuilds the tables and
                 // measures again. With threshold 50, passes repeat until the schema is at or below
-                // 50 GiB.
+                // 50 GiB or no info row is left.
                 sql.AppendLine(@"SELECT SUM(data_length + index_length) / 1024 / 1024 / 1024
     INTO size_gb
     FROM information_schema.TABLES
