@@ -404,7 +404,7 @@ namespace ValteVio.ZENMEZO
             }
 
             for (int i = 0; i < SVID_COUNT; i++)
-                m_rcpPage[GroupDevIndex].gridRcpView.SetRowCellValue(i, "Select Parameter", GroupRecipe[GroupDevIndex].PPIDRecipe[PPIDIndex].SVID_WL[i]);
+                m_rcpPage[GroupDevIndex].gridRcpView.SetRowCellValue(m_rcpPage[GroupDevIndex].gridRcpView.GetRowHandle(i), "Select Parameter", GroupRecipe[GroupDevIndex].PPIDRecipe[PPIDIndex].SVID_WL[i]);
         }
 
         protected override void Dispose(bool disposing)

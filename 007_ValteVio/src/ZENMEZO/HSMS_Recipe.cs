@@ -401,7 +401,7 @@ namespace ValteVio.ZENMEZO
 
             //Every SVID  
             for (int iSVID = 0; iSVID < SVID_COUNT; iSVID++)
-                m_rcpPage[GroupDevIndex].gridRcpView.SetRowCellValue(iSVID, "Select Parameter",
+                m_rcpPage[GroupDevIndex].gridRcpView.SetRowCellValue(m_rcpPage[GroupDevIndex].gridRcpView.GetRowHandle(iSVID), "Select Parameter",
                                                                 GroupRecipe[GroupDevIndex].PPIDRecipe[PPIDIndex].SVID_WL[iSVID]);
         }
 
