@@ -142,6 +142,8 @@ namespace ValteVio.CSSMB
         //센서 여러개 사용할 경우 몇번째 센서인지 구분
         public int SensorID { get; set; }
 
+        private static readonly Random SharedRnd = new System.Random();
+
         /// <summary>
         /// SensorID keeps its default of 0, so a record made here counts as the first sensor.
         /// </summary>
@@ -161,10 +163,7 @@ namespace ValteVio.CSSMB
         /// </summary>
         public void Update()
         {
-            // A new Random is created on each call, and in .NET Framework it is seeded from the
-            // clock. Calls that come in quick succession can therefore get the same seed and
-            // produce identical values.
-            Random r = new Random();
+            Random r = SharedRnd;
 
             // Value falls in the range 0 to under 2000 and is rounded to one decimal. For example,
             // a draw of 0.61728 gives 1234.56, which rounds to 1234.6.

@@ -66,6 +66,7 @@ namespace ValteVio.CSSMB
         public object Value { get; set; }
         public double TC { get; set; }
         public int SensorID { get; set; }
+        private static readonly Random SharedRnd = new System.Random();
         public RV_SVIDData(string name)
         {
             SVID = name;
@@ -81,7 +82,7 @@ namespace ValteVio.CSSMB
         /// </summary>
         public void Update()
         {
-            Random rndValue = new Random();
+            Random rndValue = SharedRnd;
             Value = Math.Round(rndValue.NextDouble() * 2000, 1);
             TC = Math.Round(rndValue.NextDouble() * 1000, 1);
         }

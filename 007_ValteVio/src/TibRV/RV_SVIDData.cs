@@ -6,6 +6,7 @@ namespace ValteVio.TibRV
         public string SVID { get; set; }
         public object Value { get; set; }
         public double TC { get; set; }
+        private static readonly Random SharedRnd = new System.Random();
         public RV_SVIDData(string name)
         {
             SVID = name;
@@ -16,7 +17,7 @@ namespace ValteVio.TibRV
         /// </summary>
         public void Update()
         {
-            Random rand = new Random();
+            Random rand = SharedRnd;
             Value = Math.Round(rand.NextDouble() * 2000, 1);
             TC = Math.Round(rand.NextDouble() * 1000, 1);
         }

@@ -76,6 +76,8 @@ namespace ValteVio.ZENMEZO
         public double TC { get; set; }
         public int SensorID { get; set; }
 
+        private static readonly Random SharedRnd = new System.Random();
+
         public RV_SVIDData(string name)
         {
             SVID = name;
@@ -93,7 +95,7 @@ namespace ValteVio.ZENMEZO
         /// </summary>
         public void Update()
         {
-            Random rnd = new Random();
+            Random rnd = SharedRnd;
             Value = Math.Round(rnd.NextDouble() * 2000.0, 1);
             TC = Math.Round(rnd.NextDouble() * 1000.0, 1);
         }

@@ -11,6 +11,8 @@ namespace ValteVio.Zenrilin
         public object Value { get; set; }
         public double TC { get; set; }
 
+        private static readonly Random SharedRnd = new System.Random();
+
         public RV_SVIDData(string name)
         {
             SVID = name;
@@ -22,9 +24,7 @@ namespace ValteVio.Zenrilin
         /// </summary>
         public void Update()
         {
-            // A new Random on every call is seeded from the clock, so calls made close together
-            // can give the same values.
-            Random r = new Random();
+            Random r = SharedRnd;
             Value = Math.Round(r.NextDouble() * 2000, 1);
             TC = Math.Round(r.NextDouble() * 1000, 1);
         }
