@@ -177,6 +177,20 @@ namespace ValteVio.TibRV
 
             return true;
         }
+        private void TibrvRelease()
+        {
+            try { if (dispatcher != null) dispatcher.Destroy(); } catch { }
+            try { if (CMlistener != null) CMlistener.Destroy(); } catch { }
+            try { if (CMtransport != null) CMtransport.Destroy(); } catch { }
+            try { if (queue != null) queue.Destroy(); } catch { }
+            try { if (Nettransport != null) Nettransport.Destroy(); } catch { }
+            try { TIBCO.Rendezvous.Environment.Close(); } catch { }
+            dispatcher = null;
+            CMlistener = null;
+            CMtransport = null;
+            queue = null;
+            Nettransport = null;
+        }
         /// <summary>
         /// Reconnect loop: each pass initializes, dispatches the queue until Join returns or
         /// throws, then starts over while m_bRun stays true.
@@ -218,8 +232,10 @@ namespace ValteVio.TibRV
                 }
                 // Keeps the listener referenced until dispatching has ended.
                 GC.KeepAlive(CMlistener);
+                TibrvRelease();
                 // Once a session ends, every local row is marked unconnected (TC = -1) so none
                 // stays shown as collected.
+                System.Windows.Forms.MethodInvoker resetRows = () => {
                 i = 0;
                 foreach (ValteVio.RV_SVIDData mRv in pParrent.OESDatacollection)
                 {
@@ -227,6 +243,9 @@ namespace ValteVio.TibRV
                     pParrent.OESDatacollection.ResetItem(i);
                     i++;
                 }
+                };
+                if (pParrent.InvokeRequired) { try { pParrent.Invoke(resetRows); } catch { } }
+                else resetRows();
 
             }
 
@@ -381,6 +400,7 @@ namespace ValteVio.TibRV
                         pParrent.m_EESSensorInform.SENSOR_LIST[i] = tempSV;
                     }
 
+                    System.Windows.Forms.MethodInvoker linkRows = () => {
                     // All local rows are cleared first so sensors from an earlier request don't
                     // stay marked.
                     for (int i = 0; i < pParrent.OESDatacollection.Count; i++)
@@ -414,6 +434,9 @@ namespace ValteVio.TibRV
                         }
                         
                     }
+                    };
+                    if (pParrent.InvokeRequired) pParrent.Invoke(linkRows);
+                    else linkRows();
                     if (pParrent.InvokeRequired)
                         pParrent.Invoke(new System.Windows.Forms.MethodInvoker(delegate { pParrent.ScanRateEdit.Text = pParrent.m_EESSensorInform.SCAN_RATE.ToString(); }));
                     else
