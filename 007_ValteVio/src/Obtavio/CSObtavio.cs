@@ -281,6 +281,9 @@ namespace ValteVio.Obtavio
                     DoInit();
                 }
             }
+            catch (ObjectDisposedException)
+            {
+            }
         }
 
 

@@ -239,6 +239,9 @@ namespace ValteVio.ZALBEVIA
                     BeginConnection();
                 }
             }
+            catch (ObjectDisposedException)
+            {
+            }
         }
 
         //Close
