@@ -345,7 +345,8 @@ namespace ValteVio.SocketCom
                     {
                         while (!forcestop)
                         {
-                            recvCnt = ChkSocket.Receive(recvBuffer);
+                            try { recvCnt = ChkSocket.Receive(recvBuffer); }
+                            catch { return; }
                             if (recvCnt > 0)
                             {
                                 _waitchk.Set();
@@ -356,13 +357,13 @@ namespace ValteVio.SocketCom
                         }
                     })).Start();
 
-                    // After a timeout, forcestop only takes effect once Receive returns. The
-                    // socket is not closed on this path.
+                    // After a timeout the socket is closed, which ends the pending Receive.
                     if (!_waitchk.WaitOne(1000))
                     {
                         Model = "";
                         Serial = "";
                         forcestop = true;
+                        ChkSocket.Close();
                         return false;
                     }
 
@@ -381,6 +382,7 @@ namespace ValteVio.SocketCom
                 }
                 catch
                 {
+                    ChkSocket.Close();
                     Model = "";
                     Serial = "";
                     return false;
