@@ -204,7 +204,7 @@ namespace ValteVio.SocketCom
 					}
 					else
 					{
-						strTemp4 = System.Text.Encoding.Default.GetString(recvBuffer);
+						strTemp4 = System.Text.Encoding.Default.GetString(recvBuffer, 0, recvCnt);
 						string[] strarray = strTemp4.Split('-');
 						Model = strarray[0];
 						Serial = strarray[1];
