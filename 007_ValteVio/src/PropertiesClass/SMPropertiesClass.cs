@@ -672,8 +672,10 @@ namespace ValteVio.PropertiesClass
             set {
                 MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pLabelFormat = value;
                 // Numeric and Scientific both force a linear scale, undoing an earlier log scale;
-                // only LogScale switches to base-10 log. The selected device must have an entry in
-                // m_SpectraData.
+                // only LogScale switches to base-10 log. The graph is changed only when the
+                // device's window is open.
+                if (MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex] == null)
+                    return;
                 if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pLabelFormat == MDIMainFrm.CLabelFormat.Numeric)
                 {
                     MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].yAxis1.ScaleType = ScaleType.Linear;
@@ -710,7 +712,8 @@ namespace ValteVio.PropertiesClass
                 if (value >= 1000)
                 {
                     MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].YAxisMaxValue = value;
-                    MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].Reset.PerformClick();
+                    if (MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex] != null)
+                        MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].Reset.PerformClick();
                 }
                 else
                     MessageBox.Show("The value is greater than or equal 10000", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
