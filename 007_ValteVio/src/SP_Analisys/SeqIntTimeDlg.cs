@@ -274,15 +274,11 @@ namespace ValteVio.SP_Analisys
 
             for (i=0; i<EquationLis.Items.Count; i++)
             {
-                // The equation row at the same position as index is left out of the list.
-                if (i != index)
-                {
-                    // Only equations whose column 3 is "0" or "1" are offered.
-                    if (EquationLis.Items[i].SubItems[3].Text == "0")
-                        this.cbSelParam.Items.Add(EquationLis.Items[i].SubItems[0].Text);
-                    else if (EquationLis.Items[i].SubItems[3].Text == "1")
-                        this.cbSelParam.Items.Add(EquationLis.Items[i].SubItems[0].Text);
-                }
+                // Only equations whose column 3 is "0" or "1" are offered.
+                if (EquationLis.Items[i].SubItems[3].Text == "0")
+                    this.cbSelParam.Items.Add(EquationLis.Items[i].SubItems[0].Text);
+                else if (EquationLis.Items[i].SubItems[3].Text == "1")
+                    this.cbSelParam.Items.Add(EquationLis.Items[i].SubItems[0].Text);
             }
         }
         private void bOK_Click(object sender, System.EventArgs e)
