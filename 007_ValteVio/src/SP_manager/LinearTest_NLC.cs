@@ -595,6 +595,8 @@ namespace ValteVio.SP_manager
 			{
 				// The column is made writable only for renumbering and then locked again, so the
 				// user cannot edit sequence numbers in the grid.
+				if (this.SqIntTimeTable.CurrentCell == null || this.SqIntTimeTable.CurrentCell.RowIndex >= this.IntTable.Rows.Count)
+					return;
 				this.IntTable.Rows[this.SqIntTimeTable.CurrentCell.RowIndex].Delete();
 				this.IntTable.Columns[0].ReadOnly = false;
 				for (int i = 0; i < this.IntTable.Rows.Count; i++)
