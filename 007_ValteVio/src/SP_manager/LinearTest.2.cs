@@ -180,6 +180,8 @@ namespace ValteVio.SP_manager
             }
             else
             {
+                btnstate(true);
+                Linear_progressBar.Visible = false;
                 MessageBox.Show("Please enter a value of more than 10ms", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
@@ -302,6 +304,8 @@ namespace ValteVio.SP_manager
         {
             if (IntTable.Rows.Count != 0)
             {
+                if (SqIntTimeTable.CurrentCell == null || SqIntTimeTable.CurrentCell.RowIndex >= IntTable.Rows.Count)
+                    return;
                 IntTable.Rows[SqIntTimeTable.CurrentCell.RowIndex].Delete();
                 // Sq_No is read-only, so it is unlocked only while it is renumbered from 1.
                 IntTable.Columns[0].ReadOnly = false;
