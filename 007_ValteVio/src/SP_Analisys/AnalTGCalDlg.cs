@@ -125,9 +125,9 @@ namespace ValteVio.SP_Analisys
             }
             catch { }
 
-            // Names must be unique across all four lists. Each comparison is case-sensitive
-            // against an item's first-column text.
-            if (m_DlgMode == -1)
+            // Names must be unique across all four lists, when they were given. Each comparison
+            // is case-sensitive against an item's first-column text.
+            if (m_DlgMode == -1 && m_WLParentList != null)
             {
                 for (int i = 0; i < m_WLParentList.Items.Count; i++)
                 {

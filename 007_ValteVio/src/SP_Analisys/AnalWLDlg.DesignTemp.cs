@@ -145,10 +145,10 @@ namespace ValteVio.SP_Analisys
                     }
                     catch
                     {
-                        // Uniqueness is checked only when adding (mode -1), and it is an exact,
-                        // case-sensitive match against all four parent lists. This mode therefore
-                        // needs the constructor that supplies those lists.
-                        if(m_DlgMode == -1)
+                        // Uniqueness is checked only when adding (mode -1) with the constructor
+                        // that supplies the parent lists, and it is an exact, case-sensitive match
+                        // against all four of them.
+                        if(m_DlgMode == -1 && m_WLParentList != null)
                         {
                             for (int i = 0; i < m_WLParentList.Items.Count; i++)
                             {
