@@ -291,6 +291,27 @@ namespace ValteVio.Tests
             }
         }
 
+        /// <summary>An equation that names no parameter stays empty, and the other trends go on.</summary>
+        [Fact]
+        public void EquationThatCannotBeComputedLeavesTheOtherTrendsRunning()
+        {
+            Data data = DataWindowTests.Activate(app, "U24017031", 0);
+            WriteAnalysis("DlgNoParam", "1 + NoSuchParam*2");
+            try
+            {
+                ChooseAnalysis("U24017031", "DlgNoParam.spv");
+                ScatterPlot[] plots = app.Ui(() => data.pDataProcessing.pAnalParam.TimeTrendPlot);
+                RunUntil(data, () => plots[0].GetYData().Length >= 3);
+                Assert.True(app.Ui(() => plots[0].GetYData().Length) >= 3);
+                Assert.Empty(app.Ui(() => plots[1].GetYData()));
+            }
+            finally
+            {
+                RemoveAnalysis("U24017031", "DlgNoParam");
+                app.Ui(() => data.Hide());
+            }
+        }
+
         [Fact]
         public void ThreeDViewOpenedFromTheWindowGetsItsSpectra()
         {

@@ -84,14 +84,20 @@ namespace ValteVio.Tests
                         // The grid sets the value through the property's descriptor.
                         boxcar.PropertyDescriptor.SetValue(view.SelectedObject, points + 4);
                         Assert.Equal(points + 4, MDIMainFrm.m_properties[slot].Boxcar_Point);
+                        MDIMainFrm.m_properties[slot].pREFERENCELab = MDIMainFrm.REFERENCELab.SetValue;
+                        MDIMainFrm.m_properties[slot].RamanSetValue.BaseFittingMethod = MDIMainFrm.BaselineMethod.arPLS;
                         DeviceInit.m_xmlProperty.SaveProperty(slot);
                     });
                     Assert.Contains("<BoxcarPnt>" + (points + 4) + "</BoxcarPnt>", File.ReadAllText(file));
                     app.Ui(() =>
                     {
                         MDIMainFrm.m_properties[slot].Boxcar_Point = points;
+                        MDIMainFrm.m_properties[slot].pREFERENCELab = MDIMainFrm.REFERENCELab.PreviousValue;
+                        MDIMainFrm.m_properties[slot].RamanSetValue.BaseFittingMethod = MDIMainFrm.BaselineMethod.airPLS;
                         DeviceInit.m_xmlProperty.LoadProperty(slot);
                         Assert.Equal(points + 4, MDIMainFrm.m_properties[slot].Boxcar_Point);
+                        Assert.Equal(MDIMainFrm.REFERENCELab.SetValue, MDIMainFrm.m_properties[slot].pREFERENCELab);
+                        Assert.Equal(MDIMainFrm.BaselineMethod.arPLS, MDIMainFrm.m_properties[slot].RamanSetValue.BaseFittingMethod);
                     });
                 }
                 finally
