@@ -2,7 +2,7 @@
  * Stand-in for the Ethernet spectrometer that ValteVio's SocketComm (Interface_TCPTOOLBOX),
  * SocketComm2 / the SPdbEthm stand-in and the SMDeviceTCPDll stand-in talk to: a TCP server
  * that greets every connection with "model-serial" and answers the packets of
- * 007_ValteVio/src/SocketCom/SocketComm.cs (28-byte little-endian header, then the payload)
+ * ValteVio/src/SocketCom/SocketComm.cs (28-byte little-endian header, then the payload)
  * the way SocketComm parses them. The device is the [ethernet] section of devices.conf
  * (address, ports, model, serial, sensor, wavelength polynomial); its spectra come from the
  * same simulation as the native stand-ins (libspsim). Frames are 32 words of header and

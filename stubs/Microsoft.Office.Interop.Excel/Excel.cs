@@ -1,5 +1,5 @@
 // Stand-in for Excel automation (Microsoft.Office.Interop.Excel): written from how ValteVio uses
-// it (007_ValteVio/src/popup/SPEA2DForm.cs exports a spatial map, one worksheet per map point).
+// it (ValteVio/src/popup/SPEA2DForm.cs exports a spatial map, one worksheet per map point).
 // Excel is a host program, so this is a plain stand-in: the workbook keeps its cells in memory
 // and SaveAs writes every worksheet that has cells as a CSV file beside the chosen name
 // (<name>_<sheet>.csv).

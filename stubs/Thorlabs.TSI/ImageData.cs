@@ -1,5 +1,5 @@
 // Stand-in for the Thorlabs scientific camera SDK (Thorlabs.TSI.ImageData, ImageDataInterfaces):
-// written from how ValteVio uses it (007_ValteVio/src/Device_sCCD/sCCD.cs casts a frame's image
+// written from how ValteVio uses it (ValteVio/src/Device_sCCD/sCCD.cs casts a frame's image
 // data to ImageDataUShort1D, reads its pixels and makes a bitmap of it).
 using System;
 using System.Drawing;

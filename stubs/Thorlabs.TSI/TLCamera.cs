@@ -1,5 +1,5 @@
 // Stand-in for the Thorlabs scientific camera SDK (Thorlabs.TSI.TLCamera): written from how
-// ValteVio uses it (007_ValteVio/src/Device_sCCD/sCCD.cs). A device, so a plain stand-in: the SDK
+// ValteVio uses it (ValteVio/src/Device_sCCD/sCCD.cs). A device, so a plain stand-in: the SDK
 // finds one simulated camera, and the camera makes frames of a fixed light source (a few emission
 // lines on a weak continuum) whose counts follow exposure time, gain and black level.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the Thorlabs scientific camera SDK (Thorlabs.TSI.TLCameraInterfaces): written from
-// how ValteVio uses it (007_ValteVio/src/Device_sCCD/sCCD.cs). Only the members sCCD calls.
+// how ValteVio uses it (ValteVio/src/Device_sCCD/sCCD.cs). Only the members sCCD calls.
 using System;
 using System.Collections.Generic;
 using Thorlabs.TSI.ImageDataInterfaces;

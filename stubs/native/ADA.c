@@ -1,7 +1,7 @@
 /*
  * Stand-in for ADA.dll, the amplifier and A/D converter of the single detector behind the
  * monochromator (KSPLIB_AD), written from ValteVio's [DllImport] declarations in
- * 007_ValteVio/src/KSPLIB_AD.cs and how DeviceInit, DETPropertiesClass and DataProcessing use
+ * ValteVio/src/KSPLIB_AD.cs and how DeviceInit, DETPropertiesClass and DataProcessing use
  * them. The detector is the [detector] section of devices.conf; a sample is the light at the
  * wavelength the monochromator stand-in (CMA) was sent to, amplified by the photomultiplier
  * high voltage and the gain. Status 1 is success.

@@ -1,6 +1,6 @@
 /*
  * Stand-in for CMA.dll, the driver of the scanning monochromator on a COM port (KSPLIB_CM),
- * written from ValteVio's [DllImport] declarations in 007_ValteVio/src/KSPLIB_CM.cs and how
+ * written from ValteVio's [DllImport] declarations in ValteVio/src/KSPLIB_CM.cs and how
  * DeviceInit, DETPropertiesClass and DataProcessing use them. The monochromator is the
  * [monochromator] section of devices.conf. Positions are in the current unit (the program
  * sends tenths of nm, the unit at power-up); the wavelength it is set to is shared with the

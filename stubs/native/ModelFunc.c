@@ -1,7 +1,7 @@
 /*
  * Stand-in for ModelFunc.dll, the band model and fit of the gas-temperature calibration
  * (TGCalFuncLib), written from ValteVio's [DllImport] declarations in
- * 007_ValteVio/src/TempuratureCalibration/TGCalFuncLib.cs and how DataProcessing (TG set-up and
+ * ValteVio/src/TempuratureCalibration/TGCalFuncLib.cs and how DataProcessing (TG set-up and
  * fit), AnalTGCalDlg and the Advanced view use it.
  *
  * The bands the program offers (0-0 near 1051 nm, 1-0 near 891.24 nm, 2-0 near 775.32 nm, spin

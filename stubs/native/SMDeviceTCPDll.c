@@ -1,7 +1,7 @@
 /*
  * Stand-in for SMDeviceTCPDll.dll, the driver of the Ethernet spectrometers behind
  * DeviceSetTCP (KSPLIB_TCP), written from ValteVio's [DllImport] declarations in
- * 007_ValteVio/src/KSPLIB_TCP.cs. It keeps one connection, to the Ethernet spectrometer
+ * ValteVio/src/KSPLIB_TCP.cs. It keeps one connection, to the Ethernet spectrometer
  * stand-in (stubs/EthernetSpectrometer) at the address and port it is given, and uses the
  * packets SocketComm uses. Status 1 is success.
  */

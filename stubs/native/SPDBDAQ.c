@@ -1,6 +1,6 @@
 /*
  * Stand-in for SPDBDAQ.dll, the driver of the DAQ frame-grabber cards (KSPLIB_DAQPCI), written
- * from ValteVio's [DllImport] declarations in 007_ValteVio/src/KSPLIB_DAQPCI.cs. The cards are
+ * from ValteVio's [DllImport] declarations in ValteVio/src/KSPLIB_DAQPCI.cs. The cards are
  * the sections daq0, daq1, ... of devices.conf; the program addresses a card by its name and
  * sets up the sensor (code as in spGetCCDType of the USB driver) the card reads.
  */

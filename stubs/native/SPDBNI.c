@@ -1,6 +1,6 @@
 /*
  * Stand-in for SPDBNI.dll, the driver of the second kind of frame-grabber card (KSPLIB_NIPCI),
- * written from ValteVio's [DllImport] declarations in 007_ValteVio/src/KSPLIB_NIPCI.cs. The
+ * written from ValteVio's [DllImport] declarations in ValteVio/src/KSPLIB_NIPCI.cs. The
  * cards are the sections ni0, ni1, ... of devices.conf, addressed by their name.
  */
 #include "pcicard.h"

@@ -1,6 +1,6 @@
 /*
  * Stand-in for SPdbColor.dll (also loaded as SPdbcolor.dll), the colour library of
- * KSPLIB_COLOR, written from ValteVio's [DllImport] declarations in 007_ValteVio/src/Instrument.cs
+ * KSPLIB_COLOR, written from ValteVio's [DllImport] declarations in ValteVio/src/Instrument.cs
  * and how ColorCtl, the result classes of ResultWin, DataProcessing and the u,v -> CCT tool of
  * DataSROES use it: colour of a light or object spectrum with the CIE tables of cie_tables.h, peak
  * data of a spectrum and CCT from CIE 1960 u,v.

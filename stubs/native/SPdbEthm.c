@@ -1,7 +1,7 @@
 /*
  * Stand-in for SPdbEthm.dll, the driver of the Ethernet spectrometers behind SocketComm2
  * (KSPLIB_EthDev; stdcall, the same as cdecl on x86-64 Linux; ANSI strings), written from
- * ValteVio's [DllImport] declarations in 007_ValteVio/src/SocketCom/SM24ProTCP.cs. It is a
+ * ValteVio's [DllImport] declarations in ValteVio/src/SocketCom/SM24ProTCP.cs. It is a
  * client of the device: it talks to the Ethernet spectrometer stand-in
  * (stubs/EthernetSpectrometer) at the address it is given, on the first port of the [ethernet]
  * section of devices.conf (23), with the packets SocketComm uses. Handles are 0-7; status 1 is

@@ -1,6 +1,6 @@
 /*
  * Stand-in for SPdbUSBABR6.dll, the driver of the SM301 NIR array on USB (KSPLIB_301BV6USB),
- * written from ValteVio's [DllImport] declarations in 007_ValteVio/src/KSPLIB_301BV6USB.cs
+ * written from ValteVio's [DllImport] declarations in ValteVio/src/KSPLIB_301BV6USB.cs
  * (stdcall, the same as cdecl on x86-64 Linux) and how DeviceInit and DataProcessing use them.
  * The device is the [sm301] section of devices.conf, channel 0. Shutter position 0 closes the
  * shutter (dark), 1 opens it. The TE cooler pulls the sensor temperature towards its set point.

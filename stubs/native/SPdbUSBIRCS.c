@@ -1,6 +1,6 @@
 /*
  * Stand-in for SPdbUSBIRCS.dll, the older driver of the SM301 NIR array (KSPLIB_301USB),
- * written from ValteVio's [DllImport] declarations in 007_ValteVio/src/KSPLIB_301USB.cs.
+ * written from ValteVio's [DllImport] declarations in ValteVio/src/KSPLIB_301USB.cs.
  * The device is the [sm301] section of devices.conf; the driver opens one board.
  */
 #include "spsim.h"

@@ -1,7 +1,7 @@
 /*
  * Stand-in for SPdbUSBIRCSV5.dll, the version-5 driver of the SM301 NIR array
  * (KSPLIB_301V5USB), written from ValteVio's [DllImport] declarations in
- * 007_ValteVio/src/DataSROES.Types.cs. The device is the [sm301] section of devices.conf.
+ * ValteVio/src/DataSROES.Types.cs. The device is the [sm301] section of devices.conf.
  */
 #include "spsim.h"
 

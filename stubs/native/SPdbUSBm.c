@@ -1,6 +1,6 @@
 /*
  * Stand-in for SPdbUSBm.dll, the driver of the USB spectrometers (KSPLIB_USB), written from
- * ValteVio's [DllImport] declarations in 007_ValteVio/src/KSPLIB_USB.cs and how DeviceInit,
+ * ValteVio's [DllImport] declarations in ValteVio/src/KSPLIB_USB.cs and how DeviceInit,
  * DataProcessing and DeviceSetUSB use them. Channels 0, 1, ... are the sections usb0, usb1, ...
  * of devices.conf. Status 1 is success, negative values are the driver's error codes.
  * Shutter position 0 blocks the light: the program reads its dark with 0 and measures with 1.

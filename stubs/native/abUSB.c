@@ -1,6 +1,6 @@
 /*
  * Stand-in for abUSB.dll, the driver of the USB filter wheel (KSPLIB_AB300USB, cdecl), written
- * from ValteVio's [DllImport] declarations in 007_ValteVio/src/KSPLIB_AB300USB.cs and how
+ * from ValteVio's [DllImport] declarations in ValteVio/src/KSPLIB_AB300USB.cs and how
  * FilterWheel and SpectrometerExplorer read its answers. The wheel is the [filterwheel] section
  * of devices.conf. Status 0 is success (1 reset/busy, 2 not zeroed, 3 fail). The position is
  * shared with the spectrometer stand-ins of this process, whose light the filter attenuates.
