@@ -338,14 +338,14 @@ namespace ValteVio
         /// </summary>
         private void scatterGraph1_PlotAreaMouseDown(object sender, MouseEventArgs e)
         {
-            PointF ef = this.SpectraGraph.PointToVirtual(e.Location);
-            double num = this.xAxis1.Range.Maximum - this.xAxis1.Range.Minimum;
+            PointF pt = this.SpectraGraph.PointToVirtual(e.Location);
+            double range = this.xAxis1.Range.Maximum - this.xAxis1.Range.Minimum;
             // PointToVirtual gives the position as a fraction of the plot area, which is scaled
             // onto the axis range. For example, range 400..900 at fraction 0.25 gives 525.
-            double num2 = (ef.X * num) + this.xAxis1.Range.Minimum;
+            double x = (pt.X * range) + this.xAxis1.Range.Minimum;
             // In wavenumber view the axis value is converted to a wavelength before WLTable is
             // searched, using 1e7 / value (nm to cm^-1 and back). For example, 20000 becomes 500.
-            num2 = (MDIMainFrm.m_properties[this.CurrentCh].pViewMode == MDIMainFrm.CViewMode.Wavenumber) ? (1e+07 / num2) : num2;
+            x = (MDIMainFrm.m_properties[this.CurrentCh].pViewMode == MDIMainFrm.CViewMode.Wavenumber) ? (1e+07 / x) : x;
             this.bSpectraGraphClick = e.Button;
             if (e.Button == MouseButtons.Right)
             {
@@ -356,12 +356,12 @@ namespace ValteVio
                 // unchanged.
                 for (int i = 1; i < this.pDataProcessing.RpixelNum; i++)
                 {
-                    double num4 = DeviceInit.m_CurrentData[this.CurrentCh].WLTable[i];
-                    double num5 = DeviceInit.m_CurrentData[this.CurrentCh].WLTable[i - 1];
-                    if (num2 <= num4)
+                    double upper = DeviceInit.m_CurrentData[this.CurrentCh].WLTable[i];
+                    double lower = DeviceInit.m_CurrentData[this.CurrentCh].WLTable[i - 1];
+                    if (x <= upper)
                     {
                         this.m_xyCursorPos.IntpXindex = i - 1;
-                        this.m_xyCursorPos.CoeffY = (num2 - num5) / (num4 - num5);
+                        this.m_xyCursorPos.CoeffY = (x - lower) / (upper - lower);
                         break;
                     }
                 }
@@ -370,11 +370,11 @@ namespace ValteVio
                 this.xyCursor1.Visible = !this.xyCursor1.Visible;
                 if (MDIMainFrm.m_properties[this.CurrentCh].pViewMode == MDIMainFrm.CViewMode.Wavenumber)
                 {
-                    this.xyCursor1.MoveCursor((double)(1e+07 / num2), 0.0);
+                    this.xyCursor1.MoveCursor((double)(1e+07 / x), 0.0);
                 }
                 else
                 {
-                    this.xyCursor1.MoveCursor(num2, 0.0);
+                    this.xyCursor1.MoveCursor(x, 0.0);
                 }
             }
             else if (e.Button == MouseButtons.Left)
@@ -385,7 +385,7 @@ namespace ValteVio
                     {
                         // The band around the cursor is 1% of the axis span. For example, a span
                         // of 500 gives ±5.
-                        if ((num2 < (this.xyCursor1.XPosition - (num * 0.01))) || (num2 > (this.xyCursor1.XPosition + (num * 0.01))))
+                        if ((x < (this.xyCursor1.XPosition - (range * 0.01))) || (x > (this.xyCursor1.XPosition + (range * 0.01))))
                         {
                             this.SpectraGraph.InteractionModeDefault = GraphDefaultInteractionMode.ZoomAroundPoint;
                         }
@@ -400,24 +400,24 @@ namespace ValteVio
 
         private void RamanGraph_PlotAreaMouseDown(object sender, MouseEventArgs e)
         {
-            PointF ef = this.RamanGraph.PointToVirtual(e.Location);
-            double num = this.RmxAxis.Range.Maximum - this.RmxAxis.Range.Minimum;
-            double num2 = (ef.X * num) + this.RmxAxis.Range.Minimum;
+            PointF pt = this.RamanGraph.PointToVirtual(e.Location);
+            double range = this.RmxAxis.Range.Maximum - this.RmxAxis.Range.Minimum;
+            double x = (pt.X * range) + this.RmxAxis.Range.Minimum;
             if (e.Button == MouseButtons.Right)
             {
                 for (int i = 1; i < this.pDataProcessing.RpixelNum; i++)
                 {
-                    double num4 = this.pDataProcessing.RamanWLArray[i];
-                    double num5 = this.pDataProcessing.RamanWLArray[i - 1];
-                    if (num2 <= num4)
+                    double upper = this.pDataProcessing.RamanWLArray[i];
+                    double lower = this.pDataProcessing.RamanWLArray[i - 1];
+                    if (x <= upper)
                     {
                         this.m_xyRmCursorPos.IntpXindex = i - 1;
-                        this.m_xyRmCursorPos.CoeffY = (num2 - num5) / (num4 - num5);
+                        this.m_xyRmCursorPos.CoeffY = (x - lower) / (upper - lower);
                         break;
                     }
                 }
                 this.xyCursor2.Visible = !this.xyCursor2.Visible;
-                this.xyCursor2.XPosition = num2;
+                this.xyCursor2.XPosition = x;
             }
         }
 
@@ -486,22 +486,22 @@ namespace ValteVio
                             sg.InteractionModeDefault = GraphDefaultInteractionMode.ZoomAroundPoint;
                         }
                     }
-                    PointF ef2 = sg.PointToVirtual(p);
-                    Axis axis = (MDIMainFrm.m_properties[this.CurrentCh].eUIMode == MDIMainFrm.UIMode.Raman) ? this.RmxAxis : this.xAxis1;
-                    Axis axis2 = (MDIMainFrm.m_properties[this.CurrentCh].eUIMode == MDIMainFrm.UIMode.Raman) ? this.RmyAxis : this.yAxis1;
-                    double num4 = axis.Range.Maximum - axis.Range.Minimum;
-                    double num5 = (ef2.X * num4) + axis.Range.Minimum;
-                    double num7 = axis2.Range.Maximum - axis2.Range.Minimum;
-                    double num6 = (ef2.Y * num7) + axis2.Range.Minimum;
+                    PointF pt = sg.PointToVirtual(p);
+                    Axis xAxis = (MDIMainFrm.m_properties[this.CurrentCh].eUIMode == MDIMainFrm.UIMode.Raman) ? this.RmxAxis : this.xAxis1;
+                    Axis yAxis = (MDIMainFrm.m_properties[this.CurrentCh].eUIMode == MDIMainFrm.UIMode.Raman) ? this.RmyAxis : this.yAxis1;
+                    double xRange = xAxis.Range.Maximum - xAxis.Range.Minimum;
+                    double xValue = (pt.X * xRange) + xAxis.Range.Minimum;
+                    double yRange = yAxis.Range.Maximum - yAxis.Range.Minimum;
+                    double yValue = (pt.Y * yRange) + yAxis.Range.Minimum;
                     if (MDIMainFrm.m_properties[this.CurrentCh].eUIMode == MDIMainFrm.UIMode.Raman)
                     {
-                        this.DispRamanX.Text = "X : " + num5.ToString("F1");
-                        this.DispRamanY.Text = "Y : " + num6.ToString("F1");
+                        this.DispRamanX.Text = "X : " + xValue.ToString("F1");
+                        this.DispRamanY.Text = "Y : " + yValue.ToString("F1");
                     }
                     else
                     {
-                        this.DispX.Text = "X : " + num5.ToString("F1");
-                        this.DispY.Text = "Y : " + num6.ToString("F1");
+                        this.DispX.Text = "X : " + xValue.ToString("F1");
+                        this.DispY.Text = "Y : " + yValue.ToString("F1");
                     }
                 }
             }
@@ -509,14 +509,14 @@ namespace ValteVio
 
         private void TRAbsGraph_PlotAreaMouseMove(object sender, MouseEventArgs e)
         {
-            PointF ef = this.TRAbsGraph.PointToVirtual(e.Location);
-            double num = this.xAxis3.Range.Maximum - this.xAxis3.Range.Minimum;
-            double num2 = (ef.X * num) + this.xAxis3.Range.Minimum;
-            double num3 = this.yAxis3.Range.Maximum - this.yAxis3.Range.Minimum;
-            double num4 = (ef.Y * num3) + this.yAxis3.Range.Minimum;
-            this.DispTAbsX.Text = "X : " + num2.ToString("F1");
+            PointF pt = this.TRAbsGraph.PointToVirtual(e.Location);
+            double xRange = this.xAxis3.Range.Maximum - this.xAxis3.Range.Minimum;
+            double x = (pt.X * xRange) + this.xAxis3.Range.Minimum;
+            double yRange = this.yAxis3.Range.Maximum - this.yAxis3.Range.Minimum;
+            double y = (pt.Y * yRange) + this.yAxis3.Range.Minimum;
+            this.DispTAbsX.Text = "X : " + x.ToString("F1");
             // The Y readout uses four decimals here, against one on the other graphs.
-            this.DispTAbsY.Text = "Y : " + num4.ToString("F4");
+            this.DispTAbsY.Text = "Y : " + y.ToString("F4");
         }
 
         /// <summary>
@@ -599,15 +599,15 @@ namespace ValteVio
             {
                 // The cursor sits in axis units, so in wavenumber view it is converted back to a
                 // wavelength before the table lookup.
-                double num = (MDIMainFrm.m_properties[this.CurrentCh].pViewMode == MDIMainFrm.CViewMode.Wavenumber) ? (1e+07 / e.XPosition) : e.XPosition;
+                double wl = (MDIMainFrm.m_properties[this.CurrentCh].pViewMode == MDIMainFrm.CViewMode.Wavenumber) ? (1e+07 / e.XPosition) : e.XPosition;
                 for (int i = 1; i < this.pDataProcessing.RpixelNum; i++)
                 {
-                    double num3 = DeviceInit.m_CurrentData[this.CurrentCh].WLTable[i];
-                    double num4 = DeviceInit.m_CurrentData[this.CurrentCh].WLTable[i - 1];
-                    if (num <= num3)
+                    double upper = DeviceInit.m_CurrentData[this.CurrentCh].WLTable[i];
+                    double lower = DeviceInit.m_CurrentData[this.CurrentCh].WLTable[i - 1];
+                    if (wl <= upper)
                     {
                         this.m_xyCursorPos.IntpXindex = i - 1;
-                        this.m_xyCursorPos.CoeffY = (num - num4) / (num3 - num4);
+                        this.m_xyCursorPos.CoeffY = (wl - lower) / (upper - lower);
                         break;
                     }
                 }
@@ -633,12 +633,12 @@ namespace ValteVio
                 double xPosition = e.XPosition;
                 for (int i = 1; i < this.pDataProcessing.RpixelNum; i++)
                 {
-                    double num3 = this.pDataProcessing.RamanWLArray[i];
-                    double num4 = this.pDataProcessing.RamanWLArray[i - 1];
-                    if (xPosition <= num3)
+                    double upper = this.pDataProcessing.RamanWLArray[i];
+                    double lower = this.pDataProcessing.RamanWLArray[i - 1];
+                    if (xPosition <= upper)
                     {
                         this.m_xyRmCursorPos.IntpXindex = i - 1;
-                        this.m_xyRmCursorPos.CoeffY = (xPosition - num4) / (num3 - num4);
+                        this.m_xyRmCursorPos.CoeffY = (xPosition - lower) / (upper - lower);
                         break;
                     }
                 }

@@ -88,10 +88,10 @@ namespace ValteVio
             {
                 double[] pixelArray = new double[4096];
                 double[] tempArray = new double[4096];
-                int smoothPoint = MDIMainFrm.m_properties[CurrentCh].savitzky_point;
+                int leftPoint = MDIMainFrm.m_properties[CurrentCh].savitzky_point;
                 int rightPoint = MDIMainFrm.m_properties[CurrentCh].savitzky_point;
                 System.Buffer.BlockCopy(genDataArray, 8 * dummyPixel, pixelArray, 0, 8 * RpixelNum);
-                m_SigProcessing.SavitzkyGolayFilter(pixelArray, RpixelNum, smoothPoint, rightPoint, MDIMainFrm.m_properties[CurrentCh].savitzky_order, tempArray);
+                m_SigProcessing.SavitzkyGolayFilter(pixelArray, RpixelNum, leftPoint, rightPoint, MDIMainFrm.m_properties[CurrentCh].savitzky_order, tempArray);
                 System.Buffer.BlockCopy(tempArray, 0, genDataArray, 8 * dummyPixel, 8 * RpixelNum);
 
                 pixelArray = null;

@@ -433,8 +433,8 @@ namespace ValteVio
             }
 
             // DataSize is the file length right after the header or XML skeleton.
-            FileInfo tmpnew = new FileInfo(strRecordPath);
-            DataSize = (int)tmpnew.Length;
+            FileInfo recordFile = new FileInfo(strRecordPath);
+            DataSize = (int)recordFile.Length;
 
             return true;
         }

@@ -64,7 +64,7 @@ namespace ValteVio
 
         private void CalCCT_Click(object sender, EventArgs e)   // Cal CCT
         {
-            System.IO.Stream str;
+            System.IO.Stream stream;
             OpenFileDialog fdlg = new OpenFileDialog();
             StreamReader sr;
             // Starts with room for 1000 u,v pairs and grows when a longer file is read. Every line
@@ -73,8 +73,8 @@ namespace ValteVio
             double[] uvValX = new double[1000];
             double[] uvValY = new double[1000];
             double[] cctVal;
-            String str1;
-            String[] str2;
+            String line;
+            String[] fields;
             int uvIdx = 0;
 
             // Processing is stopped before the dialogs open and is not restarted by this handler.
@@ -86,20 +86,20 @@ namespace ValteVio
             if (fdlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
 
-                if ((str = fdlg.OpenFile()) != null)
+                if ((stream = fdlg.OpenFile()) != null)
                 {
-                    sr = new StreamReader(str);
+                    sr = new StreamReader(stream);
                     while (!sr.EndOfStream)
                     {
-                        str1 = sr.ReadLine();
-                        str2 = str1.Split(',');
+                        line = sr.ReadLine();
+                        fields = line.Split(',');
                         if (uvIdx == uvValX.Length)
                         {
                             Array.Resize(ref uvValX, uvIdx * 2);
                             Array.Resize(ref uvValY, uvIdx * 2);
                         }
-                        uvValX[uvIdx] = Double.Parse(str2[0].ToString());
-                        uvValY[uvIdx] = Double.Parse(str2[1].ToString());
+                        uvValX[uvIdx] = Double.Parse(fields[0].ToString());
+                        uvValY[uvIdx] = Double.Parse(fields[1].ToString());
                         uvIdx++;
                     }
                     // Sized to the number of pairs actually read.

@@ -96,12 +96,12 @@ namespace ValteVio
             {
                 if (line.StartsWith("##")) continue;
                 string[] v = line.Split(new char[] { ',', '\t', ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                double a, b;
-                if (v.Length >= 2 && double.TryParse(v[0], NumberStyles.Float, CultureInfo.InvariantCulture, out a)
-                    && double.TryParse(v[1], NumberStyles.Float, CultureInfo.InvariantCulture, out b))
+                double shift, intensity;
+                if (v.Length >= 2 && double.TryParse(v[0], NumberStyles.Float, CultureInfo.InvariantCulture, out shift)
+                    && double.TryParse(v[1], NumberStyles.Float, CultureInfo.InvariantCulture, out intensity))
                 {
-                    lx.Add(a);
-                    ly.Add(b);
+                    lx.Add(shift);
+                    ly.Add(intensity);
                 }
             }
             x = lx.ToArray();
