@@ -152,7 +152,7 @@ namespace ValteVio
             TCPToolBoxDev.sSetupOESPayload.usTransmissionintervalinMSec = 0;
             TCPToolBoxDev.sSetupOESPayload.usTimeAverage = (ushort)MDIMainFrm.m_properties[CurrentCh].TimeAverage;
             TCPToolBoxDev.sSetupOESPayload.usIntegrationTimeInMSec = (ushort)MDIMainFrm.m_properties[CurrentCh].IntegrationTime;
-            TCPToolBoxDev.sSetupOESPayload.usIntegrationTimeInMicroSec = (uint)(MDIMainFrm.m_properties[CurrentCh].IntegrationTime * (double)1000.0);
+            TCPToolBoxDev.sSetupOESPayload.usIntegrationTimeInMicroSec = (uint)(MDIMainFrm.m_properties[CurrentCh].IntegrationTime * 1000.0);
             TCPToolBoxDev.sSetupOESPayload.usTotalBinCount = 1;
         }
 

@@ -53,8 +53,7 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>Builds a control that edits with these settings (used by BarEditItem).</summary>
         internal virtual Control CreateEditor()
         {
-            TextEdit edit = new TextEdit();
-            return edit;
+            return new TextEdit();
         }
     }
 

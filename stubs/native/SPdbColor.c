@@ -341,7 +341,7 @@ static void dominant(int observer, double x, double y, double xw, double yw, SPC
     int i, n = 81, pass;
     for (i = 0; i < n; i++)
     {
-        double wl = 380 + 5.0 * i;
+        double wl = VIS_MIN + 5.0 * i;
         double X = table5(cmf(observer, 0), CIE_CMF_START, CIE_CMF_COUNT, wl);
         double Y = table5(cmf(observer, 1), CIE_CMF_START, CIE_CMF_COUNT, wl);
         double Z = table5(cmf(observer, 2), CIE_CMF_START, CIE_CMF_COUNT, wl);
@@ -367,7 +367,7 @@ static void dominant(int observer, double x, double y, double xw, double yw, SPC
                 best = t;
                 bx = xw + t * sx;
                 by = yw + t * sy;
-                bwl = 380 + 5.0 * (i + s);
+                bwl = VIS_MIN + 5.0 * (i + s);
             }
         }
         if (best >= 0 && pass == 1)

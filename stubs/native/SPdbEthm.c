@@ -115,7 +115,7 @@ static void wavelengths(short ch)
 static short ccdtype(int pixels)
 {
     switch (pixels) {
-    case 3648: return 1;
+    case TOSHIBA_REAL: return 1;
     case 1024: return 2;
     case 512: return 3;
     case 256: return 5;

@@ -59,9 +59,9 @@ namespace ValteVio.SP_Analisys
             {
                 this.strGenEqName.Text = EquationList.Items[index].SubItems[0].Text;
                 this.strGenEqName.ReadOnly = true;
-                m_GenEqlineColor.SelectedColor = System.Drawing.Color.FromArgb(int.Parse(EquationList.Items[index].SubItems[1].Text.ToString()));
-                this.strDescription.Text = EquationList.Items[index].SubItems[2].Text.ToString();
-                this.strMathParser.Text = EquationList.Items[index].SubItems[4].Text.ToString();
+                m_GenEqlineColor.SelectedColor = System.Drawing.Color.FromArgb(int.Parse(EquationList.Items[index].SubItems[1].Text));
+                this.strDescription.Text = EquationList.Items[index].SubItems[2].Text;
+                this.strMathParser.Text = EquationList.Items[index].SubItems[4].Text;
             }
             listParam.Items.AddRange(ParamNames().ToArray());
         }
@@ -145,7 +145,7 @@ namespace ValteVio.SP_Analisys
                     {
                         if (this.strGenEqName.Text == list.Items[i].Text)
                         {
-                            MessageBox.Show("" + this.strGenEqName.Text.ToString() + " :\nThe same name already exists.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            MessageBox.Show(this.strGenEqName.Text + " :\nThe same name already exists.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return false;
                         }
                     }

@@ -62,8 +62,8 @@ namespace ValteVio.SP_Analisys
             {
                 this.strRegEqName.Text = EquationList.Items[index].SubItems[0].Text;
                 this.strRegEqName.ReadOnly = true;
-                m_RegEqlineColor.SelectedColor = System.Drawing.Color.FromArgb(int.Parse(EquationList.Items[index].SubItems[1].Text.ToString()));
-                this.strDescription.Text = EquationList.Items[index].SubItems[2].Text.ToString();
+                m_RegEqlineColor.SelectedColor = System.Drawing.Color.FromArgb(int.Parse(EquationList.Items[index].SubItems[1].Text));
+                this.strDescription.Text = EquationList.Items[index].SubItems[2].Text;
                 // A region that no longer exists leaves the combo without a selection, which
                 // validation then refuses.
                 this.cbSelRegionList.SelectedIndex = this.cbSelRegionList.Items.IndexOf(EquationList.Items[index].SubItems[4].Text);
@@ -135,7 +135,7 @@ namespace ValteVio.SP_Analisys
                     {
                         if (this.strRegEqName.Text == list.Items[i].Text)
                         {
-                            MessageBox.Show("" + this.strRegEqName.Text.ToString() + " :\nThe same name already exists.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            MessageBox.Show(this.strRegEqName.Text + " :\nThe same name already exists.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return false;
                         }
                     }

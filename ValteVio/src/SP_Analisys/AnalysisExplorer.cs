@@ -420,7 +420,7 @@ namespace ValteVio.SP_Analisys
                                     arr[6] = element.GetElementsByTagName("SatisfactionSecond")[0].InnerXml.ToString();
                                     // CfgSave writes column c as child c (child 0 is Checked), ExceptionCount
                                     // to OverEtch2 included, and reads every column back when saving.
-                                    for (int c = 7; c < arr.Length; c++) arr[c] = element.ChildNodes[c].InnerXml.ToString();
+                                    for (int c = 7; c < arr.Length; c++) arr[c] = element.ChildNodes[c].InnerXml;
 
                                     ListViewItem item1 = new ListViewItem(arr, 1);
                                     item1.Checked = bool.Parse(element.GetElementsByTagName("Checked")[0].InnerXml.ToString());

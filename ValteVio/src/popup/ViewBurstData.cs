@@ -67,7 +67,7 @@ namespace ValteVio.popup
                 MessageBox.Show("No burst data has been started.", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            int count = Math.Min((int)numCount.Value, (int)Device.BurstDataCnt);
+            int count = Math.Min((int)numCount.Value, Device.BurstDataCnt);
             double[][] data = new double[count][];
             Cursor = Cursors.WaitCursor;
             int ret = Device.getTCPBurstData(data, count, TimeOut);
