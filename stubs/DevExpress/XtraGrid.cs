@@ -391,19 +391,15 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The handle of the row that shows the data source's row at that index, or -1.</summary>
         public int GetRowHandle(int dataSourceIndex)
         {
-            DataGridView grid = Grid;
-            if (grid != null && list != null && dataSourceIndex >= 0 && dataSourceIndex < list.Count)
-            {
-                object key = RowKey(list[dataSourceIndex]);
-                foreach (DataGridViewRow row in grid.Rows)
-                {
-                    if (Equals(row.Tag, key))
-                    {
-                        return row.Index;
-                    }
-                }
-            }
-            return -1;
+            DataGridViewRow row = Grid != null && list != null && dataSourceIndex >= 0 && dataSourceIndex < list.Count
+                ? RowOf(RowKey(list[dataSourceIndex])) : null;
+            return row != null ? row.Index : -1;
+        }
+
+        /// <summary>The grid row that shows the item with this key, or null.</summary>
+        private DataGridViewRow RowOf(object key)
+        {
+            return Grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(row => Equals(row.Tag, key));
         }
 
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
@@ -629,14 +625,12 @@ namespace DevExpress.XtraGrid.Views.Base
             if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < list.Count)
             {
                 object key = RowKey(list[e.NewIndex]);
-                foreach (DataGridViewRow row in grid.Rows)
+                DataGridViewRow row = RowOf(key);
+                if (row != null)
                 {
-                    if (Equals(row.Tag, key))
-                    {
-                        FillRow(row, key);
-                        ResortLater();
-                        return;
-                    }
+                    FillRow(row, key);
+                    ResortLater();
+                    return;
                 }
             }
             if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded
