@@ -124,6 +124,12 @@ namespace ValteVio.Tests
                 Assert.Equal(x, app.Ui(() => Gui.Get<NationalInstruments.UI.XYCursor>(sim.pDataProcessing.spColorResultCtl, "ColorCIE1931").XPosition), 5);
             };
             shows();
+            // An Ri row under Ra can be edited in the grid: the row then shows what was entered.
+            GridItem ri = app.Ui(() => Gui.GridRow(result, "Ri01"));
+            var edit = new System.Threading.Thread(() => ri.PropertyDescriptor.SetValue(ri.Parent.Value, "90.0"), 1 << 18);
+            edit.Start();
+            Assert.True(edit.Join(10000));
+            Assert.Equal("90.0", app.Ui(() => Gui.GridText(result, "Ri01")));
 
             // The colour library holds one grid for the process: a setting of another window (the
             // USB device, other wavelengths) sets it in between, and the simulation still shows

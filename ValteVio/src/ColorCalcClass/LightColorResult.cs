@@ -246,7 +246,7 @@ namespace ValteVio.ColorCalcClass
             }
             set
             {
-                this.Ri01 = value;
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pColorResult.ColorData.Ri[0] = double.Parse(value);
             }
         }
         public string Ri02
@@ -257,7 +257,7 @@ namespace ValteVio.ColorCalcClass
             }
             set
             {
-                this.Ri02 = value;
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pColorResult.ColorData.Ri[1] = double.Parse(value);
             }
         }
         public string Ri03
@@ -268,7 +268,7 @@ namespace ValteVio.ColorCalcClass
             }
             set
             {
-                this.Ri03 = value;
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pColorResult.ColorData.Ri[2] = double.Parse(value);
             }
         }
         public string Ri04
@@ -279,7 +279,7 @@ namespace ValteVio.ColorCalcClass
             }
             set
             {
-                this.Ri04 = value;
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pColorResult.ColorData.Ri[3] = double.Parse(value);
             }
         }
         public string Ri05
@@ -290,7 +290,7 @@ namespace ValteVio.ColorCalcClass
             }
             set
             {
-                this.Ri05 = value;
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pColorResult.ColorData.Ri[4] = double.Parse(value);
             }
         }
         public string Ri06
@@ -301,7 +301,7 @@ namespace ValteVio.ColorCalcClass
             }
             set
             {
-                this.Ri06 = value;
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pColorResult.ColorData.Ri[5] = double.Parse(value);
             }
         }
         public string Ri07
@@ -312,7 +312,7 @@ namespace ValteVio.ColorCalcClass
             }
             set
             {
-                this.Ri07 = value;
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pColorResult.ColorData.Ri[6] = double.Parse(value);
             }
         }
         public string Ri08
@@ -323,7 +323,7 @@ namespace ValteVio.ColorCalcClass
             }
             set
             {
-                this.Ri08 = value;
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pColorResult.ColorData.Ri[7] = double.Parse(value);
             }
         }
         public string Ri09
@@ -334,7 +334,7 @@ namespace ValteVio.ColorCalcClass
             }
             set
             {
-                this.Ri09 = value;
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pColorResult.ColorData.Ri[8] = double.Parse(value);
             }
         }
         public string Ri10
@@ -345,7 +345,7 @@ namespace ValteVio.ColorCalcClass
             }
             set
             {
-                this.Ri10 = value;
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pColorResult.ColorData.Ri[9] = double.Parse(value);
             }
         }
         public string Ri11
@@ -356,7 +356,7 @@ namespace ValteVio.ColorCalcClass
             }
             set
             {
-                this.Ri11 = value;
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pColorResult.ColorData.Ri[10] = double.Parse(value);
             }
         }
         public string Ri12
@@ -367,7 +367,7 @@ namespace ValteVio.ColorCalcClass
             }
             set
             {
-                this.Ri12 = value;
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pColorResult.ColorData.Ri[11] = double.Parse(value);
             }
         }
         public string Ri13
@@ -378,7 +378,7 @@ namespace ValteVio.ColorCalcClass
             }
             set
             {
-                this.Ri13 = value;
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pColorResult.ColorData.Ri[12] = double.Parse(value);
             }
         }
         public string Ri14
@@ -389,7 +389,7 @@ namespace ValteVio.ColorCalcClass
             }
             set
             {
-                this.Ri14 = value;
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pColorResult.ColorData.Ri[13] = double.Parse(value);
             }
         }
         public string Ri15
@@ -400,7 +400,7 @@ namespace ValteVio.ColorCalcClass
             }
             set
             {
-                this.Ri15 = value;
+                MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pColorResult.ColorData.Ri[14] = double.Parse(value);
             }
         }
     }
