@@ -624,10 +624,10 @@ namespace ValteVio
             {
                 // A PCI device is shown only if its stored card name matches a detected DAQ card
                 // or, failing that, a detected NI card.
-                bool dev_name_chk = false;
                 for (int i = 0; i < DeviceInit.PCIloadNum; i++)
                 {
                     MDIMainFrm.Properties p = MDIMainFrm.m_properties[i + 15];
+                    bool dev_name_chk = false;
 
                     for (int k = 0; k < DeviceInit.DAQPCICardNum; k++)
                     {
@@ -643,8 +643,8 @@ namespace ValteVio
                     }
                     if (dev_name_chk)
                     {
-                        // A PCI device's slot is i + 15. The node position and Name both use i,
-                        // and the mouse handler adds 15 back.
+                        // A PCI device's slot is i + 15. Name uses i, and the mouse handler adds
+                        // 15 back; the node's position skips devices whose card is missing.
                         Node NPCI = new Node("<b><font size=\"10\"><font color=\"#388194\">MODEL : " + p.strModel.ToString() + "<br></br>Serial : " + p.strSerial.ToString() + "</font></font></b>");
 
                         if (p.strModel.ToString() == "SM240") NPCI.Image = Properties.Resources.NewSM240;
@@ -661,13 +661,13 @@ namespace ValteVio
                         if (p.eViewParent == MDIMainFrm.ViewParent.Group) NPCI.Enabled = false;
                         else NPCI.Enabled = true;
 
-                        node_PCI.Nodes[i].Name = i.ToString();
+                        NPCI.Name = i.ToString();
 
                         Node NSN;
                         if (p.strSerial.ToString() != "") NSN = new Node("Serial  : " + p.strSerial.ToString());
                         else NSN = new Node("Serial  : Unknown Serial");
                         NSN.ImageIndex = 6;
-                        node_PCI.Nodes[i].Nodes.Add(NSN);
+                        NPCI.Nodes.Add(NSN);
 
                         Node NSpectra;
                         if (p.eCCDType == MDIMainFrm.CCDType.SP_CCD_SONY) NSpectra = new Node("CCD Type  : SONY ILX511");
@@ -678,21 +678,21 @@ namespace ValteVio
                         else if (p.eCCDType == MDIMainFrm.CCDType.SP_CCD_PBS) NSpectra = new Node("CCD Type  : Pbse"); // ssi
                         else NSpectra = new Node("CCD Type  : Unknown CCD");
                         NSpectra.ImageIndex = 11;
-                        node_PCI.Nodes[i].Nodes.Add(NSpectra);
+                        NPCI.Nodes.Add(NSpectra);
 
                         //Add Detector Nodes 
                         Node NRange, NPixel;
                         string sRange = DeviceInit.m_CurrentData[i + 15].WLTable[0].ToString("F0") + "-" + DeviceInit.m_CurrentData[i + 15].WLTable[DeviceInit.m_CurrentData[i + 15].WLTable.Length - 1].ToString("F0");
                         NRange = new Node("Range : " + sRange + "nm");
                         NRange.ImageIndex = 7;
-                        node_PCI.Nodes[i].Nodes.Add(NRange);
+                        NPCI.Nodes.Add(NRange);
 
                         //Add Pixel Nodes
                         NPixel = new Node("Number of Pixel : " + DeviceInit.PixelCnt[i + 15].ToString());
                         NPixel.ImageIndex = 8;
-                        node_PCI.Nodes[i].Nodes.Add(NPixel);
+                        NPCI.Nodes.Add(NPixel);
 
-                        p.iNodeIndex = i;
+                        p.iNodeIndex = node_PCI.Nodes.Count - 1;
                     }
                 }
             }
@@ -902,7 +902,7 @@ namespace ValteVio
                         if (p.eViewParent == MDIMainFrm.ViewParent.Group) NUSB.Enabled = false;
                         else NUSB.Enabled = true;
 
-                        node_USB.Nodes[usbNum].Nodes[0] = NUSB;
+                        node_USB.Nodes[usbNum].Text = NUSB.Text;
 
                         if (p.bUSBConnection) node_USB.Nodes[usbNum].Enabled = true;
                         else node_USB.Nodes[usbNum].Enabled = false;
@@ -912,12 +912,12 @@ namespace ValteVio
                     else if (p.strModel.ToString() == "SPEA400A" || p.strModel.ToString() == "SPEA400M")
                     {
                         NUSB = new Node("<b><font size=\"10\"><font color=\"#388194\">MODEL : " + p.strModel.ToString() + "<br></br>Serial : " + p.strSerial.ToString() + "</font></font></b>");
-                        node_SPEA.Nodes.Add(NUSB);
 
                         if (p.eViewParent == MDIMainFrm.ViewParent.Group) NUSB.Enabled = false;
                         else NUSB.Enabled = true;
 
-                        node_SPEA.Nodes[0].Nodes[0] = NUSB;
+                        node_SPEA.Nodes[0].Text = NUSB.Text;
+                        node_SPEA.Nodes[0].Enabled = NUSB.Enabled;
 
                         p.iNodeIndex = 0;
                         speaNum++;
@@ -948,7 +948,7 @@ namespace ValteVio
                         if (p.eViewParent == MDIMainFrm.ViewParent.Group) NsCCD.Enabled = false;
                         else NsCCD.Enabled = true;
 
-                        node_sCCD.Nodes[sCCDNum].Nodes[0] = NsCCD;
+                        node_sCCD.Nodes[sCCDNum].Text = NsCCD.Text;
 
                         p.iNodeIndex = sCCDNum;
 
@@ -1385,7 +1385,7 @@ namespace ValteVio
         /// </summary>
         private void TsmSelectAnalCfg_Click(object sender, EventArgs e)
         {
-            if (spTree.Parent.Name == "node_USB" || spTree.Parent.Name == "node_sCCD" || spTree.Parent.Name == "node_PCI" || spTree.Parent.Name == "node_TCP" || spTree.Parent.Name =="node_Detector")
+            if (spTree.Parent.Name == "node_USB" || spTree.Parent.Name == "node_sCCD" || spTree.Parent.Name == "node_PCI" || spTree.Parent.Name =="node_Detector")
             {
                 //처음 실행할 경우
                 if (!MDIMainFrm.m_SpectraData.ContainsKey(DevIndex))
@@ -1625,7 +1625,7 @@ namespace ValteVio
 
                 for (int i = 0; i < node_TCP.Nodes.Count - index; i++)
                 {
-                    int realDevIndex = DevIndex + 20;
+                    int realDevIndex = int.Parse(node_TCP.Nodes[index + i].Name) + 20;
                     MDIMainFrm.m_properties[realDevIndex].iNodeIndex -=1;
                 }
 

@@ -79,10 +79,15 @@ namespace ValteVio.Tests
         public void EthernetDeviceDeletedAndCreatedAgainIsKeptInTCPDevConfig()
         {
             string config = Path.Combine(app.Folder, "TCPDev.config");
+            // A second device listed after it (nothing serves its address) moves up to its place.
+            File.WriteAllText(config, File.ReadAllText(config).Replace("<TCPDevNum>1<", "<TCPDevNum>2<").Replace("</Dev1>", "</Dev1><Dev2><TCPModel>SM240</TCPModel><DetectorType>SM240</DetectorType><TCPSerial>E24009999</TCPSerial><TCPIP>127.0.0.4</TCPIP></Dev2>"));
+            app.Ui(() => { DeviceInit.m_xmlProperty.TCPDevLoad(); Explorer.SPDeviceListCreate(false, false); });
             using (new EthernetServer())
             {
                 app.Ui(() => { RightClick(NodeOf("E24002077")); Gui.Click(Explorer, "delDev_Click"); });
                 Assert.Null(app.Ui(() => NodeOf("E24002077")));
+                Assert.Equal(0, app.Ui(() => MDIMainFrm.m_properties[21].iNodeIndex));
+                app.Ui(() => { RightClick(NodeOf("E24009999")); Gui.Click(Explorer, "delDev_Click"); });
                 Assert.Null(app.Ui(() => MDIMainFrm.m_SpectraData[20]));
                 Assert.DoesNotContain("E24002077", File.ReadAllText(config));
 
@@ -137,6 +142,19 @@ namespace ValteVio.Tests
                 });
                 Assert.Equal("DAQ0", app.Ui(() => MDIMainFrm.m_properties[15].strPCICardName.ToString()));
                 Assert.Contains("MODEL : SM303", app.Ui(() => NodeOf("P30300001").Text));
+
+                // A device whose card is not found is not listed, whether it comes after or before one that is.
+                app.Ui(() => { RightClick(SpectrometerExplorer.node_PCI); Gui.Click(Explorer, "CreatMenuTsm_Click"); });
+                dlg = app.WaitForm<PCICreat>();
+                app.Ui(() => { Gui.Get<ComboBox>(dlg, "cbPCICard").SelectedIndex = 0; Gui.Get<ComboBox>(dlg, "cbModel").SelectedItem = "SM303"; Gui.Get<TextBox>(dlg, "strSerial").Text = "P30300002"; Gui.Press(dlg, "btnCreate"); });
+                foreach (int missing in new[] { 16, 15 })
+                {
+                    app.Ui(() => { MDIMainFrm.m_properties[missing].strPCICardName.Replace("DAQ0", "DAQ9"); Explorer.SPDeviceListCreate(false, false); });
+                    Assert.Single(app.Ui(() => SpectrometerExplorer.node_PCI.Nodes.Cast<Node>().ToList()));
+                    Assert.Null(app.Ui(() => NodeOf(MDIMainFrm.m_properties[missing].strSerial.ToString())));
+                    app.Ui(() => { MDIMainFrm.m_properties[missing].strPCICardName.Replace("DAQ9", "DAQ0"); Explorer.SPDeviceListCreate(false, false); });
+                }
+                app.Ui(() => { RightClick(NodeOf("P30300002")); Gui.Click(Explorer, "delDev_Click"); });
 
                 app.Ui(() => { RightClick(NodeOf("P30300001")); Gui.Click(Explorer, "delDev_Click"); });
                 Assert.Null(app.Ui(() => NodeOf("P30300001")));

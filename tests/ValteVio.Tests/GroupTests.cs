@@ -202,6 +202,9 @@ namespace ValteVio.Tests
                 app.Ui(() => Gui.Click(app.Frame, "MDIMainFrm_Shown"));
                 GroupDataControl group = app.Ui(() => MDIMainFrm.m_GroupDataControl[MDIMainFrm.m_GroupDevList.FindIndex(g => g.Name == "Lab")]);
                 Assert.NotNull(group);
+                // The activation refreshes the device tree: a USB device and the SPEA head keep their serial lines.
+                foreach (string serial in new[] { "U24017031", "S40021103" })
+                    Assert.StartsWith("Serial", app.Ui(() => StartTests.All(MDIMainFrm.m_SpectrometerExplorer.SPDeviceTree.Nodes).First(n => n.Text.Contains(serial)).Nodes[0].Text));
                 app.Ui(() => Gui.Press(group, "bRun"));
                 var graph = app.Ui(() => Gui.Get<ScatterGraph>(group, "OverlapGraph"));
                 Func<double[][]> plotted = () => app.Ui(() => graph.Plots.Cast<ScatterPlot>().Select(p => p.GetYData()).ToArray());

@@ -134,6 +134,24 @@ namespace ValteVio.Tests
                 DataSROES window = app.Ui(() => MDIMainFrm.m_TCPSROESData[1]);
                 // connected, the head's wavelength table has come
                 app.Wait(20000, () => DeviceInit.m_CurrentData[21].WLTable[0] > 100);
+                // An analysis configuration chosen for the head in the explorer gives its window the trend at once.
+                app.Ui(() =>
+                {
+                    ListView wl = new ListView();
+                    wl.Items.Add(new ListViewItem(new[] { "WL546", "0", "Hg", "546.07", "0" }) { Checked = true });
+                    DeviceInit.m_xmlProperty.CfgSave("SpeaHead", wl, new ListView(), new ListView(), new ListView(), new ListView(), new ListView(), 0, 1);
+                    Gui.Press(MDIMainFrm.m_AnalExplorer, "TsRefresh");
+                });
+                foreach (string file in new[] { "SpeaHead.spv", "Not use" })
+                {
+                    IAsyncResult pick = app.Post(() => { Gui.MouseDown(explorer, "SPDeviceTree_MouseDown", explorer.SPDeviceTree, node(), MouseButtons.Right); Gui.Click(explorer, "TsmSelectAnalCfg_Click"); });
+                    SelAnalCfg sel = app.WaitForm<SelAnalCfg>();
+                    app.Ui(() => { sel.cbAnalCfgfile.SelectedItem = file; Gui.Press(sel, "btnOK"); });
+                    app.Wait(5000, () => pick.IsCompleted);
+                    if (file != "Not use") Assert.Equal(1, app.Ui(() => window.pDataProcessing.pAnalParam.TrendCnt));
+                }
+                File.Delete(Path.Combine(app.Folder, "AnalCFG", "SpeaHead.spv"));
+                app.Ui(() => Gui.Press(MDIMainFrm.m_AnalExplorer, "TsRefresh"));
                 app.Ui(() =>
                 {
                     Gui.MouseDown(explorer, "SPDeviceTree_MouseDown", explorer.SPDeviceTree, node(), MouseButtons.Right);
