@@ -191,8 +191,8 @@ namespace ValteVio
         /// <summary>Record file period in ticks (Period mode).</summary>
         public long RdStartTimeProperty;
         /// <summary>Record file size in bytes (DataSize mode).</summary>
-        public int RdFileSize;
-        public int DataSize;
+        public long RdFileSize;
+        public long DataSize;
         public int DataCnt;
         public int recordCnt;
         #endregion
@@ -358,7 +358,7 @@ namespace ValteVio
             if (MDIMainFrm.m_properties[CurrentCh].pRecordMode == MDIMainFrm.CRecordMode.Period)
                 RdStartTimeProperty = MDIMainFrm.m_properties[CurrentCh].rd_value * 10000000L * 60L;
             else if (MDIMainFrm.m_properties[CurrentCh].pRecordMode == MDIMainFrm.CRecordMode.DataSize)
-                RdFileSize = MDIMainFrm.m_properties[CurrentCh].rd_value * 1048576;
+                RdFileSize = MDIMainFrm.m_properties[CurrentCh].rd_value * 1048576L;
         }
 
         /// <summary>

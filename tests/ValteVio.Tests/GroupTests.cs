@@ -358,6 +358,20 @@ namespace ValteVio.Tests
                     DeviceInit.m_xmlProperty.LoadProperty(32);
                     Assert.True(MDIMainFrm.m_properties[32].stdarkCorrection);
                 });
+
+                // With the group's window open, a record size of 2048 MB (2^31 bytes) is kept whole.
+                GroupDataControl group = Activate("Joined");
+                GroupMenu("Joined", "TsmGroupproperties");
+                app.Ui(() =>
+                {
+                    var grid = MDIMainFrm.m_PropertiesWindow.DevProperties_bb;
+                    object mode = Gui.GridRow(grid, "Record Mode").Value, value = Gui.GridRow(grid, "Value").Value;
+                    Gui.SetGridValue(grid, "Record Mode", MDIMainFrm.CRecordMode.DataSize);
+                    Gui.SetGridValue(grid, "Value", 2048);
+                    Assert.Equal(2048L * 1048576, group.m_GroupDataForm.pDataProcessing.RdFileSize);
+                    Gui.SetGridValue(grid, "Record Mode", mode);
+                    Gui.SetGridValue(grid, "Value", value);
+                });
             });
         }
     }

@@ -943,7 +943,7 @@ namespace ValteVio.PropertiesClass
                 // converted to 100 ns ticks as value × 10,000,000 × 60, so 5 minutes becomes
                 // 3,000,000,000 ticks. The long literals keep this from overflowing int. In
                 // DataSize mode it is megabytes, converted as value × 1,048,576, so 5 MB becomes
-                // 5,242,880 bytes. That product is computed in int, so values above 2047 overflow.
+                // 5,242,880 bytes, in long arithmetic too.
                 // The raw value is stored in both modes, but only the quantity for the current
                 // mode is updated, so switching the mode later does not recompute anything.
                 MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].rd_value = value;
@@ -956,7 +956,7 @@ namespace ValteVio.PropertiesClass
                         if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.Period)
                             MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.RdStartTimeProperty = value * 10000000L * 60L;
                         else if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.DataSize)
-                            MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.RdFileSize = (int)value * 1048576;
+                            MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.RdFileSize = (int)value * 1048576L;
                     }
                 }
                 if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].eAPPType == MDIMainFrm.APPType.SP_SPEA)
@@ -971,7 +971,7 @@ namespace ValteVio.PropertiesClass
                         if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.Period)
                             tempSROESData.pDataProcessing.RdStartTimeProperty = value * 10000000L * 60L;
                         else if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.DataSize)
-                            tempSROESData.pDataProcessing.RdFileSize = (int)value * 1048576;
+                            tempSROESData.pDataProcessing.RdFileSize = (int)value * 1048576L;
                     }
                 }
             }

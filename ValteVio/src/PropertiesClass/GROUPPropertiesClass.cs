@@ -743,7 +743,7 @@ namespace ValteVio.PropertiesClass
                         if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.Period)
                             MDIMainFrm.m_GroupDataControl[MDIMainFrm.SelDevIndex - 32].m_GroupDataForm.pDataProcessing.RdStartTimeProperty = value * 10000000L * 60L;
                         else if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.DataSize)
-                            MDIMainFrm.m_GroupDataControl[MDIMainFrm.SelDevIndex - 32].m_GroupDataForm.pDataProcessing.RdFileSize = value*1048576;
+                            MDIMainFrm.m_GroupDataControl[MDIMainFrm.SelDevIndex - 32].m_GroupDataForm.pDataProcessing.RdFileSize = value*1048576L;
                     }
                 }
 

@@ -799,7 +799,7 @@ namespace ValteVio.PropertiesClass
                         if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.Period)
                             MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.RdStartTimeProperty = value * 10000000L * 60L;
                         else if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.DataSize)
-                            MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.RdFileSize = value * 1048576;
+                            MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.RdFileSize = value * 1048576L;
                     }
 
                 }
@@ -816,7 +816,7 @@ namespace ValteVio.PropertiesClass
                         if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.Period)
                             dataSROES.pDataProcessing.RdStartTimeProperty = value * 10000000L * 60L;
                         else if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.DataSize)
-                            dataSROES.pDataProcessing.RdFileSize = value * 1048576;
+                            dataSROES.pDataProcessing.RdFileSize = value * 1048576L;
                     }
                 }
             }

@@ -1356,12 +1356,12 @@ namespace ValteVio.PropertiesClass
                         // In Period mode, minutes become 100-ns ticks at 10,000,000 per second: 5
                         // minutes gives 5 × 10,000,000 × 60 = 3,000,000,000. The L suffixes keep
                         // this in long arithmetic, which passes int range from 4 minutes on. In
-                        // DataSize mode, megabytes become bytes at 1,048,576 each, in int
-                        // arithmetic, so 2048 and above overflow int (2048 × 1,048,576 = 2^31).
+                        // DataSize mode, megabytes become bytes at 1,048,576 each, also in long
+                        // arithmetic, since 2048 × 1,048,576 = 2^31 is past int.
                         if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.Period)
                             MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.RdStartTimeProperty = value * 10000000L * 60L;
                         else if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.DataSize)
-                            MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.RdFileSize = value * 1048576;
+                            MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.RdFileSize = value * 1048576L;
                     }
                 }
                 if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].eAPPType == MDIMainFrm.APPType.SP_SPEA)
@@ -1377,7 +1377,7 @@ namespace ValteVio.PropertiesClass
                         if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.Period)
                             m_data.pDataProcessing.RdStartTimeProperty = value * 10000000L * 60L;
                         else if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.DataSize)
-                            m_data.pDataProcessing.RdFileSize = value * 1048576;
+                            m_data.pDataProcessing.RdFileSize = value * 1048576L;
                     }
                 }
             }

@@ -1074,7 +1074,7 @@ namespace ValteVio.PropertiesClass
                         if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.Period)
                             MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.RdStartTimeProperty = value * 10000000L * 60L;
                         else if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.DataSize)
-                            MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.RdFileSize = value * 1048576;
+                            MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.RdFileSize = value * 1048576L;
                     }
                 }
 
@@ -1090,7 +1090,7 @@ namespace ValteVio.PropertiesClass
                         if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.Period)
                             tempSROES.pDataProcessing.RdStartTimeProperty = value * 10000000L * 60L;
                         else if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].pRecordMode == MDIMainFrm.CRecordMode.DataSize)
-                            tempSROES.pDataProcessing.RdFileSize = value * 1048576;
+                            tempSROES.pDataProcessing.RdFileSize = value * 1048576L;
                     }
 
                 }
