@@ -157,19 +157,14 @@ namespace ValteVio.PropertiesClass
                 }
                 else
                 {
-                    // For PBS this raw entry is replaced by the step count further down. The
-                    // TCP/IP push just below runs before that replacement.
+                    // For PBS this raw entry is replaced by the step count further down, before
+                    // the TCP/IP push.
                     MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].IntegrationTime = value;
                     if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].eAPPType == MDIMainFrm.APPType.SP_SPECTROMETER)
                     {
                         if (MDIMainFrm.m_SpectraData.ContainsKey(MDIMainFrm.SelDevIndex))
                         {
 
-                            if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].strDeviceType == "TCP/IP")
-                            {
-                                MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.updateSetupPayload();
-                                MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.TCPToolBoxDev.SetupOES((short)MDIMainFrm.SelDevIndex);
-                            }
                             if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].eCCDType == MDIMainFrm.CCDType.SP_CCD_PBS)
                             {
                                 int uiStepValue = 0;
@@ -190,6 +185,11 @@ namespace ValteVio.PropertiesClass
                             else
                                 MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].barIntTimeStatus.Caption = value.ToString("F3") + "ms";
 
+                            if (MDIMainFrm.m_properties[MDIMainFrm.SelDevIndex].strDeviceType == "TCP/IP")
+                            {
+                                MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.updateSetupPayload();
+                                MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].pDataProcessing.TCPToolBoxDev.SetupOES((short)MDIMainFrm.SelDevIndex);
+                            }
                             // This runs last, once IntegrationTime holds its final stored form.
                             MDIMainFrm.m_SpectraData[MDIMainFrm.SelDevIndex].ChangeIntegrationTime(true);
                         }
