@@ -709,8 +709,9 @@ namespace ValteVio
                 // Any running acquisition is stopped and waited on before recording starts, so two
                 // data threads never run at once.
                 pDataProcessing.ThreadStop();
-                while (pDataProcessing.ThreadClose != null && pDataProcessing.ThreadClose.ThreadState == ThreadState.Running)
+                while (pDataProcessing.ThreadClose != null && pDataProcessing.ThreadClose.IsAlive)
                 {
+                    Application.DoEvents();
                     Thread.Sleep(1);
                 }
 

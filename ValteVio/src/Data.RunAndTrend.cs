@@ -282,10 +282,11 @@ namespace ValteVio
             if (!pDataProcessing.StRecord)
             {
                 pDataProcessing.ThreadStop();
-                // Waits, polling every 1 ms on the calling thread, until the close thread has left
-                // the Running state before a recording opens.
-                while (pDataProcessing.ThreadClose != null && pDataProcessing.ThreadClose.ThreadState == ThreadState.Running)
+                // Waits, polling every 1 ms on the calling thread, until the close thread has ended
+                // before a recording opens; the worker it waits for still invokes onto this thread.
+                while (pDataProcessing.ThreadClose != null && pDataProcessing.ThreadClose.IsAlive)
                 {
+                    Application.DoEvents();
                     Thread.Sleep(1);
                 }
                 if (pDataProcessing.RecordStart(null, 0))

@@ -90,7 +90,7 @@ namespace ValteVio
             if (pDataProcessing.StRecord) return;
             // A running acquisition is stopped and its close thread awaited, so two workers never run.
             pDataProcessing.ThreadStop();
-            while (pDataProcessing.ThreadClose != null && pDataProcessing.ThreadClose.ThreadState == ThreadState.Running) Thread.Sleep(1);
+            while (pDataProcessing.ThreadClose != null && pDataProcessing.ThreadClose.IsAlive) { Application.DoEvents(); Thread.Sleep(1); }
             if (!pDataProcessing.RecordStart(null, 0)) return;
             if (pDataProcessing.m_InterfaceType != MDIMainFrm.EInterfaceType.Interface_Simulation)
             {

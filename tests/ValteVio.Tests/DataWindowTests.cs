@@ -288,9 +288,10 @@ namespace ValteVio.Tests
                 MDIMainFrm.m_properties[0].AcqInterval = 400;
                 Run(data);
                 DarkAndReference(data);   // the recording carries them
-                Stop(data);
-                app.Ui(() => Gui.Press(data, "bRecord"));
+                // Record pressed at once after Stop waits for the frame still being read, then records.
+                app.Ui(() => { Gui.Press(data, "bPause"); Gui.Press(data, "bRecord"); });
                 app.Wait(20000, () => p.DataCnt >= 3);
+                Assert.True(p.DataCnt >= 3);
                 Stop(data);
                 file = p.strRecordPath;
                 Assert.True(File.Exists(file));
