@@ -306,6 +306,13 @@ namespace ValteVio.Tests
                 DevComponents.AdvTree.Node node = null;
                 app.Wait(10000, () => (node = StartTests.All(tree.Nodes).FirstOrDefault(n => n.Text == name && n.Parent.Text == "SM240_U24017031")) != null);
                 Assert.NotNull(node);
+                // A file lying in the data folder itself is left out when the tree is built again.
+                string loose = Path.Combine(MDIMainFrm.DataSourcePath.Replace('\\', '/'), "loose.spd");
+                File.WriteAllText(loose, "");
+                try { app.Ui(() => explorer.refreshDataTree()); }
+                finally { File.Delete(loose); }
+                node = app.Ui(() => StartTests.All(tree.Nodes).FirstOrDefault(n => n.Text == name && n.Parent.Text == "SM240_U24017031"));
+                Assert.NotNull(node);
                 app.Ui(() => tree.SelectedNode = node);
                 // Loaded and unloaded again a few times: the program lives through each load.
                 for (int load = 0; load < 5; load++)

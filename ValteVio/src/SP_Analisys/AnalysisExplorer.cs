@@ -703,11 +703,9 @@ namespace ValteVio.SP_Analisys
                     }
 
                     string[] vv = MDIMainFrm.dataSName[k].Split('\\');
-                    // vv[1] is read before the length check, so a file directly in DataSourcePath
-                    // (a single segment) throws here.
-                    DevComponents.AdvTree.Node tmpChild1 = new DevComponents.AdvTree.Node(vv[1]);
                     if (vv.Length == 2)
                     {
+                        DevComponents.AdvTree.Node tmpChild1 = new DevComponents.AdvTree.Node(vv[1]);
                         int fileindex = -1;
                         for (int i = 0; i < AnalData.Nodes.Count; i++)
                         {
@@ -1690,8 +1688,10 @@ namespace ValteVio.SP_Analisys
                     }
 
                     // e.Name is relative to the watched path, so the new name splits into folder
-                    // and file directly.
+                    // and file directly. A folder node removed above (its only file was renamed)
+                    // is made again.
                     createData = e.Name.Replace(MDIMainFrm.DataSourcePath, "").Replace(".spd", "").Split('\\');
+                    fileindex1 = -1;
                     for (int i = 0; i < AnalData.Nodes.Count; i++)
                     {
                         if (AnalData.Nodes[i].Text == createData[0])
@@ -1699,6 +1699,13 @@ namespace ValteVio.SP_Analisys
                             fileindex1 = i;
                             break;
                         }
+                    }
+                    if (fileindex1 < 0)
+                    {
+                        DevComponents.AdvTree.Node tmpRoot = new DevComponents.AdvTree.Node(createData[0]);
+                        tmpRoot.ImageIndex = 2;
+                        AnalData.Nodes.Add(tmpRoot);
+                        fileindex1 = AnalData.Nodes.Count - 1;
                     }
                     DevComponents.AdvTree.Node tmpChild = new DevComponents.AdvTree.Node(createData[1]);
                     tmpChild.ImageIndex = filetype;
