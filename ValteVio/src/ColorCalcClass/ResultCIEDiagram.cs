@@ -146,7 +146,8 @@ namespace ValteVio.ColorCalcClass
                 }
 
                 ColorGraph.Caption = "CIE1976 (u',v') Chromaticity Diagram";
-                ColorGraph.PlotAreaImage = Properties.Resources.CIE1960Diagram;
+                // The resources hold no u',v' diagram; the u,v one would not fit this locus.
+                ColorGraph.PlotAreaImage = null;
 
                 ColorCIE1960.Visible = false;
                 ColorCIE1931.Visible = false;
