@@ -116,15 +116,12 @@ namespace ValteVio.SocketCom
             }
             catch (SocketException)
             {
+                // A failure leaves the channel unconnected; SocketConnected tells the caller.
                 SocketConnected = false;
-                // On any failure this calls itself again with no delay or retry limit. If the port
-                // stays unavailable, the recursion goes on.
-                DoInit();
             }
             catch (Exception)
             {
                 SocketConnected = false;
-                DoInit();
             }
         }
 
@@ -157,6 +154,7 @@ namespace ValteVio.SocketCom
                         // size, throws and ends up in the catch below.
                         Buffer.BlockCopy(ss, 0, DeviceInit.m_CurrentData[DevIndex + 20].WLTable, 0, 8 * sDevInfo.usWavelengthLength);
                         string textTemp = ss[0].ToString("F0") + "-" + ss[sDevInfo.usWavelengthLength - 1].ToString("F0");
+                        SocketConnected = true;
                     }
                     catch
                     {
@@ -171,11 +169,6 @@ namespace ValteVio.SocketCom
             }
             else
                 SocketConnected = false;
-
-
-            // This runs after every branch, so SocketConnected ends up true even when setup or
-            // device info failed above.
-            SocketConnected = true;
         }
 
         //Socket Send
