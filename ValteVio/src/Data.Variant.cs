@@ -409,7 +409,6 @@ namespace ValteVio
         /// </summary>
         private void DataForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            MainFrame.pData = null;
             // bConnect is cleared only when a license manager exists. Without one there is nothing
             // to reset.
             if (MainFrame.pLicenseManager != null)
@@ -442,6 +441,7 @@ namespace ValteVio
             }
             else if (MainFrame.SysInfo.SystemVer == (int)MainFrame.SYSTEMVER.VER4)
                 MainFrame.SmlHelper_ConnectClose(MainFrame.SmlSocket);
+            MainFrame.pData = null;
 
             // Stops the run-state timer as the last step, after the connection has already been
             // released.
