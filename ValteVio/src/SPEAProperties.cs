@@ -332,29 +332,13 @@ namespace ValteVio
         }
 
         /// <summary>
-        /// Rewrites the file without the named list, keeping only the id and Count of the others;
-        /// all points and map settings of the remaining lists are dropped from the file.
+        /// Drops the named list and rewrites the file as MapSave does, so the other lists keep
+        /// their points and settings and the pseudo lists stay.
         /// </summary>
         public void DistanceDelete(string DSName)
         {
-            XmlTextWriter sw = new XmlTextWriter(MDIMainFrm.startupPath + "\\AnalCFG\\DSequence.config", System.Text.Encoding.UTF8);
-            sw.Formatting = Formatting.Indented;
-            sw.WriteStartElement("DistanceConfig");
-            sw.WriteAttributeString("Name", "Distance");
-            foreach (var att in MDIMainFrm.m_DistanceItemList)
-            {
-                if (att.Name != DSName)
-                {
-                    sw.WriteStartElement("List");
-                    sw.WriteAttributeString("id", att.Name);
-                    sw.WriteElementString("Count", att.Count.ToString());
-                    sw.WriteEndElement();
-                }
-            }
-            sw.WriteEndElement();
-
-            sw.Flush();
-            sw.Close();
+            MDIMainFrm.m_DistanceItemList.RemoveAll(att => att.Name == DSName);
+            MapSave();
         }
         public void DistanceCalibrationSave(string DSName, int DataCount, double[] StagePos, double[] Distance)
         {
