@@ -335,8 +335,7 @@ namespace ValteVio.ZENMEZO
 
         /// <summary>
         /// Writes every channel's recipes as one JSON array to StartupPath\SECSII\RCP\&lt;group
-        /// name&gt;.rcp, creating the folder first. Exceptions are swallowed, so callers get no
-        /// sign that a write failed.
+        /// name&gt;.rcp, creating the folder first. A failed write is shown in a message box.
         /// </summary>
         public void SaveRecipe(DevRecipe[] DevRcp)
         {
@@ -352,8 +351,9 @@ namespace ValteVio.ZENMEZO
                 var json = JsonConvert.SerializeObject(DevRcp);
                 File.WriteAllText(cView, json);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

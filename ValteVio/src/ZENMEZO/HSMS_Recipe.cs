@@ -187,7 +187,7 @@ namespace ValteVio.ZENMEZO
                                                                     );
                     // Default stays out of listPPID, so listPPID[i] is row i + 1 and Default
                     // cannot be picked for deletion.
-                    if (GroupRecipe[0].PPIDRecipe[i].PPID.Trim() != "Default")
+                    if ((GroupRecipe[0].PPIDRecipe[i].PPID ?? "").Trim() != "Default")
                         listPPID.Add(GroupRecipe[0].PPIDRecipe[i].PPID);
                 }
 
@@ -327,7 +327,7 @@ namespace ValteVio.ZENMEZO
 
         /// <summary>
         /// Writes the whole array to startupPath\SECSII\RCP\&lt;group name&gt;.rcp, creating the
-        /// folder first. Any exception is swallowed, so a failed write shows no message.
+        /// folder first. A failed write is shown in a message box.
         /// </summary>
         public void SaveRecipe(DevRecipe[] DevRcp)
         {
@@ -343,8 +343,9 @@ namespace ValteVio.ZENMEZO
                 //Create a file
                 System.IO.File.WriteAllText(savePath, finf);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
