@@ -581,10 +581,11 @@ namespace ValteVio.Calibration
                     while (!Data.EndOfStream)
                     {
                         Str = Data.ReadLine();
-                        token = Str.Split('\t');
+                        token = Str.Split('\t', ',');
 
                         // Columns 1 and 2 are wavelength and coefficient, which is the same layout
-                        // Export writes. Every line must have at least three tab-separated fields.
+                        // Export writes (tabs; a .csv has commas). Every line must have at least
+                        // three fields.
                         x1[notes] = double.Parse(token[1].ToString());
                         y1[notes] = double.Parse(token[2].ToString());
                         notes++;
