@@ -501,7 +501,7 @@ namespace ValteVio
 
             // Channel 31's pause button being enabled is used here as a sign that acquisition is
             // running, and the handler returns early in that case.
-            if (MDIMainFrm.m_SpectraData[31].bPause.Enabled == true)
+            if (MDIMainFrm.m_SpectraData[31] != null && MDIMainFrm.m_SpectraData[31].bPause.Enabled == true)
                 return;
 
 

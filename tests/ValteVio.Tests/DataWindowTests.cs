@@ -314,6 +314,12 @@ namespace ValteVio.Tests
                 node = app.Ui(() => StartTests.All(tree.Nodes).FirstOrDefault(n => n.Text == name && n.Parent.Text == "SM240_U24017031"));
                 Assert.NotNull(node);
                 app.Ui(() => tree.SelectedNode = node);
+                // Before the simulation window is first made there is none to ask; a right click still shows the load menu.
+                app.Ui(() => MDIMainFrm.m_SpectraData.Remove(31));
+                try { app.Ui(() => { System.Drawing.Point at = Gui.PointOf(tree, node); Gui.Call(explorer, "DataDevExTree_NodeMouseDown", tree, new DevComponents.AdvTree.TreeNodeMouseEventArgs(MouseButtons.Right, at.X, at.Y)); }); }
+                finally { app.Ui(() => MDIMainFrm.m_SpectraData[31] = sim); }
+                Assert.True(app.Ui(() => Gui.Get<ContextMenuStrip>(explorer, "DataSMenu").Visible));
+                app.Ui(() => Gui.Get<ContextMenuStrip>(explorer, "DataSMenu").Close());
                 // Loaded and unloaded again a few times: the program lives through each load.
                 for (int load = 0; load < 5; load++)
                 {

@@ -1828,7 +1828,7 @@ namespace ValteVio.SP_Analisys
             dataTree = SnapShotTree.GetNodeAt(e.X, e.Y);
             // Context menus are suppressed while the simulation Pause button is enabled, that is,
             // while playback is running.
-            if (dataTree != null && !MDIMainFrm.m_SpectraData[31].bPause.Enabled)
+            if (dataTree != null && (MDIMainFrm.m_SpectraData[31] == null || !MDIMainFrm.m_SpectraData[31].bPause.Enabled))
             {
                 if (e.Button == MouseButtons.Right)
                 {
@@ -1845,7 +1845,7 @@ namespace ValteVio.SP_Analisys
         {
 
             dataTree = DataDevExTree.GetNodeAt(e.X, e.Y);
-            if (dataTree != null && !MDIMainFrm.m_SpectraData[31].bPause.Enabled)
+            if (dataTree != null && (MDIMainFrm.m_SpectraData[31] == null || !MDIMainFrm.m_SpectraData[31].bPause.Enabled))
             {
                 if (e.Button == MouseButtons.Right)
                 {
