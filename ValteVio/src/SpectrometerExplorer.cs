@@ -1277,7 +1277,7 @@ namespace ValteVio
                     if (MDIMainFrm.AddDataForm((short)DevIndex, MDIMainFrm.EInterfaceType.Interface_NIPCI)) DataFormSendEvnet((short)DevIndex);
                 }
                 MDIMainFrm.m_SpectraData[DevIndex].Text = MDIMainFrm.m_properties[DevIndex].strModel.ToString() + " : " + MDIMainFrm.m_properties[DevIndex].strSerial.ToString();
-                MDIMainFrm.SelDevIndex = spTree.Index + 15;
+                MDIMainFrm.SelDevIndex = Convert.ToInt32(spTree.Name) + 15;
                 MDIMainFrm.m_PropertiesWindow.ChangeDevPropertiesNAnalList(MDIMainFrm.SelDevIndex);
             }
             else if (spTree.Parent.Name == "node_TCP")
@@ -1285,7 +1285,7 @@ namespace ValteVio
                 if (MDIMainFrm.m_properties[DevIndex].strModel.ToString() != "SPEA400A")
                 {
                     if (MDIMainFrm.AddDataForm((short)DevIndex, MDIMainFrm.EInterfaceType.Interface_TCPTOOLBOX)) DataFormSendEvnet((short)DevIndex);
-                    MDIMainFrm.SelDevIndex = spTree.Index + 20;
+                    MDIMainFrm.SelDevIndex = Convert.ToInt32(spTree.Name) + 20;
                     MDIMainFrm.m_PropertiesWindow.ChangeDevPropertiesNAnalList(MDIMainFrm.SelDevIndex);
                 }
                 else if (MDIMainFrm.m_properties[DevIndex].strModel.ToString() == "SPEA400A")
@@ -1294,7 +1294,7 @@ namespace ValteVio
                     // is used.
                     MDIMainFrm.m_TCPSROESData[DevIndex - 20].changeXrange(DevIndex);
                     if (MDIMainFrm.AddTCPSROESDataForm((short)DevIndex, MDIMainFrm.EInterfaceType.Interface_TCPTOOLBOX)) TCPSROESDataFormSendEvnet((short)DevIndex);
-                    MDIMainFrm.SelDevIndex = spTree.Index + 20;
+                    MDIMainFrm.SelDevIndex = Convert.ToInt32(spTree.Name) + 20;
                     MDIMainFrm.m_PropertiesWindow.ChangeDevPropertiesNAnalList(MDIMainFrm.SelDevIndex);
                 }
             }

@@ -87,6 +87,9 @@ namespace ValteVio.Tests
                 app.Ui(() => { RightClick(NodeOf("E24002077")); Gui.Click(Explorer, "delDev_Click"); });
                 Assert.Null(app.Ui(() => NodeOf("E24002077")));
                 Assert.Equal(0, app.Ui(() => MDIMainFrm.m_properties[21].iNodeIndex));
+                // Activating the one that moved up shows its own slot in the properties window.
+                app.Ui(() => { RightClick(NodeOf("E24009999")); Gui.Click(Explorer, "activateToolStripMenuItem_Click"); });
+                Assert.Equal(21, app.Ui(() => MDIMainFrm.SelDevIndex));
                 app.Ui(() => { RightClick(NodeOf("E24009999")); Gui.Click(Explorer, "delDev_Click"); });
                 Assert.Null(app.Ui(() => MDIMainFrm.m_SpectraData[20]));
                 Assert.DoesNotContain("E24002077", File.ReadAllText(config));
