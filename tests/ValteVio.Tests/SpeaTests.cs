@@ -301,6 +301,16 @@ namespace ValteVio.Tests
                 Assert.Equal(new double[] { 300, 310, 320, 330 }, app.Ui(() => plot.GetXData()));
                 Assert.All(app.Ui(() => plot.GetYData()), y => Assert.True(y > 1000));
 
+                // The lens label takes an actuator position and moves the stage there.
+                IAsyncResult set = app.Post(() => Gui.Click(dlg, "LenPos_Click"));
+                ActuatorPos pos = app.WaitForm<ActuatorPos>();
+                app.Ui(() => { Gui.Get<NumericUpDown>(pos, "numDistance").Value = 2.5m; Gui.Press(pos, "btnOK"); });
+                app.Wait(10000, () => set.IsCompleted);
+                Assert.Equal("2.500", app.Ui(() => Gui.Get<DevComponents.DotNetBar.LabelX>(dlg, "PolyLensPos").Text));
+                float stage = 0;
+                app.Ui(() => Gui.Get<AxMG17Motor>(MDIMainFrm.m_MRStage, "axMotorY").GetPosition(0, ref stage));
+                Assert.Equal(2.5, stage, 3);
+
                 app.Ui(() =>
                 {
                     Gui.Get<DoubleInput>(dlg, "dCtrM1").Value = 12.5;

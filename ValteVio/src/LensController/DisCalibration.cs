@@ -181,6 +181,8 @@ namespace ValteVio.LensController
                 if (PosForm.ShowDialog() == DialogResult.OK)
                 {
                     float inPositionVal = (float)PosForm.inPositionVal;
+                    if (MDIMainFrm.m_MRStage.YMoveActuator(inPositionVal, true)) LensPosition = inPositionVal;
+                    else MessageBox.Show("Out of range for measurement", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     LensPos_update();
                 }
                 PosForm.Dispose();

@@ -182,12 +182,20 @@ namespace ValteVio.LensController
         /// </summary>
         public bool YMoveAbsoluteEnc(double WorkingDistance, bool bWait)
         {
-            if (m_UIInvoker.InvokeRequired) return (bool)m_UIInvoker.Invoke(new Func<double, bool, bool>(YMoveAbsoluteEnc), WorkingDistance, bWait);
-            if (!MDIMainFrm.m_SPEAHWInfo.bYLensConnected) return false;
-
             double Position;
             YMoveManualPos(WorkingDistance, out Position);
-            if (!InTravel(axMotorY, Position)) return false;
+            return YMoveActuator(Position, bWait);
+        }
+
+        /// <summary>
+        /// Moves the lens actuator to Position mm, as entered in the calibration window; bWait
+        /// blocks until the move has ended. False, and no move, when the Y stage is not connected,
+        /// the position is outside its travel or the controller refuses the move.
+        /// </summary>
+        public bool YMoveActuator(double Position, bool bWait)
+        {
+            if (m_UIInvoker.InvokeRequired) return (bool)m_UIInvoker.Invoke(new Func<double, bool, bool>(YMoveActuator), Position, bWait);
+            if (!MDIMainFrm.m_SPEAHWInfo.bYLensConnected || !InTravel(axMotorY, Position)) return false;
 
             MovingY = true;
             bmoveCompleteY = false;
