@@ -363,6 +363,23 @@ namespace ValteVio.Tests
         }
 
         [Fact]
+        public void CsvSeriesWithABlankRowIsCountedAsFailedAndLeftClosed()
+        {
+            string csv = Path.Combine(app.Folder, "series_" + Guid.NewGuid().ToString("N") + ".csv");
+            string values = string.Join(",", Enumerable.Range(400, 512));
+            File.WriteAllLines(csv, new[] { "Time," + values, "20261217_10:00:00.000," + values, "", "20261217_10:00:01.000," + values });
+            try
+            {
+                IAsyncResult import = app.Post(() => Gui.Press(MDIMainFrm.m_AnalExplorer, "bImport"));
+                Gui.AnswerFileDialog(app, csv);
+                app.Wait(10000, () => import.IsCompleted && !Application.OpenForms.OfType<ProgressWf>().Any(f => f.Visible));
+                Assert.False(app.Ui(() => Application.OpenForms.OfType<ProgressWf>().Any(f => f.Visible)));
+                using (new FileStream(csv, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+            }
+            finally { File.Delete(csv); }
+        }
+
+        [Fact]
         public void SnapshotIsListedExportedAndImportedAsOverlay()
         {
             Data data = Usb();

@@ -2108,7 +2108,7 @@ namespace ValteVio.SP_Analisys
                                 for (int i = 0; i < headCnt; i++)
                                     cIndex = head.IndexOf(',', cIndex) + 1;
                                 XmlNode timeNode = xd.CreateNode("element", "Time" + dataCnt.ToString(), "");
-                                string sTime = head.Substring(0, head.IndexOf(','));
+                                string sTime = head.Substring(0, Math.Max(0, head.IndexOf(',')));
                                 timeNode.InnerText = sTime;
                                 try
                                 {
