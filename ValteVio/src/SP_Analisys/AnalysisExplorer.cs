@@ -1738,7 +1738,7 @@ namespace ValteVio.SP_Analisys
                     {
                         File.Move(sDir + e.Cell.Text + ".spd", sDir + e.NewText + ".spd");
                     }
-                    catch (IOException fileerr)
+                    catch (Exception fileerr)
                     {
                         e.NewText = e.Cell.Text;
                         MessageBox.Show(fileerr.Message);
