@@ -81,7 +81,8 @@ namespace ValteVio.Tests
             string config = Path.Combine(app.Folder, "TCPDev.config");
             // A second device listed after it (nothing serves its address) moves up to its place.
             File.WriteAllText(config, File.ReadAllText(config).Replace("<TCPDevNum>1<", "<TCPDevNum>2<").Replace("</Dev1>", "</Dev1><Dev2><TCPModel>SM240</TCPModel><DetectorType>SM240</DetectorType><TCPSerial>E24009999</TCPSerial><TCPIP>127.0.0.4</TCPIP></Dev2>"));
-            app.Ui(() => { DeviceInit.m_xmlProperty.TCPDevLoad(); Explorer.SPDeviceListCreate(false, false); });
+            // As a start lists them; the start also takes each one's kind from its model.
+            app.Ui(() => { DeviceInit.m_xmlProperty.TCPDevLoad(); MDIMainFrm.m_properties[21].eAPPType = MDIMainFrm.APPType.SP_SPECTROMETER; Explorer.SPDeviceListCreate(false, false); });
             using (new EthernetServer())
             {
                 app.Ui(() => { RightClick(NodeOf("E24002077")); Gui.Click(Explorer, "delDev_Click"); });
